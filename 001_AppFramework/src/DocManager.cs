@@ -1,0 +1,184 @@
+using System.Windows.Forms;
+
+namespace AppFramework
+{
+    /// <summary>
+    /// Drives the new, open, save and close prompts for one Document; every public method returns
+    /// true when the requested action went ahead.
+    /// </summary>
+    public class DocManager
+    {
+        #region ##
+        private Document m_Doc;
+        public Document Doc
+        {
+            get { return m_Doc; }
+        }
+        #endregion
+
+        #region ##
+        public DocManager(Document Doc)
+        {
+            m_Doc = Doc;
+        }
+        #endregion
+
+        #region
+        public bool NewDocument()
+        {
+            bool bResult = false;
+            if (m_Doc.Modified)
+            {
+                string str = SolteBex.ResString.GetEnumDisplayName(typeof(SolteBex.Confirm), SolteBex.Confirm.NEW_DOCUMENT);
+                DialogResult dr = MessageBox.Show(str,SolteBex.ResString.GetProductName(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (DialogResult.Yes == dr)
+                {
+                    // Answering Yes saves, and the result is whatever SaveDocument returns; New is
+                    // not called on this path, so the current content stays even when the save
+                    // succeeds.
+                    bResult = SaveDocument();
+                }
+                else
+                {
+                    m_Doc.New();
+                    bResult = true;
+                }
+            }
+            else
+            {
+                m_Doc.New();
+                bResult = true;
+            }
+            return bResult;
+        }
+        #endregion
+
+        #region 
+        public bool OpenDocument()
+        {
+            bool bResult = false;
+            if (m_Doc.Modified)
+            {
+                string str = SolteBex.ResString.GetEnumDisplayName(typeof(SolteBex.Confirm), SolteBex.Confirm.OPEN_DOCUMENT);
+                DialogResult dr = MessageBox.Show(str,SolteBex.ResString.GetProductName(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (DialogResult.Yes == dr)
+                {
+                    // The save result is ignored here, so the open dialog still appears even if
+                    // the save dialog was cancelled and the changes were not written.
+                    SaveDocument();
+                }
+            }
+            OpenFileDialog dlg = new OpenFileDialog();
+            dlg.Filter = "pm files (*.pm)|*.pm|All files (*.*)|*.*";
+            if (DialogResult.OK == dlg.ShowDialog())
+            {
+                m_Doc.Open(dlg.FileName);
+                bResult = true;
+            }
+            return bResult;
+        }
+
+        public bool OpenDocument(string FileName)
+        {
+            bool bResult = false;
+            if (m_Doc.Modified)
+            {
+                string str = SolteBex.ResString.GetEnumDisplayName(typeof(SolteBex.Confirm), SolteBex.Confirm.OPEN_DOCUMENT);
+                DialogResult dr = MessageBox.Show(str,SolteBex.ResString.GetProductName(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (DialogResult.Yes == dr)
+                {
+                    // As in the other overload, the file is opened whether or not this save
+                    // succeeded.
+                    SaveDocument();
+                }
+            }
+            m_Doc.Open(FileName);
+            // This overload always reports success, because it shows no dialog that could be
+            // cancelled.
+            bResult = true;
+            return bResult;
+        }
+        #endregion
+
+        #region
+        public bool SaveDocument()
+        {
+            bool bResult = false;
+            // Only an exact empty string means "never saved" and brings up the dialog; a null path
+            // falls through to Save with no path chosen.
+            if (string.Empty == m_Doc.FilePath)
+            {
+                SaveFileDialog dlg = new SaveFileDialog();
+                dlg.Filter = "pm files (*.pm)|*.pm|All files (*.*)|*.*";
+                DialogResult dr = dlg.ShowDialog();
+                if (DialogResult.OK == dr)
+                {
+                    // The path is assigned before Save, because Save takes no argument and reads
+                    // the target from FilePath.
+                    m_Doc.FilePath = dlg.FileName;
+                    m_Doc.Save();
+                    bResult = true;
+                }
+            }
+            else
+            {
+                m_Doc.Save();
+                bResult = true;
+            }
+            return bResult;
+        }
+
+        /// <summary>
+        /// Always asks for a new path, even when the document already has one.
+        /// </summary>
+        public bool SaveAsDocument()
+        {
+            bool bResult = false;
+            SaveFileDialog dlg = new SaveFileDialog();
+            dlg.Filter = "pm files (*.pm)|*.pm|All files (*.*)|*.*";
+            DialogResult dr = dlg.ShowDialog();
+            if (DialogResult.OK == dr)
+            {
+                m_Doc.FilePath = dlg.FileName;
+                m_Doc.Save();
+                bResult = true;
+            }
+            return bResult;
+        }
+        #endregion
+
+        #region
+        public bool Close()
+        {
+            bool bResult = false;
+            if (m_Doc.Modified)
+            {
+                string str = SolteBex.ResString.GetEnumDisplayName(typeof(SolteBex.Confirm), SolteBex.Confirm.CLOSE_DOCUMENT);
+                // Cancel leaves the result false, so the caller keeps the document open.
+                DialogResult dr = MessageBox.Show(str, SolteBex.ResString.GetProductName(),MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                if (dr == DialogResult.Yes)
+                {
+                    // Closing goes ahead even if the save dialog is cancelled.
+                    SaveDocument();
+                    bResult = true;
+                }
+                else if (dr == DialogResult.No)
+                {
+                    bResult = true;
+                }
+            }
+            else
+            {
+                string str = SolteBex.ResString.GetEnumDisplayName(typeof(SolteBex.Confirm), SolteBex.Confirm.CLOSE);
+                // Even an unmodified document needs a Yes before it closes.
+                DialogResult dr = MessageBox.Show(str, SolteBex.ResString.GetProductName(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (dr == DialogResult.Yes)
+                {
+                    bResult = true;
+                }
+            }
+            return bResult;
+        }
+        #endregion
+    }
+}
