@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using PrinterStub;
 using System.Drawing;
 using System.Windows;
+using EpsonControlLibrary;
 
 namespace FactoryWrite
 {

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
+using EpsonControlLibrary;
 
 namespace FactoryWrite
 {
@@ -93,10 +94,10 @@ namespace FactoryWrite
 
                 // All four are gathered before anything is saved, so an exception here writes no
                 // file.
-                string strSContent = SolteBex.PubFunc.SystemConvertToXml(ixdazaCleanControl1.GetCleanParameter(), typeof(SolteBex.IxdazaCleanParameter));
-                strSContent += SolteBex.PubFunc.SystemConvertToXml(ixdazaCleanControl2.GetCleanParameter(), typeof(SolteBex.IxdazaCleanParameter));
-                strSContent += SolteBex.PubFunc.SystemConvertToXml(ixdazaCleanControl3.GetCleanParameter(), typeof(SolteBex.IxdazaCleanParameter));
-                strSContent += SolteBex.PubFunc.SystemConvertToXml(ixdazaCleanControl4.GetCleanParameter(), typeof(SolteBex.IxdazaCleanParameter));
+                string strSContent = PubFunc.SystemConvertToXml(ixdazaCleanControl1.GetCleanParameter(), typeof(SolteBex.IxdazaCleanParameter));
+                strSContent += PubFunc.SystemConvertToXml(ixdazaCleanControl2.GetCleanParameter(), typeof(SolteBex.IxdazaCleanParameter));
+                strSContent += PubFunc.SystemConvertToXml(ixdazaCleanControl3.GetCleanParameter(), typeof(SolteBex.IxdazaCleanParameter));
+                strSContent += PubFunc.SystemConvertToXml(ixdazaCleanControl4.GetCleanParameter(), typeof(SolteBex.IxdazaCleanParameter));
 
                 // 保存数据.
                 root.InnerXml = strSContent;

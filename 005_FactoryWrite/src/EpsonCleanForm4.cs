@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using SolteBex.Setting;
 using SolteBex;
 using System.Xml;
+using EpsonControlLibrary;
 
 namespace FactoryWrite
 {

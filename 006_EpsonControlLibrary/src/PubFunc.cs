@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Configuration;
 using CyUSB;
 using System.IO;
 using System.Xml;
@@ -160,6 +161,44 @@ namespace EpsonControlLibrary
             bool Desmode = false;
 
             return Desmode;
+        }
+
+        /// <summary>
+        /// Widens every NumericUpDown under parent whose range the designer left at its default
+        /// (0 to 100), so that board values fit; bNegative also opens it below zero.
+        /// </summary>
+        public static void SetNumricMaxAndMin(Control parent, bool bNegative)
+        {
+            foreach (Control ctrl in parent.Controls)
+            {
+                NumericUpDown num = ctrl as NumericUpDown;
+                if (num != null && num.Maximum == 100 && num.Minimum == 0)
+                {
+                    num.Maximum = int.MaxValue;
+                    if (bNegative)
+                        num.Minimum = int.MinValue;
+                }
+                SetNumricMaxAndMin(ctrl, bNegative);
+            }
+        }
+
+        /// <summary>
+        /// A preview file named relative to the program folder gets that folder in front; a full
+        /// path is returned as it is.
+        /// </summary>
+        public static string GetFullPreviewPath(string fileName)
+        {
+            return Path.Combine(Application.StartupPath, fileName);
+        }
+
+        /// <summary>
+        /// Role gate for factory pages: true only when the program's .config sets the appSettings
+        /// value "FactoryUser" to true.
+        /// </summary>
+        public static bool IsFactoryUser()
+        {
+            bool factory;
+            return bool.TryParse(ConfigurationManager.AppSettings["FactoryUser"], out factory) && factory;
         }
 
         /// <summary>

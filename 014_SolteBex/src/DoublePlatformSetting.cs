@@ -1,5 +1,6 @@
 using System.Xml;
 using System.IO;
+using EpsonControlLibrary;
 
 namespace SolteBex
 {

@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using ErrRes;
+using EpsonControlLibrary;
 
 namespace SolteBex
 {

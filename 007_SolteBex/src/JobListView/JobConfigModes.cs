@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
+using EpsonControlLibrary;
 
 namespace SolteBex.JobListView
 {

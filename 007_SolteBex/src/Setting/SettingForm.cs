@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using SolteBex;
 using SolteBex.Custom;
 using SolteBex.GradientControls;
+using EpsonControlLibrary;
 namespace SolteBex.Setting
 {
 	/// <summary>
@@ -657,7 +658,7 @@ namespace SolteBex.Setting
 			m_MoveSetting.OnPrinterPropertyChange(sp);
 			spotColorSetting1.OnPrinterPropertyChange(sp);
 			m_PreferenceSetting.OnPrinterPropertyChange(sp);
-            bool bFatoryMode = SolteBex.PubFunc.IsFactoryUser();
+            bool bFatoryMode = PubFunc.IsFactoryUser();
             if (!bFatoryMode)
             {
                 //修理界面隐藏

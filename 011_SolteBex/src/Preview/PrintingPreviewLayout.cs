@@ -10,6 +10,7 @@ using PrinterStubC.Interface;
 using PrinterStubC.IPLocator;
 using SolteBex.JobListView;
 using SolteBex.GradientControls;
+using EpsonControlLibrary;
 
 namespace SolteBex.Preview
 {

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using SMS.Data;
 using SMS;
+using EpsonControlLibrary;
 
 namespace SolteBex.Setting
 {
