@@ -1,0 +1,62 @@
+using System;
+using System.Runtime.InteropServices;
+using CyUSB;
+using EpsonControlLibrary;
+using Xunit;
+
+namespace Tests.EpsonControlLibrary
+{
+    [Collection("HeadBoard")]
+    public class PubFuncTests
+    {
+        private static readonly ADParamTable Table = new ADParamTable { adcSharedResistance = 1000, adcRefV = 2.5f, adcVDDA = 3.3f, DefaultRes = 1200, ResThresNewVSD4 = 900, SubHeadInkType = 4, SubHeadType = 1 };
+
+        [Fact]
+        public void StructGoesToBytesAndBack()
+        {
+            byte[] bytes = PubFunc.StructToBytes(Table);
+
+            Assert.Equal(Marshal.SizeOf(typeof(ADParamTable)), bytes.Length);
+            Assert.Equal(Table, (ADParamTable)PubFunc.BytesToStruct(bytes, typeof(ADParamTable)));
+            Assert.Null(PubFunc.BytesToStruct(new byte[bytes.Length - 1], typeof(ADParamTable)));
+        }
+
+        [Fact]
+        public void StructGoesToXmlAndBack()
+        {
+            string xml = PubFunc.SystemConvertToXml(Table, typeof(ADParamTable));
+
+            Assert.StartsWith("<ADParamTable>", xml);
+            Assert.Equal(Table, (ADParamTable)PubFunc.SystemConvertFromXml(xml, typeof(ADParamTable)));
+            Assert.Throws<InvalidOperationException>(() => PubFunc.SystemConvertFromXml("<ADParamTable>", typeof(ADParamTable)));
+        }
+
+        [Fact]
+        public void CommandWrittenIsReadBack()
+        {
+            PubFunc.CtrlEndPt = new CyControlEndPoint();
+            Assert.True(PubFunc.SentCommond(new float[] { 1.5f, -2f }, 0x21, 7, 0x12, 0x40, CyConst.DIR_TO_DEVICE));
+
+            byte[] buf = new byte[8];
+            Assert.True(PubFunc.SentCommond(ref buf, 0x21, 7, 0x12, 0x40, CyConst.DIR_FROM_DEVICE));
+            Assert.Equal(1.5f, BitConverter.ToSingle(buf, 0));
+            Assert.Equal(-2f, BitConverter.ToSingle(buf, 4));
+
+            PubFunc.CtrlEndPt = null;
+            Assert.False(PubFunc.SentCommond(ref buf, 0x21, 7, 0x12, 0x40, CyConst.DIR_FROM_DEVICE));
+        }
+
+        [Fact]
+        public void HeadBoardIsAskedUntilItAnswersAKnownType()
+        {
+            Board.Fit(0x99);
+            Assert.Equal(eheadBoardType.HB_TYPE_EPSON_2H, PubFunc.HB_type);
+
+            Board.Answer(0x1C);
+            Assert.Equal(eheadBoardType.HB_TYPE_RIOCH_G4_8H, PubFunc.HB_type);
+
+            Board.Answer(0x24);
+            Assert.Equal(eheadBoardType.HB_TYPE_RIOCH_G4_8H, PubFunc.HB_type);
+        }
+    }
+}
