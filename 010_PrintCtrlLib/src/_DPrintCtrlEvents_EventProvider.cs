@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 namespace PrintCtrlLib {
-    internal sealed class _DPrintCtrlEvents_EventProvider : _DPrintCtrlEvents_Event, System.IDisposable {
+    internal sealed partial class _DPrintCtrlEvents_EventProvider : _DPrintCtrlEvents_Event, System.IDisposable {
         private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
         private System.Collections.ArrayList m_aEventSinkHelpers;
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
