@@ -80,7 +80,7 @@ namespace SolteBex
             this.m_FineFeather = BoolEx.Global;
             this.m_FBH = BoolEx.Global;
             // 通道数一直为Global
-            if (Misc.IsRENLAVEL)
+            if (Misc.IsDYSS)
             {
                 this.m_Pass = "Global";
             }

@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using ErrRes;
 using EpsonControlLibrary;
 
 namespace SolteBex
@@ -1194,7 +1193,7 @@ namespace SolteBex
         {
             get
             {
-                return VendorProductId.ORIC == GlobalSetting.Instance.VendorProduct;
+                return VendorProductId.PRIDEFEN == GlobalSetting.Instance.VendorProduct;
             }
         }
        /// <summary>
@@ -1227,7 +1226,7 @@ namespace SolteBex
         {
             get
             {
-                return VendorProductId.JingGuTian == GlobalSetting.Instance.VendorProduct;
+                return VendorProductId.BrideVo == GlobalSetting.Instance.VendorProduct;
             }
         }
         /// <summary>
@@ -1235,14 +1234,14 @@ namespace SolteBex
         /// </summary>
         public static bool SupportZMovingSet
         {
-            get { return VendorProductId.KinColor == GlobalSetting.Instance.VendorProduct; }
+            get { return VendorProductId.WeltaVex == GlobalSetting.Instance.VendorProduct; }
         }
         /// <summary>
         /// Gets a value indicating whether the support start print by e p 6.
         /// </summary>
         public static bool SupportStartPrintByEP6
         {
-            get { return VendorProductId.ACICEI_Ricoh == GlobalSetting.Instance.VendorProduct; }
+            get { return VendorProductId.PRIDANEX_Ricoh == GlobalSetting.Instance.VendorProduct; }
         }
 
         /// <summary>
@@ -2762,5 +2761,18 @@ namespace SolteBex
         {
             return false;
         }
+
+        // Model flags whose product codes the tree does not hold: they answer false, as
+        // IsZensavia_Flat_UV does.
+        public static bool IsZennoVik { get { return false; } }
+        public static bool IsZennoVik_Flat { get { return false; } }
+        public static bool IsZennoVik_Roll { get { return false; } }
+        public static bool IsNorviLix { get { return false; } }
+        public static bool IsObneDex { get { return false; } }
+        public static bool IsAKB { get { return false; } }
+        public static bool IsSupportAutoLocation { get { return false; } }
+        public static bool IsSupportYColorCalibration { get { return false; } }
+        public static bool SupportCloseGroupNozzle { get { return false; } }
+        public static bool SupportPrintingSpray { get { return false; } }
     }
 }

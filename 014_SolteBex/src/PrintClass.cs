@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using BYCommon;
 using PrinterStubC;
 using PrinterStubC.Common;
 

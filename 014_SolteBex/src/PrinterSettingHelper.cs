@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
-using ErrRes;
 
 namespace SolteBex
 {

@@ -22,7 +22,7 @@ namespace SolteBex
         public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
         {
             List<string> lstvalue = new List<string>();
-            if (Misc.IsRENLAVEL)
+            if (Misc.IsDYSS)
             {
                 lstvalue.Add("VSD1_High");
                 lstvalue.Add("VSD1_Middle");

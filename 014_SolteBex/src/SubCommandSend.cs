@@ -377,7 +377,7 @@ namespace SolteBex
             m_MaxX = 300.0f / 25.4f;
             // RENLAVEL allows X up to 1200 mm, other models up to 500 mm. Both use the same
             // minimums and Y maximum.
-            if (Misc.IsRENLAVEL)
+            if (Misc.IsDYSS)
             {
                 m_MinX = -500f / 25.4f;
                 m_MinY = -500f / 25.4f;

@@ -34,7 +34,7 @@ namespace SolteBex
             {
                 // The old interface sends temperatures scaled by this factor; the new one sends
                 // them unscaled.
-                m_correct = (Misc.IsRENLAVEL ? 2.0f : 5.0f);
+                m_correct = (Misc.IsDYSS ? 2.0f : 5.0f);
             }
         }
 

@@ -61,7 +61,7 @@ namespace SolteBex
 
             // A Max entry is added after the list; if the list is empty the string starts with a
             // semicolon.
-            if (Misc.IsRENLAVEL)
+            if (Misc.IsDYSS)
             {
                 m_AvailablePowers += ";Max";
             }

@@ -14,5 +14,7 @@ namespace SolteBex
         public static string RENLAVEL_3H = "00B00500";
         public static string RENLAVEL_16H = "00BF0500";
         public static string BrideVo = "00C10400";
+        /// <summary>Code not in the tree: matches no product.</summary>
+        public static string AOJET = null;
     }
 }

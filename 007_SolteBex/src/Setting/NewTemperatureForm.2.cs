@@ -358,7 +358,7 @@ namespace SolteBex.Setting
                     {
                         // Editable targets are capped at 75 on WeltaVex flat printers and at 55 on
                         // the others.
-                        if (Misc.IsWeltaVex_Flat)
+                        if (Misc.IsKinColor_Flat)
                         {
                             numericUpDown.Maximum = 75;
                         }

@@ -377,11 +377,11 @@ namespace SolteBex.Setting
                         // Editable target fields get a per-product ceiling of 75, 70 or 55.
                         // Read-only current fields keep the NumericUpDown default range of 0 to
                         // 100.
-                        if (Misc.IsWeltaVex_Flat)
+                        if (Misc.IsKinColor_Flat)
                         {
                             numericNumber.Maximum = 75;
                         }
-                        else if (Misc.IsRENLAVEL_SingleHeadBoard(SolteBex.GlobalSetting.Instance.VendorProduct))
+                        else if (Misc.IsDYSS_SingleHeadBoard(SolteBex.GlobalSetting.Instance.VendorProduct))
                             numericNumber.Maximum = 70;
                         else
                             numericNumber.Maximum = 55;

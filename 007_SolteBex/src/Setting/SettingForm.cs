@@ -699,7 +699,7 @@ namespace SolteBex.Setting
                 m_TabControlSetting.TabPages.Remove(m_TabPageWriteColor);
             }
             //没有Z运动，那么，没有透道量设置。
-            if (Misc.IsRENLAVEL)
+            if (Misc.IsDYSS)
             {
                 if (!sp.bSupportZMotion)
                 {
@@ -821,7 +821,7 @@ namespace SolteBex.Setting
 			m_SeviceSetting.OnPrinterSettingChange(ss, epsonAllparam.sCaliConfig);
 			m_MoveSetting.OnPrinterSettingChange(ss);
 			spotColorSetting1.OnPrinterSettingChange(ss);
-            if (Misc.IsRENLAVEL)
+            if (Misc.IsDYSS)
             {
                 zOriginSetting1.OnPrinterSettingChange(epsonAllparam.sUSB_RPT_MainUI_Param);
             }
@@ -889,7 +889,7 @@ namespace SolteBex.Setting
             m_PreferenceSetting.OnPreferenceChange(up);
             m_MoveSetting.OnPreferenceChange(up);
             spotColorSetting1.OnPreferenceChange(up);
-            if (Misc.IsRENLAVEL)
+            if (Misc.IsDYSS)
             {
                 zOriginSetting1.OnPreferenceChange(up);
             }
@@ -962,7 +962,7 @@ namespace SolteBex.Setting
 			m_SeviceSetting.OnGetServiceSetting(ref ssSeviceSetting);
 			// The service setting goes to the core on every call, whatever the machine type.
 			SolteBex.CoreInterface.SetSeviceSetting(ref ssSeviceSetting);
-            if (Misc.IsRENLAVEL_SingleHeadBoard(GlobalSetting.Instance.VendorProduct))
+            if (Misc.IsDYSS_SingleHeadBoard(GlobalSetting.Instance.VendorProduct))
             {
                 zOriginSetting1.OnGetPrinterSetting(ref allParam.EpsonAllParam.sUSB_RPT_MainUI_Param);
                 zOriginSetting1.OnGetPreference(ref allParam.Preference);
@@ -1107,7 +1107,7 @@ namespace SolteBex.Setting
         public void OnNotify(Ep6Cmd cmd)
         {
             // Only RENLAVEL machines forward notifications, and only to the z origin panel.
-            if (SolteBex.Misc.IsRENLAVEL)
+            if (SolteBex.Misc.IsDYSS)
             {
                 zOriginSetting1.OnNotify(cmd);
             }

@@ -151,7 +151,7 @@ namespace SolteBex.Setting
         {
             // Only this printer type takes the Z origin from the printer. All others reset it to
             // 0.
-            if (Misc.IsRENLAVEL)
+            if (Misc.IsDYSS)
             {
                 m_ZOrigin = Para.PrintZOrigin;
             }
@@ -173,7 +173,7 @@ namespace SolteBex.Setting
 
         public void OnGetPrinterSetting(ref USB_RPT_MainUI_Param Para)
         {
-            if (Misc.IsRENLAVEL)
+            if (Misc.IsDYSS)
             {
                 // The Z origin is written back only for the printer type it was read from.
                 // Otherwise Para's value is left untouched.
