@@ -24,14 +24,13 @@ namespace SolteBex
             // Power bits are turned into a string of '0' and '1' with the least significant bit
             // first, so character i means power i+1 percent.
             m_Setting = new EPR_UVSetting();
+            m_Power = m_AvailablePowers = string.Empty;
             EpsonLCD.GetEPR_UVSetting(ref m_Setting);
             // 13 bytes give 104 bits, of which only the first 100 are used below.
             for (int i = 0; i < 13; i++)
             {
                 char[] buffer = Convert.ToString(m_Setting.Power[i], 2).PadLeft(8, '0').ToCharArray();
                 Array.Reverse(buffer);
-                // m_Power and m_AvailablePowers are appended to and never cleared, so calling Load
-                // a second time adds to the old text.
                 m_Power += new string(buffer);
             }
             // These machines show four named levels instead of percentages.
