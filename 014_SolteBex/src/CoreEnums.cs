@@ -172,3 +172,53 @@ namespace SolteBex
         V = (byte)'V'
     }
 }
+
+namespace SolteBex
+{
+    /// <summary>Messages shown through ResString.GetEnumDisplayName (keys "Type_Name").</summary>
+    public enum Confirm
+    {
+        CLOSE,
+        CLOSE_DOCUMENT,
+        NEW_DOCUMENT,
+        OPEN_DOCUMENT,
+        DeleteJobWhenSelectMaterial
+    }
+
+    public enum UIError
+    {
+        UI_Error_SaveFileTxt,
+        UI_Warning_Adobe_Failure,
+        UI_Warning_HelpFileError,
+        WriteKernelError
+    }
+
+    public enum UISuccess
+    {
+        OperationSecceed
+    }
+
+    public enum FileFilter
+    {
+        Label_File_Filter_Text
+    }
+
+    /// <summary>Kind of real-time data read from the board; temperatures are type 96.</summary>
+    public enum EDEVICE_REAL_TIME : uint
+    {
+        TEMPERATURE = 96
+    }
+
+    public enum CleanType
+    {
+        Strong,
+        Normal,
+        Weak,
+        Fill
+    }
+
+    public enum JetCommondEnum : byte
+    {
+        BAK_XS = 1
+    }
+}
