@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using BYHXControls;
 
 namespace WELBEVIO
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Diagnostics.Eventing.Reader;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms.DataVisualization.Charting;
-using BYHXDevice.BYHXPublicFunc;
-using BYHXDevice.EpsonHeadDataFileAnalysisLib;
 using Button = System.Windows.Forms.Button;
 using Color = System.Drawing.Color;
 using Label = System.Windows.Forms.Label;
@@ -37,18 +35,18 @@ namespace WELBEVIO
 							                                       float.Parse (changedValueStr) * 100f < ws.EndT))
 							{
 								// The channel begin is entered relative to the first timing of
-								// control signal Number 1. For example, a head begin of 200 and an
+								// supply control signal. For example, a head begin of 200 and an
 								// input of 3.2 store 520.
 								uint headBeginTime =
-									_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find (cs => cs.Number == 1)
+									_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find (IsSupplyCtrlSig)
 									                       .SigTimings [0].Time;
 								// Each grid row owns a pair of timings: entry RowIndex*2 is the
 								// begin and RowIndex*2+1 is the end.
 								SigTiming sigtiming_new_CHBegin =
-									_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find (cs => cs.Number == 1)
+									_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find (IsSupplyCtrlSig)
 									                       .SigTimings [e.RowIndex * 2];
 								SigTiming sigtiming_new_CHEnd =
-									_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find (cs => cs.Number == 1)
+									_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find (IsSupplyCtrlSig)
 									                       .SigTimings [e.RowIndex * 2 + 1];
 								// The old length of the pulse is kept so that moving the begin
 								// shifts the whole pulse. With an old begin of 480 and end of 520
@@ -58,9 +56,9 @@ namespace WELBEVIO
 								sigtiming_new_CHEnd.Time = sigtiming_new_CHBegin.Time + sigPeroid;
 								// The timings were changed on local copies. Storing them back into
 								// the list is what makes the edit take effect.
-								_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find (cs => cs.Number == 1)
+								_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find (IsSupplyCtrlSig)
 								                       .SigTimings [e.RowIndex * 2] = sigtiming_new_CHBegin;
-								_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find (cs => cs.Number == 1)
+								_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find (IsSupplyCtrlSig)
 								                       .SigTimings [e.RowIndex * 2 + 1] = sigtiming_new_CHEnd;
 							}
 							else
@@ -90,20 +88,20 @@ namespace WELBEVIO
 								{
 									uint headBeginTime =
 										_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find (cs =>
-											cs.Number == 1).SigTimings [0].Time;
+											IsSupplyCtrlSig(cs)).SigTimings [0].Time;
 									SigTiming sigtiming_new_CHBegin =
 										_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find (cs =>
-											cs.Number == 1).SigTimings [e.RowIndex*2];
+											IsSupplyCtrlSig(cs)).SigTimings [e.RowIndex*2];
 									SigTiming sigtiming_new_CHEnd =
 										_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find (cs =>
-											cs.Number == 1).SigTimings [e.RowIndex*2 + 1];
+											IsSupplyCtrlSig(cs)).SigTimings [e.RowIndex*2 + 1];
 									uint sigPeroid = sigtiming_new_CHEnd.Time - sigtiming_new_CHBegin.Time;
 									sigtiming_new_CHBegin.Time =
 										(uint) (float.Parse (changedValueStr)*100f + headBeginTime);
 									sigtiming_new_CHEnd.Time = sigtiming_new_CHBegin.Time + sigPeroid;
-									_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find (cs => cs.Number == 1)
+									_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find (IsSupplyCtrlSig)
 									                          .SigTimings [e.RowIndex*2] = sigtiming_new_CHBegin;
-									_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find (cs => cs.Number == 1)
+									_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find (IsSupplyCtrlSig)
 									                          .SigTimings [e.RowIndex*2 + 1] = sigtiming_new_CHEnd;
 								}
 								else
@@ -129,7 +127,7 @@ namespace WELBEVIO
 									// control signals, even when a changed curve is being edited.
 									uint headBeginTime =
 											_waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(cs =>
-												cs.Number == 1).SigTimings[0].Time;
+												IsSupplyCtrlSig(cs)).SigTimings[0].Time;
 									SigTiming sigtiming_new_CHBegin = wfchgdcurve.ChgdData [3].SigTime[e.RowIndex*2];
 									SigTiming sigtiming_new_CHEnd = wfchgdcurve.ChgdData [3].SigTime[e.RowIndex*2 + 1];
 									uint sigPeroid = sigtiming_new_CHEnd.Time - sigtiming_new_CHBegin.Time;

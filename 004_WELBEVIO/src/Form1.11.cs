@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;
-using Library;
 
 namespace WELBEVIO
 {

@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
 using System.Linq;
-using BYHXPublic;
-using BYHXControls;
 using System.Drawing.Imaging;
-using TrLine = BYHXControls.BYHX_Polyline.Line;
 
 
 

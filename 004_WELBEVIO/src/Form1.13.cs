@@ -1173,7 +1173,7 @@ namespace WELBEVIO
                         case 3:
                             // The wave type index for this head is read from this combo. Only type
                             // 6 fills the segment table.
-                            index = comboBox_L1440WaveType1.SelectedIndex;
+                            index = comboBox_L1440WaveType3.SelectedIndex;
                             if (index >= 0)
                             {
                                 // Head 3's segment table is cleared for every selected type.

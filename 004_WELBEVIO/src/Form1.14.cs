@@ -1,4 +1,3 @@
-using BYHXControls;
 using SolteBex;
 using System;
 using System.Collections;
@@ -12,7 +11,6 @@ using System.Windows.Forms;
 using Hashtable = System.Collections.Hashtable;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Forms.Design;
-using WELBEVIO.Dog;
 
 // ReSharper disable LocalizableElement
 

@@ -3,27 +3,11 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using WELBEVIO.Models;
 
 namespace WELBEVIO
 {
     public partial class Form1 : Form
     {
-        private ApplicationType applicationType;
-        private WaveformFileEpsonL1440 _waveformFileEpsonL1440;
-        private WaveformFileEpsonL1440New _waveformFileEpsonL1440New;
-        private WaveformFileEpsonS2840 _waveformFileEpsonS2840;
-        private WaveformFileEpsonS2840New _waveformFileEpsonS2840New;
-        private DataGridView dataGridView_L1440Lines1;
-        private DataGridView dataGridView_L1440_CH_Begin1;
-        private DataGridView dataGridView_L1440Lines2;
-        private DataGridView dataGridView_L1440_CH_Begin2;
-        private DataGridView dataGridView_L1440Lines3;
-        private DataGridView dataGridView_L1440_CH_Begin3;
-        private DataGridView dataGridView_L1440Lines4;
-        private ListBox listBox_TempList;
-        public ApplicationType ApplicationType { get; set; }
-
         /// <summary>
         /// Adds a segment through the dialog or removes the selected grid row from the
         /// first-generation S2840 base waveform. No temperature curves are involved.
@@ -362,8 +346,8 @@ namespace WELBEVIO
                         // null, and nothing is removed.
                         case 0: datagridView = this.dataGridView_L1440_CH_Begin1; sigId = 3; break;
                         case 1: datagridView = this.dataGridView_L1440_CH_Begin2; sigId = 4; break;
-                        case 2: datagridView = this.dataGridView_L1440_CH_Begin2; sigId = 3; break;
-                        case 3: datagridView = this.dataGridView_L1440_CH_Begin3; sigId = 4; break;
+                        case 2: datagridView = this.dataGridView_L1440_CH_Begin3; sigId = 3; break;
+                        case 3: datagridView = this.dataGridView_L1440_CH_Begin4; sigId = 4; break;
                     }
                     if (datagridView != null)
                     {
@@ -463,8 +447,8 @@ namespace WELBEVIO
                             {
                                 case 0: datagridView = this.dataGridView_L1440_CH_Begin1; sigId = 3; break;
                                 case 1: datagridView = this.dataGridView_L1440_CH_Begin2; sigId = 4; break;
-                                case 2: datagridView = this.dataGridView_L1440_CH_Begin2; sigId = 3; break;
-                                case 3: datagridView = this.dataGridView_L1440_CH_Begin3; sigId = 4; break;
+                                case 2: datagridView = this.dataGridView_L1440_CH_Begin3; sigId = 3; break;
+                                case 3: datagridView = this.dataGridView_L1440_CH_Begin4; sigId = 4; break;
                             }
                             if (datagridView != null)
                             {

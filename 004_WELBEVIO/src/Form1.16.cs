@@ -242,8 +242,9 @@ namespace WELBEVIO
         #region 关闭窗体
         private void Form1_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Tells the host program that this tool has closed.
-            m_iPrinterChange.NotifyUIWaveToolExit();
+            // Tells the host program, if one handed itself in through SetPrinterChange, that
+            // this tool has closed.
+            m_iPrinterChange?.NotifyUIWaveToolExit();
         }
         #endregion
 

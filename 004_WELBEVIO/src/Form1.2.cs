@@ -507,6 +507,12 @@ namespace WELBEVIO
             }   
         }
 
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            ProceedWndProc(m);
+        }
+
         public void ProceedWndProc(Message m)
         {
             // 0x0219 is WM_DEVICECHANGE. It is passed to the soft lock so it can notice the dongle

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
 
-using FENRORAPrinterCommand;
 
 namespace WELBEVIO
 {

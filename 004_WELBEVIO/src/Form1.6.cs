@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using BYHXControls;
-using PrinterStub;
-using WELBEVIO.Util;
 
 namespace WELBEVIO
 {

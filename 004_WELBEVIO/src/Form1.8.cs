@@ -30,35 +30,35 @@ namespace WELBEVIO
                                     //谐振脉冲范围判断
 
                                     List<WaveSeg> Range = _waveformFileEpsonL1440.SectionData.WfDatas[0].WaveSegs.FindAll(s =>
-                                        s.Coeffindex == 0 && s.TLevelIndex == 1);
+                                        s.Coeffindex == 0 && s.DrvVolt == 0);
 
                                     // Both bounds are exclusive and the segment times are divided
-                                    // by 10, so they are in 0.1 us units. For example, BeginTime
-                                    // 100 and EndTime 300 accept values above 10 us and below 30
+                                    // by 100, as they are in 0.01 us units. For example, StartT
+                                    // 1000 and EndT 3000 accept values above 10 us and below 30
                                     // us. Any one matching segment is enough. If no segment has
-                                    // Coeffindex 0 and TLevelIndex 1, every value is rejected.
+                                    // Coeffindex 0 and DrvVolt 0, every value is rejected.
                                     // Text that is not a number throws here, before anything is
                                     // changed.
-                                    if (Range.Exists(s => Convert.ToDecimal(RangeValue) > ((decimal) s.BeginTime/10)
-                                        && (Convert.ToDecimal(RangeValue) < ((decimal) s.EndTime/10))))
+                                    if (Range.Exists(s => Convert.ToDecimal(RangeValue) > ((decimal)s.StartT / 100)
+                                        && (Convert.ToDecimal(RangeValue) < ((decimal)s.EndT / 100))))
                                     {
                                         // The base offset is the first timing of the control
-                                        // signal with Index 6, and that entry must exist. It is
+                                        // supply signal, and that entry must exist. It is
                                         // read before the pair is changed. When row 0 is edited,
                                         // SigTimings[0] is itself the begin being moved, so later
                                         // edits are offset from the new value.
                                         uint CH_Begin =
-                                            _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(s => s.Index == 6).
+                                            _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
                                                 SigTimings[0].Time;
 
                                         // Row r owns timings 2r (begin) and 2r+1 (end). The list
                                         // must hold at least 2r+2 entries.
                                         SigTiming ctrlsigbegin =
-                                            _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(s => s.Index == 6).
+                                            _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
                                                 SigTimings[e.RowIndex*2];
 
                                         SigTiming ctrlsigend =
-                                            _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(s => s.Index == 6).
+                                            _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
                                                 SigTimings[e.RowIndex*2 + 1];
 
                                         // The length must be taken before begin is overwritten, or
@@ -76,10 +76,10 @@ namespace WELBEVIO
 
                                         // The changed begin and end locals are stored back into
                                         // the list so the list holds the new times.
-                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(s => s.Index == 6).
+                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
                                             SigTimings[e.RowIndex*2] = ctrlsigbegin;
 
-                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(s => s.Index == 6).
+                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
                                             SigTimings[e.RowIndex*2 + 1] = ctrlsigend;
                                     }
                                     else
@@ -108,25 +108,25 @@ namespace WELBEVIO
 
                                     List<WaveSeg> Range =
                                         _waveformFileEpsonL1440New.SectionData.WfDatas[0].WaveSegs.FindAll(s =>
-                                            s.Coeffindex == 0 && s.TLevelIndex == 1);
+                                            s.Coeffindex == 0 && s.DrvVolt == 0);
 
-                                    if (Range.Exists(s => Convert.ToDecimal(RangeValue) > ((decimal) s.BeginTime/10)
-                                        && (Convert.ToDecimal(RangeValue) < ((decimal) s.EndTime/10))))
+                                    if (Range.Exists(s => Convert.ToDecimal(RangeValue) > ((decimal)s.StartT / 100)
+                                        && (Convert.ToDecimal(RangeValue) < ((decimal)s.EndT / 100))))
                                     {
                                         // Same units, pair layout and write-back as the
                                         // old-structure branch above.
                                         uint CH_Begin =
-                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(s => s.Index == 6)
+                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
                                                 .
                                                 SigTimings[0].Time;
 
                                         SigTiming ctrlsigbegin =
-                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(s => s.Index == 6)
+                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
                                                 .
                                                 SigTimings[e.RowIndex*2];
 
                                         SigTiming ctrlsigend =
-                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(s => s.Index == 6)
+                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
                                                 .
                                                 SigTimings[e.RowIndex*2 + 1];
 
@@ -136,10 +136,10 @@ namespace WELBEVIO
 
                                         ctrlsigend.Time = ctrlsigbegin.Time + TimeLength;
 
-                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(s => s.Index == 6).
+                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
                                             SigTimings[e.RowIndex*2] = ctrlsigbegin;
 
-                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(s => s.Index == 6).
+                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
                                             SigTimings[e.RowIndex*2 + 1] = ctrlsigend;
                                     }
                                     else
@@ -156,15 +156,15 @@ namespace WELBEVIO
                                         dataGridView_L1440_CH_Begin1[e.ColumnIndex, e.RowIndex].Value.ToString();
                                     //谐振脉冲范围判断
                                     List<WaveSeg> Range = wf.ChgdData[0].WaveSegs.FindAll(s =>
-                                        s.Coeffindex == 0 && s.TLevelIndex == 1);
+                                        s.Coeffindex == 0 && s.DrvVolt == 0);
 
-                                    if (Range.Exists(s => Convert.ToDecimal(RangeValue) > ((decimal)s.BeginTime / 10)
-                                        && (Convert.ToDecimal(RangeValue) < ((decimal)s.EndTime / 10))))
+                                    if (Range.Exists(s => Convert.ToDecimal(RangeValue) > ((decimal)s.StartT / 100)
+                                        && (Convert.ToDecimal(RangeValue) < ((decimal)s.EndT / 100))))
                                     {
                                         // The offset still comes from the base section's control
-                                        // signal with Index 6, not from the changed curve.
+                                        // supply signal, not from the changed curve.
                                         uint CH_Begin =
-                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(s => s.Index == 6)
+                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
                                                 .
                                                 SigTimings[0].Time;
                                         // In a changed curve the pair is held in
@@ -211,23 +211,23 @@ namespace WELBEVIO
                                     //谐振脉冲范围判断
 
                                     List<WaveSeg> Range = _waveformFileEpsonS2840.SectionData.WfDatas[0].WaveSegs.FindAll(s =>
-                                        s.Coeffindex == 0 && s.TLevelIndex == 1);
+                                        s.Coeffindex == 0 && s.DrvVolt == 0);
 
-                                    if (Range.Exists(s => Convert.ToDecimal(RangeValue) > ((decimal)s.BeginTime / 10)
-                                        && (Convert.ToDecimal(RangeValue) < ((decimal)s.EndTime / 10))))
+                                    if (Range.Exists(s => Convert.ToDecimal(RangeValue) > ((decimal)s.StartT / 100)
+                                        && (Convert.ToDecimal(RangeValue) < ((decimal)s.EndT / 100))))
                                     {
                                         // The base offset is read before the pair is changed, so
                                         // an edit to row 0 uses the old start.
                                         uint CH_Begin =
-                                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(s => s.Index == 6).
+                                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
                                                 SigTimings[0].Time;
 
                                         SigTiming ctrlsigbegin =
-                                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(s => s.Index == 6).
+                                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
                                                 SigTimings[e.RowIndex * 2];
 
                                         SigTiming ctrlsigend =
-                                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(s => s.Index == 6).
+                                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
                                                 SigTimings[e.RowIndex * 2 + 1];
 
                                         // Taken before begin is overwritten so the pulse width is
@@ -240,10 +240,10 @@ namespace WELBEVIO
 
                                         ctrlsigend.Time = ctrlsigbegin.Time + TimeLength;
 
-                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(s => s.Index == 6).
+                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
                                             SigTimings[e.RowIndex * 2] = ctrlsigbegin;
 
-                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(s => s.Index == 6).
+                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
                                             SigTimings[e.RowIndex * 2 + 1] = ctrlsigend;
                                     }
                                     else
@@ -269,26 +269,26 @@ namespace WELBEVIO
 
                                         List<WaveSeg> Range =
                                             _waveformFileEpsonS2840New.SectionData.WfDatas[0].WaveSegs.FindAll(s =>
-                                                s.Coeffindex == 0 && s.TLevelIndex == 1);
+                                                s.Coeffindex == 0 && s.DrvVolt == 0);
 
-                                        if (Range.Exists(s => Convert.ToDecimal(RangeValue) > ((decimal)s.BeginTime / 10)
-                                            && (Convert.ToDecimal(RangeValue) < ((decimal)s.EndTime / 10))))
+                                        if (Range.Exists(s => Convert.ToDecimal(RangeValue) > ((decimal)s.StartT / 100)
+                                            && (Convert.ToDecimal(RangeValue) < ((decimal)s.EndT / 100))))
                                         {
                                             // Same units, pair layout and write-back as the S2840
                                             // old-structure branch.
                                             uint CH_Begin =
                                                 _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(s =>
-                                                    s.Index == 6).
+                                                    IsSupplyCtrlSig(s)).
                                                     SigTimings[0].Time;
 
                                             SigTiming ctrlsigbegin =
                                                 _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(s =>
-                                                    s.Index == 6).
+                                                    IsSupplyCtrlSig(s)).
                                                     SigTimings[e.RowIndex * 2];
 
                                             SigTiming ctrlsigend =
                                                 _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(s =>
-                                                    s.Index == 6).
+                                                    IsSupplyCtrlSig(s)).
                                                     SigTimings[e.RowIndex * 2 + 1];
 
                                             uint TimeLength = ctrlsigend.Time - ctrlsigbegin.Time;
@@ -297,10 +297,10 @@ namespace WELBEVIO
 
                                             ctrlsigend.Time = ctrlsigbegin.Time + TimeLength;
 
-                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(s => s.Index == 6).
+                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
                                                 SigTimings[e.RowIndex * 2] = ctrlsigbegin;
 
-                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(s => s.Index == 6).
+                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
                                                 SigTimings[e.RowIndex * 2 + 1] = ctrlsigend;
                                         }
                                         else
@@ -316,16 +316,16 @@ namespace WELBEVIO
                                             dataGridView_L1440_CH_Begin1[e.ColumnIndex, e.RowIndex].Value.ToString();
                                         //谐振脉冲范围判断
                                         List<WaveSeg> Range = wf.ChgdData[0].WaveSegs.FindAll(s =>
-                                            s.Coeffindex == 0 && s.TLevelIndex == 1);
+                                            s.Coeffindex == 0 && s.DrvVolt == 0);
 
-                                        if (Range.Exists(s => Convert.ToDecimal(RangeValue) > ((decimal)s.BeginTime / 10)
-                                            && (Convert.ToDecimal(RangeValue) < ((decimal)s.EndTime / 10))))
+                                        if (Range.Exists(s => Convert.ToDecimal(RangeValue) > ((decimal)s.StartT / 100)
+                                            && (Convert.ToDecimal(RangeValue) < ((decimal)s.EndT / 100))))
                                         {
                                             // The offset comes from the base section, not from the
                                             // changed curve.
                                             uint CH_Begin =
                                                 _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(s =>
-                                                    s.Index == 6).
+                                                    IsSupplyCtrlSig(s)).
                                                     SigTimings[0].Time;
                                             SigTiming ctrlsigbegin = wf.ChgdData[0].SigTime[e.RowIndex * 2];
 

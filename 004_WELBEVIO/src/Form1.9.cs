@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using WELBEVIO.Properties;
-using NamidaControl;
-using LABELINFO;
 using PrinterStubC;
-using MyControl;
 
 namespace WELBEVIO
 {

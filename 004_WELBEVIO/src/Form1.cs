@@ -69,13 +69,6 @@ namespace WELBEVIO
         /// </summary>
         WfStructVersionEnum WfStructVersion = WfStructVersionEnum.V5;//波形结构版本
 
-        public Form1()
-        {
-            // Creates and lays out the designer controls declared below. Any field that refers to
-            // a control is null until this call returns, so control access must come after it.
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Readonly and initialised to false. Only a constructor of this class can change it, and
         /// the constructor shown here leaves it false.

@@ -1,7 +1,6 @@
 using System.IO;
 using System.IO.Compression;
 using System.Windows.Forms;
-using BYHXControls;
 
 namespace WELBEVIO
 {

@@ -2,7 +2,6 @@ using SolteBex;
 using System;
 using System.IO.Compression;
 using System.Windows.Forms;
-using BYHXControls;
 using System.Security.Policy;
 
 namespace WELBEVIO
