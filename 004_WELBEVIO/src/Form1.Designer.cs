@@ -264,7 +264,6 @@ namespace WELBEVIO
             this.toolStripStatusLabel_StatusCode = new System.Windows.Forms.ToolStripStatusLabel();
             this.button_DownloadAll = new System.Windows.Forms.Button();
             this.toolStripMenuItem_ClearWF = new System.Windows.Forms.ToolStripMenuItem();
-            ((System.ComponentModel.ISupportInitialize)(this.chart_Waveform)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_Lines)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_CH_Begin)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_Section)).BeginInit();
@@ -274,11 +273,9 @@ namespace WELBEVIO
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_SCK_Begin_1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LAT_Begin_2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numIFS)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440_CH_Begin1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440_CH_Begin2)).BeginInit();
@@ -289,12 +286,10 @@ namespace WELBEVIO
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_IFSL1440)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LableVolt4)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LableVolt3)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_calibration3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440_CH_Begin3)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform4)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section4)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_calibration4)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines4)).BeginInit();
@@ -452,7 +447,6 @@ namespace WELBEVIO
             this.chart_Waveform.Location = new System.Drawing.Point(3, 17);
             this.chart_Waveform.Size = new System.Drawing.Size(934, 310);
             this.chart_Waveform.Name = "chart_Waveform";
-            this.chart_Waveform.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
             // 
             // panel1
             // 
@@ -927,7 +921,6 @@ namespace WELBEVIO
             this.chart_L1440Waveform1.Location = new System.Drawing.Point(3, 17);
             this.chart_L1440Waveform1.Size = new System.Drawing.Size(600, 310);
             this.chart_L1440Waveform1.Name = "chart_L1440Waveform1";
-            this.chart_L1440Waveform1.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
             // 
             // dataGridView_L1440Section1
             // 
@@ -1057,7 +1050,6 @@ namespace WELBEVIO
             this.chart_L1440Waveform2.Location = new System.Drawing.Point(3, 17);
             this.chart_L1440Waveform2.Size = new System.Drawing.Size(600, 310);
             this.chart_L1440Waveform2.Name = "chart_L1440Waveform2";
-            this.chart_L1440Waveform2.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
             // 
             // dataGridView_L1440Section2
             // 
@@ -1443,7 +1435,6 @@ namespace WELBEVIO
             this.chart_L1440Waveform3.Location = new System.Drawing.Point(3, 17);
             this.chart_L1440Waveform3.Size = new System.Drawing.Size(600, 310);
             this.chart_L1440Waveform3.Name = "chart_L1440Waveform3";
-            this.chart_L1440Waveform3.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
             // 
             // dataGridView_L1440Section3
             // 
@@ -1591,7 +1582,6 @@ namespace WELBEVIO
             this.chart_L1440Waveform4.Location = new System.Drawing.Point(3, 17);
             this.chart_L1440Waveform4.Size = new System.Drawing.Size(600, 310);
             this.chart_L1440Waveform4.Name = "chart_L1440Waveform4";
-            this.chart_L1440Waveform4.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
             // 
             // dataGridView_L1440Section4
             // 
@@ -2310,7 +2300,6 @@ namespace WELBEVIO
             this.MainMenuStrip = this.menuStrip_Main;
             this.Name = "Form1";
             this.Text = "WELBEVIO";
-            ((System.ComponentModel.ISupportInitialize)(this.chart_Waveform)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_Lines)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_CH_Begin)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_Section)).EndInit();
@@ -2320,11 +2309,9 @@ namespace WELBEVIO
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_SCK_Begin_1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LAT_Begin_2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numIFS)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440_CH_Begin1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440_CH_Begin2)).EndInit();
@@ -2335,12 +2322,10 @@ namespace WELBEVIO
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_IFSL1440)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LableVolt4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LableVolt3)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_calibration3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440_CH_Begin3)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_calibration4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines4)).EndInit();

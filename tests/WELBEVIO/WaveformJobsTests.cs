@@ -1,0 +1,243 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using CyUSB;
+using SolteBex;
+using WELBEVIO;
+using Xunit;
+
+namespace Tests.WELBEVIO
+{
+    [CollectionDefinition("WELBEVIO", DisableParallelization = true)]
+    public class WelbevioCollection { }
+
+    /// <summary>
+    /// The DX5-family jobs of the waveform editor, on Form1 built behind the licence check with the
+    /// board type a MainForm button gives. The test plays the driver where a real one would post a
+    /// kernel message, and answers every message box from a timer on the UI thread.
+    /// </summary>
+    [Collection("WELBEVIO")]
+    public class WaveformJobsTests : IDisposable
+    {
+        private const ushort Board = 2;
+        private readonly Timer _closer = new Timer { Interval = 100 };
+        private readonly List<Form> _forms = new List<Form>();
+
+        public WaveformJobsTests()
+        {
+            // Any message box is answered Yes (OK boxes just close).
+            _closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().DeclaringType == typeof(MessageBox) && !f.InvokeRequired)
+                        f.DialogResult = DialogResult.Yes;
+            };
+            _closer.Start();
+        }
+
+        public void Dispose()
+        {
+            _closer.Dispose();
+            foreach (Form f in _forms)
+                f.Dispose();
+        }
+
+        private static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        private static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        private static void Click(object o, string handler)
+        {
+            Call(o, handler, null, EventArgs.Empty);
+        }
+
+        private static void PumpUntil(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>The board type the MainForm button gives, then Form1 for it, shown.</summary>
+        private Form1 Open(string button)
+        {
+            var mainForm = new MainForm();
+            _forms.Add(mainForm);
+            mainForm.Show();
+            Click(mainForm, button);
+            Assert.True(mainForm.ExtractSuccess);
+            var form1 = new Form1 { ApplicationType = mainForm.ApplicationType };
+            _forms.Add(form1);
+            form1.Show();
+            Get<ComboBox>(form1, "comboBox_HeadBoardIndex_DX5").SelectedIndex = Board;
+            return form1;
+        }
+
+        private static byte[] Bytes<T>(T record)
+        {
+            var buf = new byte[Marshal.SizeOf(typeof(T))];
+            IntPtr p = Marshal.AllocHGlobal(buf.Length);
+            Marshal.StructureToPtr(record, p, false);
+            Marshal.Copy(p, buf, 0, buf.Length);
+            Marshal.FreeHGlobal(p);
+            return buf;
+        }
+
+        /// <summary>
+        /// The board's waveform data: one VSD11 wave of three segments, its control signal and one
+        /// total time, each table at its TabStart.
+        /// </summary>
+        private static byte[] BoardWave()
+        {
+            int head = Marshal.SizeOf(typeof(WaveSaveInfo));
+            var info = new WaveSaveInfo
+            {
+                TabStart = new uint[7], WaveFlag = new byte[11], WaveLen = new ushort[11],
+                ResNum = 1, ResStart = 10000, ResGap = 1
+            };
+            info.WaveFlag[(int)WaveType.VSD11] = 1;
+            info.WaveLen[(int)WaveType.VSD11] = 3;
+            info.TabStart[0] = (uint)head;
+            info.TabStart[4] = info.TabStart[0] + 3 * 4;
+            info.TabStart[5] = info.TabStart[4] + (uint)Marshal.SizeOf(typeof(EpsonCtrlSignal));
+            var data = new List<byte>(Bytes(info));
+            foreach (var seg in new[] { new WaveSegment { Voltage = 300, StepCount = 24 }, new WaveSegment { Voltage = 500, StepCount = 60 }, new WaveSegment { Voltage = 100, StepCount = 36 } })
+                data.AddRange(Bytes(seg));
+            data.AddRange(Bytes(new EpsonCtrlSignal { CH_Begin_1 = 96, LAT_Begin_2 = 48, WaveBeginTime = 96, WaveTotalTime = 500 }));
+            data.AddRange(BitConverter.GetBytes((ushort)500));
+            return data.ToArray();
+        }
+
+        private static string WaveFile(byte vid, byte[] data)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "welbevio-" + Guid.NewGuid().ToString("N") + ".wave");
+            File.WriteAllText(file, Convert.ToBase64String(new[] { vid }.Concat(data).ToArray()));
+            return file;
+        }
+
+        private static string Describe(WaveData w)
+        {
+            return string.Join(";", w.Waveforms.Select(f => f.Type + ":" + string.Join(",", f.WaveSegments.Select(s => s.Voltage + "/" + s.StepCount))))
+                + "|" + string.Join(";", w.EpsonCtrlSignals.Select(s => s.CH_Begin_1 + "," + s.LAT_Begin_2 + "," + s.WaveBeginTime + "," + s.WaveTotalTime))
+                + "|" + string.Join(";", w.ToltalTimes.Select(t => string.Join(",", t)));
+        }
+
+        // Under Mono the chart's Series.Add is not implemented: the redraw that follows the first
+        // grid row throws, so the import stops there (and shows its error box). The waveform is
+        // loaded before that.
+        [Fact]
+        public void ExportedWaveFileImportsAsTheSameWaveform()
+        {
+            Form1 form1 = Open("button_Yan2_DX5_Click");
+            Call(form1, "ImportFile_DX5_XP600_5113", WaveFile(7, BoardWave()));
+            Get<TextBox>(form1, "textBox_WFName").Text = "wave1";
+
+            string exported = Path.Combine(Path.GetTempPath(), "welbevio-" + Guid.NewGuid().ToString("N") + ".wave");
+            Call(form1, "SaveWaveformFile_DX5_XP600_5113", exported, (byte)7);
+
+            Form1 again = Open("button_Yan2_DX5_Click");
+            Call(again, "ImportFile_DX5_XP600_5113", exported);
+            Assert.Equal(7, Convert.FromBase64String(File.ReadAllText(exported))[0]);
+            Assert.Equal(Describe(Get<WaveData>(form1, "_waveData")), Describe(Get<WaveData>(again, "_waveData")));
+            Assert.True(Get<bool>(again, "_isWelbevioFile"));
+            Assert.StartsWith("wave1", Get<JetConditionFile>(again, "_jetConditionFile").HeadInfo.JcFileInfos[0].Contents);
+        }
+
+        [Fact]
+        public void ReadFromTheBoardFillsTheGrid()
+        {
+            Form1 form1 = Open("button_Yan2_5113_Click");
+            PrinterBoard.SetBlock("WaveForm", BoardWave());
+            BoardMemory.Write(0x80, Board, 0, new byte[8], 8);
+
+            Click(form1, "button_ReadWaveform_Click");
+            var request = new byte[3];
+            PumpUntil(() => BoardMemory.Read(0x80, Board, 0, request, 3) == 3 && request[1] == 0x70);
+            PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_WAVEDATACHANGE, 0);
+
+            // As in the import above, filling the grid stops at the first row's redraw.
+            var waveTypes = Get<ComboBox>(form1, "comboBox_WaveType");
+            PumpUntil(() => waveTypes.Items.Count > 0);
+            Assert.Equal(new byte[] { 0xC5, 0x70, 0 }, request);
+            Assert.Equal("VSD11", waveTypes.Items[0].ToString());
+            Assert.Equal(new ushort[] { 300, 500, 100 }, Get<WaveData>(form1, "_waveData").Waveforms[0].WaveSegments.Select(x => x.Voltage));
+        }
+
+        [Fact]
+        public void DownloadLandsTheWaveformInTheBoard()
+        {
+            Form1 form1 = Open("button_Yan2_4720_Click");
+            Call(form1, "ImportFile_DX5_XP600_5113", WaveFile(0, BoardWave()));
+            Get<ComboBox>(form1, "comboBox_HeadIndex_DX5").SelectedIndex = 3;
+            PrinterBoard.SetBlock("WaveForm", new byte[0]);
+
+            Click(form1, "button_Download_Click");
+            PumpUntil(() => PrinterBoard.GetBlock("WaveForm").Length > 0);
+
+            byte[] packet = PrinterBoard.GetBlock("WaveForm");
+            byte[] saved = Convert.FromBase64String(File.ReadAllText(Path.Combine(Application.StartupPath, "temp.wave")));
+            Assert.Equal(0x3B, packet[0]);
+            Assert.Equal(Board * 8 + 3, packet[2]);
+            Assert.Equal(1, packet[19]);
+            Assert.Equal(saved.Skip(1), packet.Skip(21));
+        }
+
+        [Fact]
+        public void ShockSettingsSetThenGet()
+        {
+            Form1 form1 = Open("button_Yan2_DX5_Click");
+            var period = Get<NumericUpDown>(form1, "numericUpDown_ShockPeriod");
+            var times = Get<NumericUpDown>(form1, "numericUpDown_ShockTimes");
+            var interval = Get<NumericUpDown>(form1, "numericUpDown_ShockInterval");
+            period.Value = 1500;
+            times.Value = 3;
+            interval.Value = 20;
+
+            Click(form1, "button_SetShock_Click");
+            var set = new byte[15];
+            BoardMemory.Read(0x80, Board, 0, set, set.Length);
+            Assert.Equal(new byte[] { 0xC5, 0xDD, 0 }, set.Take(3));
+            Assert.Equal(1500u, BitConverter.ToUInt32(set, 3));
+            Assert.Equal(3u, BitConverter.ToUInt32(set, 7));
+            Assert.Equal(20u, BitConverter.ToUInt32(set, 11));
+
+            // The board answers the get with what was set.
+            period.Value = times.Value = interval.Value = 0;
+            PrinterBoard.SetBlock("WaveForm", set);
+            Click(form1, "button_GetShock_Click");
+            var request = new byte[2];
+            PumpUntil(() => BoardMemory.Read(0x80, Board, 0, request, 2) == 2 && request[1] == 0xDE);
+            PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_WAVEDATACHANGE, 0);
+            PumpUntil(() => period.Value == 1500);
+            Assert.Equal(3, times.Value);
+            Assert.Equal(20, interval.Value);
+        }
+
+        [Fact]
+        public void EraseFlashSendsTheEraseCommandToTheChosenBoard()
+        {
+            Form1 form1 = Open("button_Yan2_DX5_Click");
+            BoardMemory.Write(0x80, Board, 0, new byte[2], 2);
+
+            Call(form1, "toolStripMenuItem_ClearWF_Click", null, EventArgs.Empty);
+
+            var command = new byte[2];
+            BoardMemory.Read(0x80, Board, 0, command, 2);
+            Assert.Equal(new byte[] { 0xC5, 0xE4 }, command);
+        }
+    }
+}
