@@ -4,7 +4,6 @@ using System.ComponentModel;
 using SolteBex;
 using System.Runtime.InteropServices;
 
-using PrinterStub;
 using System.Drawing;
 using System.Windows;
 using EpsonControlLibrary;
