@@ -55,7 +55,7 @@ namespace FactoryWrite
     /// The board's configuration record as the logo form uses it: watermark flag (1 = shown) and
     /// the logo name, NUL-padded.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Ansi)]
+    [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Unicode)]
     public struct PM_ConfigData
     {
         public byte bitFlag;

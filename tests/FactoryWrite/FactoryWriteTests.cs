@@ -1,0 +1,303 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using CyUSB;
+using EpsonControlLibrary;
+using FactoryWrite;
+using FactoryWriter;
+using SolteBex;
+using SolteBex.Setting;
+using Xunit;
+
+namespace Tests.FactoryWrite
+{
+    [Collection("SolteBex")]
+    public class FactoryWriteTests
+    {
+        private static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static void Click(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs act while a UI-thread timer answers each modal dialog it opens: a file dialog gets
+        /// file and its accept button, any other is closed. Returns the dialogs' types.
+        /// </summary>
+        private static List<Type> WithDialogs(Action act, string file = null)
+        {
+            List<Form> seen = new List<Form>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in new ArrayList(Application.OpenForms))
+                {
+                    if (!f.Modal)
+                        continue;
+                    ComboBox name = null;
+                    Button accept = null;
+                    FindFileControls(f, ref name, ref accept);
+                    bool first = !seen.Contains(f);
+                    if (first)
+                        seen.Add(f);
+                    if (name == null || file == null)
+                        f.Close();
+                    else if (first)
+                    {
+                        name.Text = file;
+                        accept.PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Dispose(); }
+            return seen.ConvertAll(f => f.GetType());
+        }
+
+        private static void FindFileControls(Control parent, ref ComboBox name, ref Button accept)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                    name = (ComboBox)c;
+                if (c is Button && (c.Text == "Save" || c.Text == "Open"))
+                    accept = (Button)c;
+                FindFileControls(c, ref name, ref accept);
+            }
+        }
+
+        private static byte[] Read(int cmd, ushort value, ushort index, int len)
+        {
+            byte[] buf = new byte[len];
+            BoardMemory.Read(cmd, value, index, buf, len);
+            return buf;
+        }
+
+        [Fact]
+        public void MainWindowOpensEachSettingsFormFromItsMenu()
+        {
+            using (PrinterWrite main = new PrinterWrite())
+            {
+                main.Show();
+                ToolStripMenuItem settings = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
+                Assert.Equal(9, settings.DropDownItems.Count);
+                List<Type> opened = WithDialogs(() => settings.DropDownItems[2].PerformClick());
+                Assert.Contains(typeof(OriginOffsetForm), opened);
+            }
+        }
+
+        [Fact]
+        public void SprayingReadShowsTheBoardAndWriteLandsTheEdits()
+        {
+            EpsonLCD.SetSprayingSetting(new SprayingInfo { IsOpenBefore = true, IntensityBefore = 3, TimeBefore = 25, TimeHand = 40, ASF = 500 });
+            using (EpsonCleanForm2 form = new EpsonCleanForm2())
+            {
+                form.Show();
+                Assert.True(Get<CheckBox>(form, "cbxIsOpenBefore").Checked);
+                Assert.Equal(2.5m, Get<NumericUpDown>(form, "numST").Value);
+                Assert.Equal(4m, Get<NumericUpDown>(form, "numMST").Value);
+                Get<NumericUpDown>(form, "numMST").Value = 1.5m;
+                Click(form, "m_buttonWrite_Click");
+            }
+            SprayingInfo info = new SprayingInfo();
+            EpsonLCD.GetSprayingSetting(ref info);
+            Assert.Equal(15, info.TimeHand);
+            Assert.Equal(3, info.IntensityBefore);
+            Assert.Equal(500, info.ASF);
+        }
+
+        [Fact]
+        public void CleanModesReadFromTheBoardAndWriteKeepsTheBoardsHeadMask()
+        {
+            // Mode 2 (Weak): read with value 3, written with value 2, the mode in the index's high byte.
+            BoardMemory.Write(0x7F, 3, 0x200, PubFunc.StructToBytes(new IxdazaCleanParameter { HeadMask = 7, SuckInkTime = 30 }), 11);
+            using (EpsonCleanForm4 form = new EpsonCleanForm4())
+            {
+                form.Show();
+                Click(form, "m_btnRead_Click");
+                IxdazaCleanControl weak = Get<IxdazaCleanControl>(form, "ixdazaCleanControl3");
+                Assert.Equal(30, weak.GetCleanParameter().SuckInkTime);
+                Get<NumericUpDown>(weak, "m_numInputAirTime").Value = 12;
+                Click(form, "m_btnWrite_Click");
+            }
+            IxdazaCleanParameter written = (IxdazaCleanParameter)PubFunc.BytesToStruct(Read(0x7F, 2, 0x200, 11), typeof(IxdazaCleanParameter));
+            Assert.Equal(7, written.HeadMask);
+            Assert.Equal(30, written.SuckInkTime);
+            Assert.Equal(12, written.InputAirTime);
+        }
+
+        [Fact]
+        public void CleanModesExportedToXmlImportBack()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "awcp-" + Guid.NewGuid().ToString("N") + ".xml");
+            using (EpsonCleanForm4 form = new EpsonCleanForm4())
+            {
+                form.Show();
+                Get<NumericUpDown>(Get<IxdazaCleanControl>(form, "ixdazaCleanControl1"), "m_numSuckInkTime").Value = 11;
+                Get<NumericUpDown>(Get<IxdazaCleanControl>(form, "ixdazaCleanControl4"), "m_numHeadBox_Z_SuckPos").Value = 44;
+                WithDialogs(() => Click(form, "m_btnExport_Click"), file);
+            }
+            Assert.Equal(4, new System.Xml.XmlDocument { InnerXml = File.ReadAllText(file) }.DocumentElement.SelectNodes("IxdazaCleanParameter").Count);
+            using (EpsonCleanForm4 form = new EpsonCleanForm4())
+            {
+                form.Show();
+                WithDialogs(() => Click(form, "m_btnImport_Click"), file);
+                Assert.Equal(11, Get<IxdazaCleanControl>(form, "ixdazaCleanControl1").GetCleanParameter().SuckInkTime);
+                Assert.Equal(44, Get<IxdazaCleanControl>(form, "ixdazaCleanControl4").GetCleanParameter().HeadBox_Z_SuckPos);
+            }
+        }
+
+        [Fact]
+        public void OriginOffsetReadShowsMillimetresAndSetWritesTheRecord()
+        {
+            // Address 5, tag 0xAA, offsets in 1e-5 inch: 100000 is 25.4 mm.
+            BoardMemory.Write(0x7F, 28, 5, PubFunc.StructToBytes(new OriginOffset { tage = 0xAA, XOriginOffset = 100000, YOriginOffset = 50000, ZOriginOffset = 0 }), 13);
+            using (OriginOffsetForm form = new OriginOffsetForm())
+            {
+                form.Show();
+                Assert.Equal(25.4m, Get<NumericUpDown>(form, "m_NumericUpDown_X").Value);
+                Assert.Equal(12.7m, Get<NumericUpDown>(form, "m_NumericUpDown_Y").Value);
+                Get<NumericUpDown>(form, "m_NumericUpDown_Z").Value = 2.54m;
+                Click(form, "m_Button_Set_Click");
+            }
+            OriginOffset written = (OriginOffset)PubFunc.BytesToStruct(Read(0x7F, 36, 5, 13), typeof(OriginOffset));
+            Assert.Equal(0xAA, written.tage);
+            Assert.Equal(100000, written.XOriginOffset);
+            Assert.Equal(10000, written.ZOriginOffset);
+        }
+
+        [Fact]
+        public void OriginOffsetWithoutItsTagIsRefusedAndShownAsZero()
+        {
+            BoardMemory.Write(0x7F, 28, 5, PubFunc.StructToBytes(new OriginOffset { tage = 0x55, XOriginOffset = 100000 }), 13);
+            using (OriginOffsetForm form = new OriginOffsetForm())
+            {
+                List<Type> dialogs = WithDialogs(() => form.Show());
+                Assert.Single(dialogs);
+                Assert.Equal(0m, Get<NumericUpDown>(form, "m_NumericUpDown_X").Value);
+            }
+        }
+
+        [Fact]
+        public void XYDistanceReadShowsTheBoardSkipsOutOfRangeAndSetWrites()
+        {
+            // The reply carries X at byte 2 and Y at byte 6; X below the box's minimum 0 is not taken.
+            byte[] reply = new byte[10];
+            BitConverter.GetBytes(-5).CopyTo(reply, 2);
+            BitConverter.GetBytes(-7000).CopyTo(reply, 6);
+            BoardMemory.Write(127, 74, 0, reply, reply.Length);
+            using (XYDistanceSetForm form = new XYDistanceSetForm())
+            {
+                form.Show();
+                Assert.Equal(0m, Get<NumericUpDown>(form, "m_NumericUpDown_X").Value);
+                Assert.Equal(-7000m, Get<NumericUpDown>(form, "m_NumericUpDown_Y").Value);
+                Get<NumericUpDown>(form, "m_NumericUpDown_X").Value = 1000;
+                Click(form, "m_Button_Set_Click");
+            }
+            byte[] sent = Read(127, 87, 0, 8);
+            Assert.Equal(1000, BitConverter.ToInt32(sent, 0));
+            Assert.Equal(-7000, BitConverter.ToInt32(sent, 4));
+        }
+
+        [Fact]
+        public void LogoReadSelectsTheBoardsLogoAndSaveWritesTheChoice()
+        {
+            PM_ConfigData config = new PM_ConfigData { bitFlag = 1, logo = new char[24] };
+            "jiguang".CopyTo(0, config.logo, 0, 7);
+            PrinterBoard.Set(config);
+            using (LogoSetting form = new LogoSetting())
+            {
+                form.Show();
+                ComboBox list = Get<ComboBox>(form, "cmbLogoList");
+                Assert.Equal("JIGUANG", list.Text);
+                Assert.True(Get<CheckBox>(form, "checkBoxWaterMark").Checked);
+                list.SelectedIndex = 1;
+                Get<CheckBox>(form, "checkBoxWaterMark").Checked = false;
+                WithDialogs(() => Click(form, "btnSave_Click"));
+            }
+            PrinterBoard.Get(ref config);
+            Assert.Equal("XULI", new string(config.logo).TrimEnd('\0'));
+            Assert.Equal(0, config.bitFlag);
+        }
+
+        [Fact]
+        public void UVLampTimesShowTheBoardAndResetClearsOnlyTheLeftLamp()
+        {
+            // With the head on the left the left lamp is the back one.
+            bool headLeft = FactoryDataHelper.Instance.IsHeadLeft;
+            PrinterBoard.SetBlock(headLeft ? "UVBackUsedTime" : "UVFrontUsedTime", BitConverter.GetBytes(3723));
+            PrinterBoard.SetBlock(headLeft ? "UVFrontUsedTime" : "UVBackUsedTime", BitConverter.GetBytes(7200));
+            using (ResetForm form = new ResetForm())
+            {
+                form.Show();
+                Assert.Equal("1h:2m:3s", Get<Label>(form, "m_leftLightTime").Text);
+                WithDialogs(() => Click(form, "m_buttonResetLeftLightTime_Click"));
+                Assert.Equal("0h:0m:0s", Get<Label>(form, "m_leftLightTime").Text);
+                Assert.Equal("2h:0m:0s", Get<Label>(form, "m_rightLightTime").Text);
+            }
+        }
+
+        [Fact]
+        public void UVSettingShowsTheBoardAndOkWritesTheEdits()
+        {
+            EPR_UVSetting setting = new EPR_UVSetting { Power = new byte[13], UV_Light_Length = 2.5f };
+            setting.Power[0] = 0x05;
+            EpsonLCD.SetEPR_UVSetting(setting);
+            using (UVSettingForm form = new UVSettingForm())
+            {
+                form.Show();
+                UVSetting shown = (UVSetting)Get<PropertyGrid>(form, "propertyGrid1").SelectedObject;
+                Assert.Equal("1%;3%", shown.AvailablePowers);
+                shown.Head_Region_length = 7f;
+                Click(form, "m_buttonOK_Click");
+            }
+            EpsonLCD.GetEPR_UVSetting(ref setting);
+            Assert.Equal(7f, setting.Head_Region_length);
+            Assert.Equal(2.5f, setting.UV_Light_Length);
+        }
+
+        [Fact]
+        public void WorkPositionShowsFactoryDataInTheUnitAndOkStoresInches()
+        {
+            FactoryDataHelper.Instance.WorkPosWidth = 2f;
+            AllParam allParam = new AllParam();
+            allParam.Preference.Unit = UILengthUnit.mm;
+            using (WorkPosSettingForm form = new WorkPosSettingForm(allParam))
+            {
+                form.Show();
+                NumericUpDown width = Get<NumericUpDown>(form, "m_numericUpDownWorkPosWidth");
+                Assert.Equal(50.8m, width.Value);
+                width.Value = 25.4m;
+                Click(form, "m_btnOK_Click");
+            }
+            SFWFactoryData onBoard = new SFWFactoryData();
+            CoreInterface.GetFWFactoryData(ref onBoard);
+            Assert.Equal(1f, BitConverter.ToSingle(onBoard.m_nReserve, 8), 4);
+        }
+
+        [Fact]
+        public void MiscShowsZOriginMaxInTheUnitAndOkStoresInches()
+        {
+            PrinterSettingHelper.ZOriginMax = 0.5f;
+            AllParam allParam = new AllParam();
+            allParam.Preference.Unit = UILengthUnit.mm;
+            using (MiscSettingForm form = new MiscSettingForm(allParam))
+            {
+                form.Show();
+                NumericUpDown max = Get<NumericUpDown>(form, "m_numericUpDownZOriginMax");
+                Assert.Equal(12.7m, max.Value);
+                max.Value = 25.4m;
+                Click(form, "m_btnOK_Click");
+            }
+            Assert.Equal(1f, PrinterSettingHelper.ZOriginMax, 4);
+        }
+    }
+}
