@@ -104,9 +104,8 @@ namespace AppFramework
         public bool SaveDocument()
         {
             bool bResult = false;
-            // Only an exact empty string means "never saved" and brings up the dialog; a null path
-            // falls through to Save with no path chosen.
-            if (string.Empty == m_Doc.FilePath)
+            // A null or empty path means "never saved" and brings up the dialog.
+            if (string.IsNullOrEmpty(m_Doc.FilePath))
             {
                 SaveFileDialog dlg = new SaveFileDialog();
                 dlg.Filter = "pm files (*.pm)|*.pm|All files (*.*)|*.*";
