@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AppFramework;
+using Xunit;
+
+namespace Tests.AppFramework
+{
+    // DocManager over a text document; a timer on the test's thread answers every prompt and file dialog.
+    public class DocManagerTests
+    {
+        private class TextDocument : Document
+        {
+            public string Text = "";
+
+            public override void New()
+            {
+                Text = "";
+                m_FilePath = null;
+                m_Modified = false;
+            }
+
+            public override void Open(string FilePath)
+            {
+                Text = File.ReadAllText(FilePath);
+                m_FilePath = FilePath;
+                m_Modified = false;
+            }
+
+            public override void Save()
+            {
+                File.WriteAllText(m_FilePath, Text);
+                m_Modified = false;
+            }
+        }
+
+        private readonly string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pm");
+
+        // Calls the action while answering each dialog with the next answer: a DialogResult, or a
+        // file name typed into a file dialog. Every answer must be used, and no other dialog shown.
+        private static bool Answering(Func<bool> action, params object[] answers)
+        {
+            var left = new Queue<object>(answers);
+            int shown = 0;
+            Form answered = null;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (dialog == null || dialog == answered)
+                    {
+                        return;
+                    }
+                    answered = dialog;
+                    shown++;
+                    object answer = left.Count > 0 ? left.Dequeue() : DialogResult.Cancel;
+                    if (answer is string file)
+                    {
+                        Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                        ((Button)dialog.AcceptButton).PerformClick();
+                    }
+                    else
+                    {
+                        dialog.DialogResult = (DialogResult)answer;
+                    }
+                };
+                timer.Start();
+                bool done = action();
+                Assert.Equal(answers.Length, shown);
+                return done;
+            }
+        }
+
+        private static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control inner in Controls(c))
+                {
+                    yield return inner;
+                }
+            }
+        }
+
+        [Fact]
+        public void SaveWithAPathNewWhenUnmodifiedAndOpenOfAFileShowNoDialog()
+        {
+            var doc = new TextDocument { Text = "abc", FilePath = path, Modified = true };
+            var manager = new DocManager(doc);
+            Assert.True(Answering(manager.SaveDocument));
+            Assert.Equal("abc", File.ReadAllText(path));
+            Assert.False(doc.Modified);
+            Assert.True(Answering(manager.NewDocument));
+            Assert.Equal("", doc.Text);
+            Assert.True(Answering(() => manager.OpenDocument(path)));
+            Assert.Equal("abc", doc.Text);
+            Assert.Equal(path, doc.FilePath);
+        }
+
+        [Fact]
+        public void ANeverSavedDocumentAsksForAPathAndIsNotSavedWhenTheDialogIsCancelled()
+        {
+            var doc = new TextDocument { Text = "abc", Modified = true };
+            var manager = new DocManager(doc);
+            Assert.Null(doc.FilePath);
+            Assert.False(Answering(manager.SaveDocument, DialogResult.Cancel));
+            Assert.True(doc.Modified);
+            Assert.True(Answering(manager.SaveDocument, path));
+            Assert.Equal(path, doc.FilePath);
+            Assert.Equal("abc", File.ReadAllText(path));
+        }
+
+        [Fact]
+        public void CloseGoesAheadOnYesOrNoAndSavesOnlyOnYes()
+        {
+            var doc = new TextDocument { Text = "abc", FilePath = path };
+            var manager = new DocManager(doc);
+            Assert.False(Answering(manager.Close, DialogResult.No));
+            Assert.True(Answering(manager.Close, DialogResult.Yes));
+            doc.Modified = true;
+            Assert.False(Answering(manager.Close, DialogResult.Cancel));
+            Assert.True(Answering(manager.Close, DialogResult.No));
+            Assert.False(File.Exists(path));
+            Assert.True(Answering(manager.Close, DialogResult.Yes));
+            Assert.Equal("abc", File.ReadAllText(path));
+        }
+    }
+}
