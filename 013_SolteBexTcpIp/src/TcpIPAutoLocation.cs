@@ -4,7 +4,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using SolteBex.Main;
 
 
 namespace SolteBex.TcpIp
@@ -201,9 +200,8 @@ namespace SolteBex.TcpIp
         {
             CmdInfo cInfo= GetCmdInfo(info);//解析指令                    
             string sendData = "";//需要发送的内容          
-            string cmdData = cInfo.CmdData;
-            // If GetCmdInfo found no data field, CmdData may be unset. Split would then throw, and
-            // the exception escapes to the OnReadComplete catch block.
+            // Without a data field CmdData is unset; it splits as an empty field.
+            string cmdData = cInfo.CmdData ?? "";
             string[] strAry = cmdData.Split(new char[] { ',' });
             bool bSucess = true;
             // Raw X pulse count that is subtracted from the mark's X position to give the left
@@ -257,9 +255,9 @@ namespace SolteBex.TcpIp
                             // Pulses divided by pulses-per-inch give inches, which are then
                             // converted to the display unit. If the debug read fails, the reply
                             // reports 0,0,0.
-                            xPos = UIPreference.ToDisplayLength(UILengthUnit.Inch, motionInfo.xPos/(double)xPulse);
-                            yPos = UIPreference.ToDisplayLength(UILengthUnit.Inch, motionInfo.yPos / (double)yPulse);
-                            zPos = UIPreference.ToDisplayLength(UILengthUnit.Inch, motionInfo.nDebugInt1 / (double)zPulse);
+                            xPos = UIPreference.ToDisplayLength(UILengthUnit.Inch, motionInfo.xPos/(float)xPulse);
+                            yPos = UIPreference.ToDisplayLength(UILengthUnit.Inch, motionInfo.yPos / (float)yPulse);
+                            zPos = UIPreference.ToDisplayLength(UILengthUnit.Inch, motionInfo.nDebugInt1 / (float)zPulse);
                         }
                         sendData = "FENRORA:4,"+xPos.ToString()+","+yPos.ToString()+","+zPos.ToString()+",TAIL";
                     }
@@ -511,9 +509,9 @@ namespace SolteBex.TcpIp
                             reStruct.CmdNumber = nCmd;
                             if (strAry.Length > 1)
                             {//包含数据域
-                                // Removes every occurrence of the header text from the whole
-                                // input, not only the leading one.
-                                string strData = info.Replace(strAry[0], "").Trim();
+                                // Removes every occurrence of the header text from the command,
+                                // not only the leading one.
+                                string strData = strCmd.Replace(strAry[0], "").Trim();
                                 strData = strData.Replace("TAIL", "").Trim();
                                 strData = strData.Trim(new char[] { ',' });
                                 reStruct.CmdData = strData;
