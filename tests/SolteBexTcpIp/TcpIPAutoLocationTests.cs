@@ -1,0 +1,141 @@
+using System;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using SolteBex;
+using SolteBex.TcpIp;
+using Xunit;
+
+namespace Tests.SolteBexTcpIp
+{
+    // The server as the program starts it, on 127.0.0.1:9003, over the board stand-in.
+    public class ServerFixture : IDisposable, IPrinterChange
+    {
+        public readonly TcpIPAutoLocation Server = new TcpIPAutoLocation();
+        public AllParam AllParam = new AllParam();
+        public int PrintJobs;
+
+        public ServerFixture()
+        {
+            Server.SetPrinterChange(this);
+            Assert.True(Server.Conncect());
+        }
+
+        public AllParam GetAllParam() { return AllParam; }
+        public void OnPreferenceChange(UIPreference up) { }
+        public void PrintJob() { PrintJobs++; }
+        public void NotifyUIWaveToolExit() { }
+        public void Dispose() { Server.Close(); }
+    }
+
+    public class TcpIPAutoLocationTests : IClassFixture<ServerFixture>, IDisposable
+    {
+        private readonly ServerFixture fixture;
+        private readonly TcpClient client = new TcpClient("127.0.0.1", 9003);
+        private readonly NetworkStream stream;
+
+        public TcpIPAutoLocationTests(ServerFixture fixture)
+        {
+            this.fixture = fixture;
+            fixture.AllParam = new AllParam();
+            stream = client.GetStream();
+            stream.ReadTimeout = 5000;
+            // The board's encoders: 720 pulses per inch on X, 360 on Z.
+            PrinterBoard.Set(new SPrinterProperty { eColorOrder = new byte[16], fPulsePerInchX = 720 });
+            PrinterBoard.SetBlock("PulsePerInchZ", BitConverter.GetBytes(360f));
+        }
+
+        public void Dispose() { client.Close(); }
+
+        private string Ask(string request)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes(request);
+            stream.Write(bytes, 0, bytes.Length);
+            byte[] reply = new byte[1024];
+            return Encoding.ASCII.GetString(reply, 0, stream.Read(reply, 0, reply.Length));
+        }
+
+        private static int[] MoveCmd()
+        {
+            byte[] move = PrinterBoard.GetBlock("MoveCmd");
+            return new[] { BitConverter.ToInt32(move, 0), BitConverter.ToInt32(move, 4), BitConverter.ToInt32(move, 8) };
+        }
+
+        [Fact]
+        public void StatusAndPrintAreAnsweredFromTheBoardStatus()
+        {
+            Assert.Equal("FENRORA:2,1,TAIL", Ask("FENRORA:1,TAIL"));
+            Assert.Equal("FENRORA:10,TAIL", Ask("FENRORA:9,TAIL"));
+            Assert.Equal(1, fixture.PrintJobs);
+        }
+
+        [Fact]
+        public void PositionIsAskedForByPipeCommandAndReadFromTheSignedDebugInfo()
+        {
+            byte[] debug = new byte[64];
+            BitConverter.GetBytes(1440).CopyTo(debug, 4);
+            BitConverter.GetBytes(-180).CopyTo(debug, 12);
+            PrinterBoard.SetBlock("DebugInfo", debug);
+            string reply = Ask("FENRORA:3,TAIL");
+            Assert.StartsWith("FENRORA:4,2,", reply);
+            Assert.EndsWith(",-0.5,TAIL", reply);
+            Assert.Equal(new byte[] { 0x02, 0x2C }, PrinterBoard.GetBlock("Pipe44"));
+        }
+
+        [Fact]
+        public void MoveLandsAsABoardMoveCommandAndBadDirectionsOrFieldsAreFormatErrors()
+        {
+            fixture.AllParam.PrinterSetting.sMoveSetting.nXMoveSpeed = 3;
+            fixture.AllParam.PrinterSetting.sMoveSetting.nZMoveSpeed = 4;
+            Assert.Equal("FENRORA:6,TAIL", Ask("FENRORA:5,2,1.5,TAIL"));
+            Assert.Equal(new[] { 2, 1080, 3 }, MoveCmd());
+            // bytes before the header are dropped
+            Assert.Equal("FENRORA:6,TAIL", Ask("xxFENRORA:5,6,2,TAIL"));
+            Assert.Equal(new[] { 6, 720, 4 }, MoveCmd());
+            foreach (string bad in new[] { "FENRORA:5,7,1,TAIL", "FENRORA:5,0,1,TAIL", "FENRORA:5,1,TAIL", "FENRORA:5,1,a,TAIL" })
+            {
+                Assert.Equal("FENRORA:6,FormatError,TAIL", Ask(bad));
+            }
+            Assert.Equal(new[] { 6, 720, 4 }, MoveCmd());
+        }
+
+        [Fact]
+        public void MarkSetsThePrintOriginInTheSettingAndTheBoard()
+        {
+            fixture.AllParam.EpsonAllParam.sUSB_RPT_Media_Info.MediaOrigin = 1;
+            fixture.AllParam.EpsonAllParam.sUSB_RPT_Media_Info.MediaWidth = 20;
+            Assert.Equal("FENRORA:8,TAIL", Ask("FENRORA:7,10,5,TAIL"));
+            // X origin = 10 in - 5400 pulses / 720; the media's right edge (1 + 20) stays put
+            SPrinterSetting setting = fixture.AllParam.PrinterSetting;
+            Assert.Equal(2.5f, setting.sFrequencySetting.fXOrigin);
+            Assert.Equal(2.5f, setting.sBaseSetting.fLeftMargin);
+            Assert.Equal(18.5f, setting.sBaseSetting.fPaperWidth);
+            Assert.Equal(5 - 3.2512f, setting.sBaseSetting.fYOrigin);
+            SPrinterSetting board = new SPrinterSetting();
+            PrinterBoard.Get(ref board);
+            Assert.Equal(setting.sBaseSetting.fYOrigin, board.sBaseSetting.fYOrigin);
+            Assert.Equal(2.5f, board.sFrequencySetting.fXOrigin);
+            USB_RPT_MainUI_Param ui = new USB_RPT_MainUI_Param();
+            EpsonLCD.GetMainUI_Param(ref ui);
+            Assert.Equal(2.5f, ui.PrintOrigin);
+            USB_RPT_Media_Info media = new USB_RPT_Media_Info();
+            EpsonLCD.GetMedia_Info(ref media);
+            Assert.Equal(2.5f, media.MediaOrigin);
+            Assert.Equal(18.5f, media.MediaWidth);
+            Assert.Equal("FENRORA:8,FormatError,TAIL", Ask("FENRORA:7,10,TAIL"));
+        }
+
+        [Fact]
+        public void AMalformedMessageGetsAnEmptyReplyAndTheConnectionGoesOn()
+        {
+            foreach (string bad in new[] { "hello", "FENRORA:x,TAIL" })
+            {
+                byte[] bytes = Encoding.ASCII.GetBytes(bad);
+                stream.Write(bytes, 0, bytes.Length);
+                Thread.Sleep(300);
+                Assert.False(stream.DataAvailable);
+            }
+            Assert.Equal("FENRORA:2,1,TAIL", Ask("FENRORA:1"));
+        }
+    }
+}
