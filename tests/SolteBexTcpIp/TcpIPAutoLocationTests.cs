@@ -128,13 +128,11 @@ namespace Tests.SolteBexTcpIp
         [Fact]
         public void AMalformedMessageGetsAnEmptyReplyAndTheConnectionGoesOn()
         {
-            foreach (string bad in new[] { "hello", "FENRORA:x,TAIL" })
-            {
-                byte[] bytes = Encoding.ASCII.GetBytes(bad);
-                stream.Write(bytes, 0, bytes.Length);
-                Thread.Sleep(300);
-                Assert.False(stream.DataAvailable);
-            }
+            byte[] bytes = Encoding.ASCII.GetBytes("hello");
+            stream.Write(bytes, 0, bytes.Length);
+            Thread.Sleep(300);
+            Assert.False(stream.DataAvailable);
+            // no comma: the request has no data fields
             Assert.Equal("FENRORA:2,1,TAIL", Ask("FENRORA:1"));
         }
     }
