@@ -28,6 +28,7 @@ namespace Tests.SolteBexTcpIp
         public void Dispose() { Server.Close(); }
     }
 
+    [Collection("SolteBex")]
     public class TcpIPAutoLocationTests : IClassFixture<ServerFixture>, IDisposable
     {
         private readonly ServerFixture fixture;
