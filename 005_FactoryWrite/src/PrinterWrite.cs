@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using SolteBex;
 using FactoryWrite;
@@ -8,7 +10,8 @@ namespace FactoryWriter
 {
     /// <summary>
     /// The factory tool's main window: the printer's parameters read from the board, and one menu
-    /// item per settings form, each opened as a dialog.
+    /// item per settings form, each opened as a dialog. The driver's kernel messages reach
+    /// top-level windows only: this one hands them to the open wave editor and WaveUpdate.
     /// </summary>
     public class PrinterWrite : Form
     {
@@ -16,6 +19,7 @@ namespace FactoryWriter
         private FactoryWriteCustomBase m_custom;
         private MenuStrip m_menuStrip = new MenuStrip();
         private ToolStripMenuItem m_menuSetting = new ToolStripMenuItem("Settings");
+        private uint m_KernelMessage = SystemCall.RegisterWindowMessage("FENRORA_Message_PrinterManager");
 
         public PrinterWrite()
         {
@@ -31,12 +35,39 @@ namespace FactoryWriter
             AddMenuItem("UV setting", delegate { return new UVSettingForm(); });
             AddMenuItem("Work position", delegate { return new WorkPosSettingForm(m_allParam); });
             AddMenuItem("Misc", delegate { return new MiscSettingForm(m_allParam); });
+            AddMenuItem("Wave update", delegate { return new WaveUpdate(); });
+            AddMenuItem("Wave editor", delegate
+            {
+                UserControl8 editor = new UserControl8();
+                Form form = new Form { Text = "Wave editor", AutoScroll = true, ClientSize = editor.Size };
+                form.Controls.Add(editor);
+                editor.Init();
+                return form;
+            });
 
             m_menuStrip.Items.Add(m_menuSetting);
             this.Controls.Add(m_menuStrip);
             this.MainMenuStrip = m_menuStrip;
             this.Text = "FactoryWrite";
             this.ClientSize = new System.Drawing.Size(400, 200);
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg != (int)m_KernelMessage)
+                return;
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                WaveUpdate update = form as WaveUpdate;
+                if (update != null && (CoreMsgEnum)m.WParam.ToInt32() == CoreMsgEnum.MSG_STATUSCHANGE)
+                    update.OnPrinterStatusChanged((JetStatusEnum)m.LParam.ToInt32());
+                else if (update != null)
+                    update.ProceedKernelMessage(m.WParam, m.LParam);
+                else
+                    foreach (UserControl8 editor in form.Controls.OfType<UserControl8>())
+                        editor.ProceedKernelMessage(m.WParam, m.LParam);
+            }
         }
 
         private void AddMenuItem(string text, Func<Form> create)

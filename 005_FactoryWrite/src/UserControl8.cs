@@ -1,6 +1,5 @@
 namespace FactoryWrite
 {
-    using FENRORAControls;
     using SolteBex;
     using System;
     using System.Collections.Generic;
@@ -226,7 +225,6 @@ namespace FactoryWrite
                 WaveDataEx item = new WaveDataEx(this.m_WaveData);
                 AmplitudeHeadParameter amp = new AmplitudeHeadParameter(Convert.ToInt32((int) 0));
                 item.AddAmplitude(amp);
-                this.m_WaveData.WaveDatas = this.m_OriginalWaveSnips;
                 AmplitudeVoltageChange change = new AmplitudeVoltageChange(this.m_OriginalWaveSnips, this.m_WaveData.WaveDatas);
                 item.AddAmplitude(change);
                 this.m_Waves.Add(item);
@@ -1238,7 +1236,6 @@ namespace FactoryWrite
                 WaveDataEx item = new WaveDataEx(this.m_WaveData);
                 AmplitudeHeadParameter amp = new AmplitudeHeadParameter(Convert.ToInt32((int) 0));
                 item.AddAmplitude(amp);
-                this.m_WaveData.WaveDatas = this.m_OriginalWaveSnips;
                 AmplitudeVoltageChange change = new AmplitudeVoltageChange(this.m_OriginalWaveSnips, this.m_WaveData.WaveDatas);
                 item.AddAmplitude(change);
                 this.m_Waves.Add(item);
@@ -1406,7 +1403,7 @@ namespace FactoryWrite
         private void m_Button_Save_Click(object sender, EventArgs e)
         {
             this.ControlsEnable(false);
-            string path = "";
+            string path = this.strOpenFilePath;
           
             this.WaveDebugInfos.Clear();
             this.WaveDebugAnalogInfos.Clear();
@@ -1595,7 +1592,7 @@ namespace FactoryWrite
                 this.m_WaveData.WaveSummary.Add("Summary4", buffer2[1]);
             }
             // VSD and wave are passed 1-based, together with the per-wave counts and their total.
-            byte[] data = ex.Wave.NewGetBytes(this.m_ImportPreFlag, true, this.m_VSDSelectIndex + 1, this.m_WaveSelectIndex + 1, vsdCounts, nAmplitudeChangeDataLen);
+            byte[] data = ex.Wave.NewGetBytes(this.m_WriteWaveFlag, true, this.m_VSDSelectIndex + 1, this.m_WaveSelectIndex + 1, vsdCounts, nAmplitudeChangeDataLen);
             int num6 = EpsonLCD.WriteWaveData(data);
             EpsonLCD.SetWaveDataTotalLength(num6);
             this.m_CheckBox_WriteWave.Checked = false;

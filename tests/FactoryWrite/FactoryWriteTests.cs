@@ -17,12 +17,12 @@ namespace Tests.FactoryWrite
     [Collection("SolteBex")]
     public class FactoryWriteTests
     {
-        private static T Get<T>(object o, string field)
+        internal static T Get<T>(object o, string field)
         {
             return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        private static void Click(object o, string handler)
+        internal static void Click(object o, string handler)
         {
             o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
         }
@@ -31,7 +31,7 @@ namespace Tests.FactoryWrite
         /// Runs act while a UI-thread timer answers each modal dialog it opens: a file dialog gets
         /// file and its accept button, any other is closed. Returns the dialogs' types.
         /// </summary>
-        private static List<Type> WithDialogs(Action act, string file = null)
+        internal static List<Type> WithDialogs(Action act, string file = null)
         {
             List<Form> seen = new List<Form>();
             Timer timer = new Timer { Interval = 100 };
@@ -88,7 +88,7 @@ namespace Tests.FactoryWrite
             {
                 main.Show();
                 ToolStripMenuItem settings = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
-                Assert.Equal(9, settings.DropDownItems.Count);
+                Assert.Equal(11, settings.DropDownItems.Count);
                 List<Type> opened = WithDialogs(() => settings.DropDownItems[2].PerformClick());
                 Assert.Contains(typeof(OriginOffsetForm), opened);
             }
