@@ -440,7 +440,7 @@ namespace SolteBex.JobListView
 
         private void m_buttonExport_Click(object sender, EventArgs e)
         {
-            ExportJobConfig exportJobConfig = new ExportJobConfig(m_LayerSettings);
+            SolteBex.Setting.ExportJobConfig exportJobConfig = new SolteBex.Setting.ExportJobConfig(m_LayerSettings);
             exportJobConfig.ShowDialog();
         }
 

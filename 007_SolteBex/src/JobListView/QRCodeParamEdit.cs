@@ -5,11 +5,9 @@ namespace SolteBex.JobListView
     using System.ComponentModel;
     using System.Windows.Forms;
     using SolteBex;
-    using SolteBex.Configure;
     using PrinterStubC;
     using PrinterStubC.Common;
     
-    using PrinterStubC.Struct;
 
     /// <summary>
     /// Modal editor for one job's QR code and caption settings. Margins are stored on the job in

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using SMS.Windows.Forms;
 using SolteBex.Setting;
 
 namespace SolteBex.Custom

@@ -1,4 +1,3 @@
-using SMS.Windows.Forms;
 
 namespace SolteBex.Custom
 {

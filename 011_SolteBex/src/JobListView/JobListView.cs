@@ -5,13 +5,9 @@ using System.Windows.Forms;
 
 using SolteBex.Preview;
 using SolteBex.Main;
-using SolteBex.Core;
 using SolteBex.PMCore;
 using System.Drawing.Drawing2D;
-using SolteBex.Common;
-using HwDecompress;
 using System.Data.SqlClient;
-using SolteBex.CWL_SQLClass;
 
 
 namespace SolteBex.JobListView

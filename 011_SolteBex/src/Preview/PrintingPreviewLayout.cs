@@ -6,8 +6,6 @@ using System.Drawing;
 using System.IO;
 using System.Drawing.Printing;
 using PrinterStubC.Common;
-using PrinterStubC.Interface;
-using PrinterStubC.IPLocator;
 using SolteBex.JobListView;
 using SolteBex.GradientControls;
 using EpsonControlLibrary;

@@ -4,6 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
 using EpsonControlLibrary;
+// The job modes this dialog exports are those of the job mode dialog, which imports them back.
+using JobModes = SolteBex.JobListView.MultiLayerModes;
+using JobMode = SolteBex.JobListView.MultiLayerMode;
 
 namespace SolteBex.Setting
 {
