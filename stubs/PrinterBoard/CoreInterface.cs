@@ -34,6 +34,7 @@ namespace SolteBex
         public static int GetSPrinterProperty(ref SPrinterProperty sp) { return PrinterBoard.Get(ref sp); }
         public static int GetFWFactoryData(ref SFWFactoryData data) { return PrinterBoard.Get(ref data); }
         public static int SetFWFactoryData(ref SFWFactoryData data) { return PrinterBoard.Set(data); }
+        public static int GetPrinterSetting(ref SPrinterSetting ss) { return PrinterBoard.Get(ref ss); }
         public static int SetPrinterSetting(ref SPrinterSetting ss) { return PrinterBoard.Set(ss); }
         public static int GetBoardInfo<T>(int index, ref T info) where T : struct { return PrinterBoard.Get(ref info); }
         public static int GetPWDInfo<T>(ref T info) where T : struct { return PrinterBoard.Get(ref info); }

@@ -53,6 +53,7 @@ namespace SolteBex
         public static bool SetMedia_Info(USB_RPT_Media_Info info) { return PrinterBoard.Set(info) != 0; }
         public static bool GetEPR_UVSetting(ref EPR_UVSetting setting) { return PrinterBoard.Get(ref setting) != 0; }
         public static int SetEPR_UVSetting(EPR_UVSetting setting) { return PrinterBoard.Set(setting); }
+        public static bool GetCaliConfig(ref SCaliConfig config) { return PrinterBoard.Get(ref config) != 0; }
         public static bool SetCaliConfig(SCaliConfig config) { return PrinterBoard.Set(config) != 0; }
         public static bool GetRalvezoUVParam_tag<T>(ref T param) where T : struct { return PrinterBoard.Get(ref param) != 0; }
         public static bool GetWetParam<T>(ref T param) where T : struct { return PrinterBoard.Get(ref param) != 0; }

@@ -1,0 +1,27 @@
+using SolteBex;
+using Xunit;
+
+namespace Tests.SolteBex
+{
+    [Collection("SolteBex")]
+    public class MainWindowTests
+    {
+        [Fact]
+        public void MainWindowFillsAllParamFromTheBoard()
+        {
+            PrinterBoard.Set(new SPrinterProperty { nColorNum = 6, fPulsePerInchX = 720 });
+            SPrinterSetting ss = new SPrinterSetting();
+            ss.sFrequencySetting.fXOrigin = 2.5f;
+            CoreInterface.SetPrinterSetting(ref ss);
+            EpsonLCD.SetMainUI_Param(new USB_RPT_MainUI_Param { PrintZOrigin = 1.5f });
+            using (MainWindow w = new MainWindow())
+            {
+                w.Show();
+                AllParam all = w.GetAllParam();
+                Assert.Equal(6, all.PrinterProperty.nColorNum);
+                Assert.Equal(2.5f, all.PrinterSetting.sFrequencySetting.fXOrigin);
+                Assert.Equal(1.5f, all.EpsonAllParam.sUSB_RPT_MainUI_Param.PrintZOrigin);
+            }
+        }
+    }
+}
