@@ -141,6 +141,9 @@ namespace Tests.FactoryWrite
                 editor.WaveFileName = dir + "\\" + CommonInfoName("newWaveAnalogFileName");
                 // Nothing to import yet: reported, and the folder is kept for Save.
                 Assert.Single(WithDialogs(() => editor.m_Button_Import_Click(null, null)));
+                editor.IsReady = false;
+                Click(editor, "m_Button_VSD_Click");
+                PumpUntil(() => editor.IsReady);
                 Get<TextBox>(editor, "m_TextBox_Voltage").Text = "22.0";
                 Cell(editor, 0, 1, 1).Text = "0.5";
                 Cell(editor, 0, 1, 2).Text = "25";
@@ -194,9 +197,10 @@ namespace Tests.FactoryWrite
             File.WriteAllLines(file, new[] { "SN,1,2", "StartV,18,9", "EndV,9,18", "Cycle,24,6" });
             File.WriteAllLines(dir + "\\" + CommonInfoName("newNMFileName"), new[] { "NM0,01", "NM1,01", "NM2,01", "NM3,01", "Cycle,0" });
             using (PrinterWrite main = new PrinterWrite())
-            using (WaveUpdate form = new WaveUpdate())
             {
                 main.Show();
+                using (WaveUpdate form = new WaveUpdate())
+                {
                 form.Show();
                 Button update = Get<Button>(form, "btnUpdate");
                 PumpUntil(() => update.Enabled);
@@ -213,6 +217,7 @@ namespace Tests.FactoryWrite
                 Assert.Equal(24, BitConverter.ToUInt16(wave, 56));
                 Assert.Equal(2048, BitConverter.ToUInt16(wave, 60));
                 Assert.Equal(6, BitConverter.ToUInt16(wave, 62));
+                }
             }
         }
     }
