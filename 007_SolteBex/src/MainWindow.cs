@@ -1,5 +1,10 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
+using SolteBex.JobListView;
+using SolteBex.Main;
+using SolteBex.Preview;
+using SolteBex.Setting;
 
 namespace SolteBex
 {
@@ -15,6 +20,12 @@ namespace SolteBex
         private StatusStrip m_StatusStrip;
         private ToolStripStatusLabel m_StatusLabel;
         private ToolStripStatusLabel m_ProductLabel;
+        private NegativePressureControl m_NegativePressure = new NegativePressureControl();
+        private PrintingPreviewLayout m_Preview = new PrintingPreviewLayout();
+        private DoubleScrollJob m_ScrollJobs = new DoubleScrollJob();
+        private MeasureWidth m_MeasureWidth;
+        private UIJob m_WorkingJob;
+        private History m_History;
 
         public MainWindow()
         {
@@ -30,6 +41,21 @@ namespace SolteBex
             // One menu item a screen.
             this.m_StatusStrip.Items.AddRange(new ToolStripItem[] { this.m_StatusLabel, this.m_ProductLabel });
             this.MainMenuStrip = this.m_MenuStrip;
+            this.m_NegativePressure.Dock = DockStyle.Right;
+            this.m_Preview.Dock = DockStyle.Fill;
+            this.m_Preview.SetPrinterChange(this);
+            this.Controls.Add(this.m_Preview);
+            this.Controls.Add(this.m_NegativePressure);
+            AddScreen("Add job", (s, e) => AddJob());
+            AddScreen("Job modes", (s, e) => new JobConfigModes(m_allParam.PrinterProperty).ShowDialog(this));
+            AddScreen("QR code", (s, e) => EditJob(new QRCodeParamEdit()));
+            AddScreen("T-shirt", (s, e) => EditJob(new TShirtWorkPosForm(m_allParam)));
+            AddScreen("Temperature", (s, e) => new TemperatureForm().ShowDialog(this));
+            AddScreen("Head temperature", (s, e) => { if (NewTemperatureForm.IsSupport()) { NewTemperatureForm f = new NewTemperatureForm(); f.Init(); f.ShowDialog(this); } });
+            AddScreen("Measure width", (s, e) => { m_MeasureWidth = new MeasureWidth(); m_MeasureWidth.AllParam = m_allParam; m_MeasureWidth.ShowDialog(this); m_MeasureWidth.OnGetAllParam(ref m_allParam); m_MeasureWidth = null; });
+            AddScreen("Continue print", (s, e) => new ContinuePrintForm(m_allParam).ShowDialog(this));
+            AddScreen("Log", (s, e) => new LogForm().ShowDialog(this));
+            AddScreen("About", (s, e) => new AboutForm().ShowDialog(this));
             this.Controls.Add(this.m_StatusStrip);
             this.Controls.Add(this.m_MenuStrip);
             this.ClientSize = new System.Drawing.Size(800, 500);
@@ -84,12 +110,65 @@ namespace SolteBex
                 case CoreMsgEnum.MSG_STATUSCHANGE:
                     OnPrinterStatusChanged(CoreInterface.GetBoardStatus());
                     break;
+                case CoreMsgEnum.CoreMsgEnum_Dev_Ep0_Reply:
+                    if (lParam.ToInt32() == 0xF0 && m_MeasureWidth != null)
+                    {
+                        byte[] reply = new byte[1024];
+                        uint len = (uint)reply.Length;
+                        CoreInterface.GetEpsonEP0Cmd(0xF0, reply, ref len, 0, 0);
+                        m_MeasureWidth.CallBack(reply);
+                    }
+                    break;
             }
         }
 
         private void OnPrinterStatusChanged(JetStatusEnum status)
         {
             m_StatusLabel.Text = status.ToString();
+            m_NegativePressure.OnPrinterStatusChanged(status);
+            m_Preview.OnPrinterStatusChanged(status);
+            // A print of the working job runs from printing to the next other status.
+            if (status == JetStatusEnum.jsPrinting && m_History == null && m_WorkingJob != null)
+                m_History = new History(m_WorkingJob);
+            else if (status != JetStatusEnum.jsPrinting && status != JetStatusEnum.jsPause && m_History != null)
+            {
+                m_History.Save();
+                m_History = null;
+            }
+        }
+
+        /// <summary>Adds a job for a preview image (its size from the image's resolution) to head 0's strip.</summary>
+        private void AddJob()
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+                return;
+            UIJob job = new UIJob { FileLocation = dialog.FileName, PreViewFile = dialog.FileName };
+            using (Image image = Image.FromFile(dialog.FileName))
+            {
+                job.JobSize = new SizeF(image.Width / image.HorizontalResolution, image.Height / image.VerticalResolution);
+                job.ResolutionX = (int)image.HorizontalResolution;
+            }
+            m_ScrollJobs.ScrollJobList[0].JobList.Add(job);
+            m_ScrollJobs.ScrollJobList[0].MaterialWidth = m_allParam.EpsonAllParam.sUSB_RPT_Media_Info.MediaWidth;
+            m_Preview.UpdateDoubleScrollPreview(m_ScrollJobs, 0);
+        }
+
+        /// <summary>The per-job dialogs edit the first job of head 0's strip.</summary>
+        private void EditJob(Form dialog)
+        {
+            if (m_ScrollJobs.ScrollJobList[0].JobList.Count == 0)
+                return;
+            UIJob job = m_ScrollJobs.ScrollJobList[0].JobList[0];
+            if (dialog is QRCodeParamEdit)
+            {
+                ((QRCodeParamEdit)dialog).EditJob = job;
+                ((QRCodeParamEdit)dialog).SetPrinterChange(this);
+                ((QRCodeParamEdit)dialog).OnPreferenceChange(m_allParam.Preference.Unit);
+            }
+            else
+                ((TShirtWorkPosForm)dialog).EditJob = job;
+            dialog.ShowDialog(this);
         }
 
         #region IPrinterChange
@@ -107,6 +186,8 @@ namespace SolteBex
         public void PrintJob()
         {
             LogWriter.WriteLog(new string[] { "PrintJob: no job list" }, true);
+            if (m_ScrollJobs.ScrollJobList[0].JobList.Count > 0)
+                m_WorkingJob = m_ScrollJobs.ScrollJobList[0].JobList[0];
         }
 
         public void NotifyUIWaveToolExit()

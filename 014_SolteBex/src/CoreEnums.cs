@@ -123,7 +123,9 @@ namespace SolteBex
         MSG_ERRORCODECHANGE,
         MSG_WAVEDATACHANGE,
         CoreMsgEnum_Dev_Epson_LcdCmd_Done,
-        CoreMsgEnum_Dev_Common_TempState
+        CoreMsgEnum_Dev_Common_TempState,
+        /// <summary>The board's reply to an EP0 command is ready (lParam = the command, e.g. 0xF0).</summary>
+        CoreMsgEnum_Dev_Ep0_Reply
     }
 
     /// <summary>Board command completions (lParam of CoreMsgEnum_Dev_Epson_LcdCmd_Done).</summary>
