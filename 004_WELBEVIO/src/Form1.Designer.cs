@@ -12,10 +12,10 @@ namespace WELBEVIO
             this.panel1 = new System.Windows.Forms.Panel();
             this.comboBox_WaveType = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.dataGridView_Lines = new System.Windows.Forms.DataGridView();
-            this.dataGridView_CH_Begin = new System.Windows.Forms.DataGridView();
+            this.dataGridView_Lines = new NetDataGridView();
+            this.dataGridView_CH_Begin = new NetDataGridView();
             this.CH_Begin = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridView_Section = new System.Windows.Forms.DataGridView();
+            this.dataGridView_Section = new NetDataGridView();
             this.checkBox_CH_BeginChange = new System.Windows.Forms.CheckBox();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.textBox_WFName = new System.Windows.Forms.TextBox();
@@ -76,25 +76,25 @@ namespace WELBEVIO
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
             this.chart_L1440Waveform1 = new System.Windows.Forms.DataVisualization.Charting.Chart();
-            this.dataGridView_L1440Section1 = new System.Windows.Forms.DataGridView();
+            this.dataGridView_L1440Section1 = new NetDataGridView();
             this.groupBox8 = new System.Windows.Forms.GroupBox();
-            this.dataGridView_L1440Lines1 = new System.Windows.Forms.DataGridView();
-            this.dataGridView_L1440_CH_Begin1 = new System.Windows.Forms.DataGridView();
+            this.dataGridView_L1440Lines1 = new NetDataGridView();
+            this.dataGridView_L1440_CH_Begin1 = new NetDataGridView();
             this.panel5 = new System.Windows.Forms.Panel();
             this.comboBox_L1440WaveType1 = new System.Windows.Forms.ComboBox();
             this.label23 = new System.Windows.Forms.Label();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.groupBox9 = new System.Windows.Forms.GroupBox();
             this.chart_L1440Waveform2 = new System.Windows.Forms.DataVisualization.Charting.Chart();
-            this.dataGridView_L1440Section2 = new System.Windows.Forms.DataGridView();
+            this.dataGridView_L1440Section2 = new NetDataGridView();
             this.dataGridViewTextBoxColumn8 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewCheckBoxColumn13 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dataGridViewCheckBoxColumn14 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dataGridViewCheckBoxColumn15 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dataGridViewCheckBoxColumn16 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.groupBox10 = new System.Windows.Forms.GroupBox();
-            this.dataGridView_L1440Lines2 = new System.Windows.Forms.DataGridView();
-            this.dataGridView_L1440_CH_Begin2 = new System.Windows.Forms.DataGridView();
+            this.dataGridView_L1440Lines2 = new NetDataGridView();
+            this.dataGridView_L1440_CH_Begin2 = new NetDataGridView();
             this.dataGridViewTextBoxColumn12 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel6 = new System.Windows.Forms.Panel();
             this.comboBox_L1440WaveType2 = new System.Windows.Forms.ComboBox();
@@ -143,7 +143,7 @@ namespace WELBEVIO
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.groupBox13 = new System.Windows.Forms.GroupBox();
             this.chart_L1440Waveform3 = new System.Windows.Forms.DataVisualization.Charting.Chart();
-            this.dataGridView_L1440Section3 = new System.Windows.Forms.DataGridView();
+            this.dataGridView_L1440Section3 = new NetDataGridView();
             this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewCheckBoxColumn1 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dataGridViewCheckBoxColumn2 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
@@ -152,15 +152,15 @@ namespace WELBEVIO
             this.numericUpDown_calibration3 = new System.Windows.Forms.NumericUpDown();
             this.label31 = new System.Windows.Forms.Label();
             this.groupBox15 = new System.Windows.Forms.GroupBox();
-            this.dataGridView_L1440Lines3 = new System.Windows.Forms.DataGridView();
-            this.dataGridView_L1440_CH_Begin3 = new System.Windows.Forms.DataGridView();
+            this.dataGridView_L1440Lines3 = new NetDataGridView();
+            this.dataGridView_L1440_CH_Begin3 = new NetDataGridView();
             this.dataGridViewTextBoxColumn15 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel8 = new System.Windows.Forms.Panel();
             this.comboBox_L1440WaveType3 = new System.Windows.Forms.ComboBox();
             this.label32 = new System.Windows.Forms.Label();
             this.groupBox16 = new System.Windows.Forms.GroupBox();
             this.chart_L1440Waveform4 = new System.Windows.Forms.DataVisualization.Charting.Chart();
-            this.dataGridView_L1440Section4 = new System.Windows.Forms.DataGridView();
+            this.dataGridView_L1440Section4 = new NetDataGridView();
             this.dataGridViewTextBoxColumn16 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewCheckBoxColumn9 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dataGridViewCheckBoxColumn10 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
@@ -169,8 +169,8 @@ namespace WELBEVIO
             this.numericUpDown_calibration4 = new System.Windows.Forms.NumericUpDown();
             this.label33 = new System.Windows.Forms.Label();
             this.groupBox18 = new System.Windows.Forms.GroupBox();
-            this.dataGridView_L1440Lines4 = new System.Windows.Forms.DataGridView();
-            this.dataGridView_L1440_CH_Begin4 = new System.Windows.Forms.DataGridView();
+            this.dataGridView_L1440Lines4 = new NetDataGridView();
+            this.dataGridView_L1440_CH_Begin4 = new NetDataGridView();
             this.dataGridViewTextBoxColumn20 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel10 = new System.Windows.Forms.Panel();
             this.comboBox_L1440WaveType4 = new System.Windows.Forms.ComboBox();
@@ -264,6 +264,7 @@ namespace WELBEVIO
             this.toolStripStatusLabel_StatusCode = new System.Windows.Forms.ToolStripStatusLabel();
             this.button_DownloadAll = new System.Windows.Forms.Button();
             this.toolStripMenuItem_ClearWF = new System.Windows.Forms.ToolStripMenuItem();
+            ((System.ComponentModel.ISupportInitialize)(this.chart_Waveform)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_Lines)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_CH_Begin)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_Section)).BeginInit();
@@ -273,9 +274,11 @@ namespace WELBEVIO
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_SCK_Begin_1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LAT_Begin_2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numIFS)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440_CH_Begin1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440_CH_Begin2)).BeginInit();
@@ -286,10 +289,12 @@ namespace WELBEVIO
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_IFSL1440)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LableVolt4)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LableVolt3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_calibration3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440_CH_Begin3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform4)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section4)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_calibration4)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines4)).BeginInit();
@@ -447,6 +452,7 @@ namespace WELBEVIO
             this.chart_Waveform.Location = new System.Drawing.Point(3, 17);
             this.chart_Waveform.Size = new System.Drawing.Size(934, 310);
             this.chart_Waveform.Name = "chart_Waveform";
+            this.chart_Waveform.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
             // 
             // panel1
             // 
@@ -921,6 +927,7 @@ namespace WELBEVIO
             this.chart_L1440Waveform1.Location = new System.Drawing.Point(3, 17);
             this.chart_L1440Waveform1.Size = new System.Drawing.Size(600, 310);
             this.chart_L1440Waveform1.Name = "chart_L1440Waveform1";
+            this.chart_L1440Waveform1.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
             // 
             // dataGridView_L1440Section1
             // 
@@ -1050,6 +1057,7 @@ namespace WELBEVIO
             this.chart_L1440Waveform2.Location = new System.Drawing.Point(3, 17);
             this.chart_L1440Waveform2.Size = new System.Drawing.Size(600, 310);
             this.chart_L1440Waveform2.Name = "chart_L1440Waveform2";
+            this.chart_L1440Waveform2.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
             // 
             // dataGridView_L1440Section2
             // 
@@ -1435,6 +1443,7 @@ namespace WELBEVIO
             this.chart_L1440Waveform3.Location = new System.Drawing.Point(3, 17);
             this.chart_L1440Waveform3.Size = new System.Drawing.Size(600, 310);
             this.chart_L1440Waveform3.Name = "chart_L1440Waveform3";
+            this.chart_L1440Waveform3.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
             // 
             // dataGridView_L1440Section3
             // 
@@ -1582,6 +1591,7 @@ namespace WELBEVIO
             this.chart_L1440Waveform4.Location = new System.Drawing.Point(3, 17);
             this.chart_L1440Waveform4.Size = new System.Drawing.Size(600, 310);
             this.chart_L1440Waveform4.Name = "chart_L1440Waveform4";
+            this.chart_L1440Waveform4.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
             // 
             // dataGridView_L1440Section4
             // 
@@ -2300,6 +2310,7 @@ namespace WELBEVIO
             this.MainMenuStrip = this.menuStrip_Main;
             this.Name = "Form1";
             this.Text = "WELBEVIO";
+            ((System.ComponentModel.ISupportInitialize)(this.chart_Waveform)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_Lines)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_CH_Begin)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_Section)).EndInit();
@@ -2309,9 +2320,11 @@ namespace WELBEVIO
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_SCK_Begin_1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LAT_Begin_2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numIFS)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440_CH_Begin1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440_CH_Begin2)).EndInit();
@@ -2322,10 +2335,12 @@ namespace WELBEVIO
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_IFSL1440)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LableVolt4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LableVolt3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_calibration3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440_CH_Begin3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_calibration4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines4)).EndInit();

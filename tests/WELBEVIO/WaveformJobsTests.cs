@@ -136,9 +136,6 @@ namespace Tests.WELBEVIO
                 + "|" + string.Join(";", w.ToltalTimes.Select(t => string.Join(",", t)));
         }
 
-        // Under Mono the chart's Series.Add is not implemented: the redraw that follows the first
-        // grid row throws, so the import stops there (and shows its error box). The waveform is
-        // loaded before that.
         [Fact]
         public void ExportedWaveFileImportsAsTheSameWaveform()
         {
@@ -155,6 +152,13 @@ namespace Tests.WELBEVIO
             Assert.Equal(Describe(Get<WaveData>(form1, "_waveData")), Describe(Get<WaveData>(again, "_waveData")));
             Assert.True(Get<bool>(again, "_isWelbevioFile"));
             Assert.StartsWith("wave1", Get<JetConditionFile>(again, "_jetConditionFile").HeadInfo.JcFileInfos[0].Contents);
+            Assert.Equal(new[] { "2.00", "5.00", "3.00" }, Steps(again));
+        }
+
+        /// <summary>The lines grid's step column (StepCount / 12 in display mode).</summary>
+        private static IEnumerable<string> Steps(Form1 form1)
+        {
+            return Get<DataGridView>(form1, "dataGridView_Lines").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString());
         }
 
         [Fact]
@@ -169,12 +173,11 @@ namespace Tests.WELBEVIO
             PumpUntil(() => BoardMemory.Read(0x80, Board, 0, request, 3) == 3 && request[1] == 0x70);
             PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_WAVEDATACHANGE, 0);
 
-            // As in the import above, filling the grid stops at the first row's redraw.
             var waveTypes = Get<ComboBox>(form1, "comboBox_WaveType");
             PumpUntil(() => waveTypes.Items.Count > 0);
             Assert.Equal(new byte[] { 0xC5, 0x70, 0 }, request);
             Assert.Equal("VSD11", waveTypes.Items[0].ToString());
-            Assert.Equal(new ushort[] { 300, 500, 100 }, Get<WaveData>(form1, "_waveData").Waveforms[0].WaveSegments.Select(x => x.Voltage));
+            Assert.Equal(new[] { "2.00", "5.00", "3.00" }, Steps(form1));
         }
 
         [Fact]
