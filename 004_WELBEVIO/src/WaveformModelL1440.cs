@@ -163,7 +163,7 @@ namespace WELBEVIO
         public uint Level;
     }
 
-    public class CtrlSig
+    public struct CtrlSig
     {
         public CtrlSigHead CtlSigHead;
         public List<SigTiming> SigTimings;
