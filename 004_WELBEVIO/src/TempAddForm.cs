@@ -11,7 +11,7 @@ namespace WELBEVIO
     /// Adds and removes the temperature curves of a New-layout L1440 or S2840 file. A new curve
     /// starts as a copy of the base waveform: per wave its label-volt calibration, volt
     /// coefficients, main segments and the wave's channel-start signal (SigId 3 for waves 0 and 2,
-    /// 4 for waves 1 and 3; L1440 only waves 0 and 1), as the loaders read them.
+    /// 4 for waves 1 and 3, as the loader reads them).
     /// </summary>
     public class TempAddForm : Form
     {
@@ -85,7 +85,7 @@ namespace WELBEVIO
                         var data = WaveformFileEpsonL1440New.SectionData;
                         for (int m = 0; m < data.WfJetDataHead.waveNum; m++)
                         {
-                            curve.ChgdData.Add(NewCurveData(data.WfJetDataHead.LabelVoltCalib[m], data.WfDatas[m].WaveHead.CoeffVolt, data.WfDatas[m].WaveSegs, data.CtrlSigsList[6], m, 2));
+                            curve.ChgdData.Add(NewCurveData(data.WfJetDataHead.LabelVoltCalib[m], data.WfDatas[m].WaveHead.CoeffVolt, data.WfDatas[m].WaveSegs, data.CtrlSigsList[6], m));
                         }
                         data.WfChgdCurveList.Add(curve);
                         data.WfJetDataHead.wfCurveNum++;
@@ -97,7 +97,7 @@ namespace WELBEVIO
                         var data = WaveformFileEpsonS2840New.SectionData;
                         for (int m = 0; m < data.WfJetDataHead.waveNum; m++)
                         {
-                            curve.ChgdData.Add(NewCurveData(data.WfJetDataHead.LabelVoltCalib[m], data.WfDatas[m].WaveHead.CoeffVolt, data.WfDatas[m].WaveSegs, data.CtrlSigsList[6], m, 4));
+                            curve.ChgdData.Add(NewCurveData(data.WfJetDataHead.LabelVoltCalib[m], data.WfDatas[m].WaveHead.CoeffVolt, data.WfDatas[m].WaveSegs, data.CtrlSigsList[6], m));
                         }
                         data.WfChgdCurveList.Add(curve);
                         data.WfJetDataHead.wfCurveNum++;
@@ -135,9 +135,9 @@ namespace WELBEVIO
             ShowCurves();
         }
 
-        private static WfChgdData NewCurveData(float labelVoltCalib, float[] coeffVolt, List<WaveSeg> waveSegs, List<CtrlSig> signals, int wave, int signalWaves)
+        private static WfChgdData NewCurveData(float labelVoltCalib, float[] coeffVolt, List<WaveSeg> waveSegs, List<CtrlSig> signals, int wave)
         {
-            int signal = wave < signalWaves ? signals.FindIndex(x => x.CtlSigHead.SigId == (wave % 2 == 0 ? 3 : 4)) : -1;
+            int signal = wave < 4 ? signals.FindIndex(x => x.CtlSigHead.SigId == (wave % 2 == 0 ? 3 : 4)) : -1;
             return new WfChgdData
             {
                 WfChgdDataHead = new WfChgdDataHead { voltCalib = labelVoltCalib, voltCoeff = (float[])coeffVolt.Clone() },

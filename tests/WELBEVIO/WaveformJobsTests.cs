@@ -16,25 +16,43 @@ namespace Tests.WELBEVIO
     public class WelbevioCollection { }
 
     /// <summary>
-    /// The DX5-family jobs of the waveform editor, on Form1 built behind the licence check with the
-    /// board type a MainForm button gives. The test plays the driver where a real one would post a
-    /// kernel message, and answers every message box from a timer on the UI thread.
+    /// The waveform editor's jobs, on Form1 built behind the licence check with the board type a
+    /// MainForm button gives (DX5 family) or as constructed for it (L1440, S2840). The test plays
+    /// the driver where a real one would post a kernel message, and answers every dialog from a
+    /// timer on the UI thread.
     /// </summary>
     [Collection("WELBEVIO")]
-    public class WaveformJobsTests : IDisposable
+    public partial class WaveformJobsTests : IDisposable
     {
         private const ushort Board = 2;
         private readonly Timer _closer = new Timer { Interval = 100 };
         private readonly List<Form> _forms = new List<Form>();
+        private readonly List<string> _messages = new List<string>();
+        /// <summary>Answers the next modal dialog that is neither a message box nor the head-board choice.</summary>
+        private Action<Form> _dialog;
 
         public WaveformJobsTests()
         {
-            // Any message box is answered Yes (OK boxes just close).
+            // Any message box is answered Yes (OK boxes just close), its text kept.
             _closer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().DeclaringType == typeof(MessageBox) && !f.InvokeRequired)
+                    if (f.InvokeRequired)
+                        continue;
+                    else if (f.GetType().DeclaringType == typeof(MessageBox))
+                    {
+                        _messages.Add(Get<string>(f, "msgbox_text"));
                         f.DialogResult = DialogResult.Yes;
+                    }
+                    else if (f is L1440HeadBoardSelect)
+                        f.DialogResult = DialogResult.Yes;
+                    else if (f.Modal && _dialog != null)
+                    {
+                        // Answered after this tick, so that a message box the answer opens is
+                        // itself answered by a later tick.
+                        f.BeginInvoke(_dialog, f);
+                        _dialog = null;
+                    }
             };
             _closer.Start();
         }

@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CyUSB;
+using SolteBex;
+using WELBEVIO;
+using Xunit;
+
+namespace Tests.WELBEVIO
+{
+    /// <summary>The L1440 and S2840 (old and new layout) jobs.</summary>
+    public partial class WaveformJobsTests
+    {
+        /// <summary>
+        /// A waveform file: per wave three main segments (0-5 us flat, 5-8 us at DrvVolt 5, 8-15 us
+        /// flat); in group 6 the channel-start signals 3 and 4 and the supply signal 6 (base 2 us),
+        /// one print command per wave; the new layout with no temperature curve.
+        /// </summary>
+        private static string WaveformFile(bool s2840, bool newLayout)
+        {
+            var stream = new MemoryStream();
+            var w = new BinaryWriter(stream);
+            int waves = s2840 ? 4 : 2;
+            w.Write(10u);
+            w.Write(new byte[6]);
+            w.Write(0u);
+            w.Write((byte)waves);
+            w.Write(new byte[] { 0, 0, 0, 0, 0, 0, 3 });
+            w.Write((ushort)waves);
+            for (int i = 0; i < 4; i++)
+                w.Write(20f);
+            if (newLayout)
+                w.Write(new byte[6]);
+            for (int m = 0; m < waves; m++)
+            {
+                var segNum = new byte[s2840 ? 13 : 7];
+                segNum[6] = 3;
+                w.Write(segNum);
+                for (int i = 0; i < 16; i++)
+                    w.Write(0.5f + 0.05f * i);
+                w.Write(1f);
+                foreach (int[] seg in new[] { new[] { 0, 500, 0 }, new[] { 500, 800, 5 }, new[] { 800, 1500, 0 } })
+                {
+                    w.Write((ushort)seg[0]);
+                    w.Write((ushort)seg[1]);
+                    w.Write((byte)seg[2]);
+                    w.Write(new byte[3]);
+                }
+            }
+            foreach (uint[] sig in new[] { new uint[] { 3, 500, 600 }, new uint[] { 4, 700, 800 }, new uint[] { 6, 200, 3000 } })
+            {
+                w.Write((byte)sig[0]);
+                w.Write((byte)2);
+                w.Write((ushort)0);
+                w.Write(sig[1]);
+                w.Write(1u);
+                w.Write(sig[2]);
+                w.Write(0u);
+            }
+            for (int m = 0; m < waves; m++)
+                w.Write(0x00120012u);
+            byte[] bytes = stream.ToArray();
+            // Section size and, in the new layout, the curve table address: from the section start.
+            BitConverter.GetBytes((uint)(bytes.Length - 10)).CopyTo(bytes, 10);
+            if (newLayout)
+                BitConverter.GetBytes((uint)(bytes.Length - 10)).CopyTo(bytes, 40);
+            return WaveFile(0, bytes);
+        }
+
+        private Form1 Open(ApplicationType type, string file)
+        {
+            var form1 = new Form1 { ApplicationType = type };
+            _forms.Add(form1);
+            form1.Show();
+            Get<ComboBox>(form1, "comboBox_HeadBoardIndex").SelectedIndex = Board;
+            Call(form1, "ImportFile_L1440", file);
+            return form1;
+        }
+
+        private static List<string> Rows(Form1 form1, string grid, int column = 0)
+        {
+            return Get<DataGridView>(form1, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value.ToString()).ToList();
+        }
+
+        /// <summary>Exports through the save dialog, answered with a new file name.</summary>
+        private string Export(Form1 form1)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "welbevio-" + Guid.NewGuid().ToString("N") + ".wave");
+            _dialog = f =>
+            {
+                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                ((Button)f.AcceptButton).PerformClick();
+            };
+            Call(form1, "ExportFile_L1440", (byte)0);
+            return file;
+        }
+
+        [Theory]
+        [InlineData(ApplicationType.Yan1_L1440, false, false)]
+        [InlineData(ApplicationType.Yan1_L1440_V2, false, true)]
+        [InlineData(ApplicationType.Yan1_S2840, true, false)]
+        [InlineData(ApplicationType.Yan1_S2840_V2, true, true)]
+        public void SavedWaveformFileLoadsAsTheSameWaveform(ApplicationType type, bool s2840, bool newLayout)
+        {
+            string file = WaveformFile(s2840, newLayout);
+            string saved = Export(Open(type, file));
+
+            Form1 again = Open(type, saved);
+            Assert.Equal(File.ReadAllText(file), File.ReadAllText(saved));
+            Assert.Equal(new[] { "5.00", "8.00", "15.00" }, Rows(again, "dataGridView_L1440Lines2", 2));
+            Assert.Equal(new[] { "5.00" }, Rows(again, "dataGridView_L1440_CH_Begin2"));
+        }
+
+        [Fact]
+        public void SegmentAndChannelStartAddedThenDeleted()
+        {
+            Form1 form1 = Open(ApplicationType.Yan1_S2840_V2, WaveformFile(true, true));
+            var lines = Get<DataGridView>(form1, "dataGridView_L1440Lines1");
+            _dialog = f =>
+            {
+                Get<NumericUpDown>(f, "numericUpDown_StartT").Value = 15;
+                Get<NumericUpDown>(f, "numericUpDown_EndT").Value = 18;
+                Call(f, "button_Ok_Click", null, EventArgs.Empty);
+            };
+            Click(form1, "button_L1440AddSeg_Click");
+            Assert.Equal(new[] { "0.00", "5.00", "8.00", "15.00" }, Rows(form1, "dataGridView_L1440Lines1", 1));
+
+            // The file saved with the new segment loads with it.
+            Form1 again = Open(ApplicationType.Yan1_S2840_V2, Export(form1));
+            Assert.Equal(new[] { "5.00", "8.00", "15.00", "18.00" }, Rows(again, "dataGridView_L1440Lines1", 2));
+
+            lines.CurrentCell = lines.Rows[1].Cells[0];
+            Click(form1, "button_L1440DelSeg_Click");
+            Assert.Equal(new[] { "0.00", "8.00", "15.00" }, Rows(form1, "dataGridView_L1440Lines1", 1));
+
+            _dialog = f =>
+            {
+                Get<NumericUpDown>(f, "numericUpDown_Level1Time").Value = 1;
+                Get<NumericUpDown>(f, "numericUpDown_Level0Time").Value = 2;
+                Call(f, "button_Ok_Click", null, EventArgs.Empty);
+            };
+            Click(form1, "button_L1440AddCHBegin_Click");
+            Assert.Equal(new[] { "1.00", "3.00" }, Rows(form1, "dataGridView_L1440_CH_Begin1"));
+
+            var starts = Get<DataGridView>(form1, "dataGridView_L1440_CH_Begin1");
+            starts.CurrentCell = starts.Rows[1].Cells[0];
+            Click(form1, "button_L1440DelCHBegin_Click");
+            Assert.Equal(new[] { "1.00" }, Rows(form1, "dataGridView_L1440_CH_Begin1"));
+        }
+
+        [Fact]
+        public void TemperatureCurveAddedIsSavedWithTheFile()
+        {
+            Form1 form1 = Open(ApplicationType.Yan1_L1440_V2, WaveformFile(false, true));
+            _dialog = f =>
+            {
+                Get<NumericUpDown>(f, "numericUpDown_TemperS").Value = 20;
+                Get<NumericUpDown>(f, "numericUpDown_TemperE").Value = 30;
+                Call(f, "button_Add_Click", null, EventArgs.Empty);
+                f.Close();
+            };
+            Click(form1, "button_TempEdit_Click");
+
+            Form1 again = Open(ApplicationType.Yan1_L1440_V2, Export(form1));
+            Assert.Equal(new object[] { "基础波形", "20℃--30℃" }, Get<ListBox>(again, "listBox_TempList").Items.Cast<object>());
+            Get<ListBox>(again, "listBox_TempList").SelectedIndex = 1;
+            Assert.Equal(new[] { "5.00", "8.00", "15.00" }, Rows(again, "dataGridView_L1440Lines1", 2));
+        }
+
+        [Fact]
+        public void LabelVoltageSetThenGet()
+        {
+            Form1 form1 = Open(ApplicationType.Yan2_L1440, WaveformFile(false, false));
+            var volt1 = Get<NumericUpDown>(form1, "numericUpDown_LableVolt1");
+            var volt2 = Get<NumericUpDown>(form1, "numericUpDown_LableVolt2");
+            volt1.Value = 21.5m;
+            volt2.Value = 22.25m;
+            BoardMemory.Write(0x80, Board, 0, new byte[12], 12);
+
+            Click(form1, "button_LableVoltSet_Click");
+            var set = new byte[12];
+            PumpUntil(() => BoardMemory.Read(0x80, Board, 0, set, set.Length) > 0 && set[1] == 0x78);
+            PrinterBoard.SetBlock("WaveForm", new byte[] { 0x78, 0 });
+            PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_WAVEDATACHANGE, 0);
+            PumpUntil(() => _messages.Contains("设置Lable成功！"));
+            Assert.Equal(new byte[] { 0xC5, 0x78, 0, 2 }, set.Take(4));
+
+            // The board answers the get with what was set.
+            volt1.Value = volt2.Value = 0;
+            Click(form1, "button_LableVoltGet_Click");
+            var get = new byte[3];
+            PumpUntil(() => BoardMemory.Read(0x80, Board, 0, get, 3) == 3 && get[1] == 0x77);
+            PrinterBoard.SetBlock("WaveForm", new byte[] { 0x77, 0 }.Concat(set.Skip(4)).ToArray());
+            PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_WAVEDATACHANGE, 0);
+            PumpUntil(() => _messages.Contains("读取Lable成功！"));
+            Assert.Equal(21.5m, volt1.Value);
+            Assert.Equal(22.25m, volt2.Value);
+        }
+
+        [Fact]
+        public void DownloadOneHeadThenAllHeads()
+        {
+            string file = WaveformFile(true, false);
+            Form1 form1 = Open(ApplicationType.Yan1_S2840, file);
+            Get<ComboBox>(form1, "comboBox_HeadSelected").SelectedIndex = 1;
+            byte[] wave = Convert.FromBase64String(File.ReadAllText(file)).Skip(1).ToArray();
+            // The driver's report that the board took the jet condition: code 1 (success), cause
+            // and action SETJETCONDITION.
+            int taken = 0x010101;
+
+            PrinterBoard.SetBlock("WaveForm", new byte[0]);
+            Click(form1, "button_Download_Click");
+            PumpUntil(() => PrinterBoard.GetBlock("WaveForm").Length > 0);
+            byte[] packet = PrinterBoard.GetBlock("WaveForm");
+            Assert.Equal(Board * 4 + 1, packet[2]);
+            Assert.Equal(wave, packet.Skip(21));
+            PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_ERRORCODECHANGE, taken);
+            PumpUntil(() => _messages.Contains("下载波形成功！"));
+
+            PrinterBoard.SetBlock("WaveForm", new byte[0]);
+            Click(form1, "button_DownloadAll_Click");
+            for (int head = 0; head < 4; head++)
+            {
+                PumpUntil(() => PrinterBoard.GetBlock("WaveForm").Length > 0);
+                Assert.Equal(Board * 4 + head, PrinterBoard.GetBlock("WaveForm")[2]);
+                PrinterBoard.SetBlock("WaveForm", new byte[0]);
+                PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_ERRORCODECHANGE, taken);
+            }
+            PumpUntil(() => _messages.Contains("下载波形到头板3上的所有喷头成功！"));
+        }
+    }
+}
