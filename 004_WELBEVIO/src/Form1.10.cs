@@ -43,10 +43,10 @@ namespace WELBEVIO
 								// Each grid row owns a pair of timings: entry RowIndex*2 is the
 								// begin and RowIndex*2+1 is the end.
 								SigTiming sigtiming_new_CHBegin =
-									_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find (IsSupplyCtrlSig)
+									_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4)
 									                       .SigTimings [e.RowIndex * 2];
 								SigTiming sigtiming_new_CHEnd =
-									_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find (IsSupplyCtrlSig)
+									_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4)
 									                       .SigTimings [e.RowIndex * 2 + 1];
 								// The old length of the pulse is kept so that moving the begin
 								// shifts the whole pulse. With an old begin of 480 and end of 520
@@ -56,9 +56,9 @@ namespace WELBEVIO
 								sigtiming_new_CHEnd.Time = sigtiming_new_CHBegin.Time + sigPeroid;
 								// The timings were changed on local copies. Storing them back into
 								// the list is what makes the edit take effect.
-								_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find (IsSupplyCtrlSig)
+								_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4)
 								                       .SigTimings [e.RowIndex * 2] = sigtiming_new_CHBegin;
-								_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find (IsSupplyCtrlSig)
+								_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4)
 								                       .SigTimings [e.RowIndex * 2 + 1] = sigtiming_new_CHEnd;
 							}
 							else
@@ -90,18 +90,16 @@ namespace WELBEVIO
 										_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find (cs =>
 											IsSupplyCtrlSig(cs)).SigTimings [0].Time;
 									SigTiming sigtiming_new_CHBegin =
-										_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find (cs =>
-											IsSupplyCtrlSig(cs)).SigTimings [e.RowIndex*2];
+										_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4).SigTimings [e.RowIndex*2];
 									SigTiming sigtiming_new_CHEnd =
-										_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find (cs =>
-											IsSupplyCtrlSig(cs)).SigTimings [e.RowIndex*2 + 1];
+										_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4).SigTimings [e.RowIndex*2 + 1];
 									uint sigPeroid = sigtiming_new_CHEnd.Time - sigtiming_new_CHBegin.Time;
 									sigtiming_new_CHBegin.Time =
 										(uint) (float.Parse (changedValueStr)*100f + headBeginTime);
 									sigtiming_new_CHEnd.Time = sigtiming_new_CHBegin.Time + sigPeroid;
-									_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find (IsSupplyCtrlSig)
+									_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4)
 									                          .SigTimings [e.RowIndex*2] = sigtiming_new_CHBegin;
-									_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find (IsSupplyCtrlSig)
+									_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4)
 									                          .SigTimings [e.RowIndex*2 + 1] = sigtiming_new_CHEnd;
 								}
 								else

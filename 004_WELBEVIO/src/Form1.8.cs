@@ -43,10 +43,9 @@ namespace WELBEVIO
                                         && (Convert.ToDecimal(RangeValue) < ((decimal)s.EndT / 100))))
                                     {
                                         // The base offset is the first timing of the control
-                                        // supply signal, and that entry must exist. It is
-                                        // read before the pair is changed. When row 0 is edited,
-                                        // SigTimings[0] is itself the begin being moved, so later
-                                        // edits are offset from the new value.
+                                        // supply signal, and that entry must exist. The pair
+                                        // edited is the channel-start signal's (SigId 3), whose
+                                        // level-1 timings the table shows.
                                         uint CH_Begin =
                                             _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
                                                 SigTimings[0].Time;
@@ -54,11 +53,11 @@ namespace WELBEVIO
                                         // Row r owns timings 2r (begin) and 2r+1 (end). The list
                                         // must hold at least 2r+2 entries.
                                         SigTiming ctrlsigbegin =
-                                            _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
+                                            _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
                                                 SigTimings[e.RowIndex*2];
 
                                         SigTiming ctrlsigend =
-                                            _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
+                                            _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
                                                 SigTimings[e.RowIndex*2 + 1];
 
                                         // The length must be taken before begin is overwritten, or
@@ -76,10 +75,10 @@ namespace WELBEVIO
 
                                         // The changed begin and end locals are stored back into
                                         // the list so the list holds the new times.
-                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
+                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
                                             SigTimings[e.RowIndex*2] = ctrlsigbegin;
 
-                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
+                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
                                             SigTimings[e.RowIndex*2 + 1] = ctrlsigend;
                                     }
                                     else
@@ -121,12 +120,12 @@ namespace WELBEVIO
                                                 SigTimings[0].Time;
 
                                         SigTiming ctrlsigbegin =
-                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3)
                                                 .
                                                 SigTimings[e.RowIndex*2];
 
                                         SigTiming ctrlsigend =
-                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3)
                                                 .
                                                 SigTimings[e.RowIndex*2 + 1];
 
@@ -136,10 +135,10 @@ namespace WELBEVIO
 
                                         ctrlsigend.Time = ctrlsigbegin.Time + TimeLength;
 
-                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
+                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
                                             SigTimings[e.RowIndex*2] = ctrlsigbegin;
 
-                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
+                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
                                             SigTimings[e.RowIndex*2 + 1] = ctrlsigend;
                                     }
                                     else
@@ -216,18 +215,18 @@ namespace WELBEVIO
                                     if (Range.Exists(s => Convert.ToDecimal(RangeValue) > ((decimal)s.StartT / 100)
                                         && (Convert.ToDecimal(RangeValue) < ((decimal)s.EndT / 100))))
                                     {
-                                        // The base offset is read before the pair is changed, so
-                                        // an edit to row 0 uses the old start.
+                                        // The base offset comes from the supply signal, the pair
+                                        // from the channel-start signal.
                                         uint CH_Begin =
                                             _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
                                                 SigTimings[0].Time;
 
                                         SigTiming ctrlsigbegin =
-                                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
+                                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
                                                 SigTimings[e.RowIndex * 2];
 
                                         SigTiming ctrlsigend =
-                                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
+                                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
                                                 SigTimings[e.RowIndex * 2 + 1];
 
                                         // Taken before begin is overwritten so the pulse width is
@@ -240,10 +239,10 @@ namespace WELBEVIO
 
                                         ctrlsigend.Time = ctrlsigbegin.Time + TimeLength;
 
-                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
+                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
                                             SigTimings[e.RowIndex * 2] = ctrlsigbegin;
 
-                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
+                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
                                             SigTimings[e.RowIndex * 2 + 1] = ctrlsigend;
                                     }
                                     else
@@ -282,13 +281,11 @@ namespace WELBEVIO
                                                     SigTimings[0].Time;
 
                                             SigTiming ctrlsigbegin =
-                                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(s =>
-                                                    IsSupplyCtrlSig(s)).
+                                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
                                                     SigTimings[e.RowIndex * 2];
 
                                             SigTiming ctrlsigend =
-                                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(s =>
-                                                    IsSupplyCtrlSig(s)).
+                                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
                                                     SigTimings[e.RowIndex * 2 + 1];
 
                                             uint TimeLength = ctrlsigend.Time - ctrlsigbegin.Time;
@@ -297,10 +294,10 @@ namespace WELBEVIO
 
                                             ctrlsigend.Time = ctrlsigbegin.Time + TimeLength;
 
-                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
+                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
                                                 SigTimings[e.RowIndex * 2] = ctrlsigbegin;
 
-                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
+                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
                                                 SigTimings[e.RowIndex * 2 + 1] = ctrlsigend;
                                         }
                                         else

@@ -12,7 +12,8 @@ namespace WELBEVIO
 
         /// <summary>
         /// Handles an edit in the CH_Begin2 table. Each table row edits one start/end pair of the
-        /// supply control signal, and the pulse width is kept. After any branch, even a rejected
+        /// channel-start signal (SigId 4), measured from the supply control signal, and the pulse
+        /// width is kept. After any branch, even a rejected
         /// one, the table and chart for group 2 are refreshed.
         /// </summary>
         private void dataGridView_L1440_CH_Begin2_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -53,9 +54,7 @@ namespace WELBEVIO
                                     w.Datadt * (w.Datanum - 1) / 10.0 >= 0.1))
                                 {
                                     // Index 0 of the supply signal timings is the reference that
-                                    // table values are measured from. It is read before anything
-                                    // is changed, so editing row 0 still uses the old start as its
-                                    // base.
+                                    // table values are measured from.
                                     uint srcXh =
                                         _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).SigTimings[
                                             0].Time;
@@ -64,11 +63,11 @@ namespace WELBEVIO
                                     // grid must not have more rows than there are pairs, or the
                                     // index is out of range.
                                     SigTiming b2H =
-                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
                                             .SigTimings[
                                                 e.RowIndex * 2];
                                     SigTiming b2E =
-                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).SigTimings[
+                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
                                             e.RowIndex * 2 + 1];
                                     // The old pulse width is taken before the start moves, so the
                                     // end can be shifted by the same amount and the pulse keeps
@@ -86,9 +85,9 @@ namespace WELBEVIO
                                     // The changed timings are assigned back into the list so the
                                     // edit is stored there, whether SigTiming is copied on read or
                                     // not.
-                                    _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).SigTimings[
+                                    _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
                                         e.RowIndex*2] = b2H;
-                                    _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).SigTimings[
+                                    _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
                                         e.RowIndex*2 + 1] = b2E;
                                 }
                                 else
@@ -125,11 +124,11 @@ namespace WELBEVIO
                                                 .SigTimings[0].Time;
 
                                         SigTiming b2H =
-                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
                                                 .SigTimings[
                                                     e.RowIndex*2];
                                         SigTiming b2E =
-                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
                                                 .SigTimings[
                                                     e.RowIndex*2 + 1];
                                         uint offset = b2E.Time - b2H.Time;
@@ -137,10 +136,10 @@ namespace WELBEVIO
                                         b2H.Time = (uint) (float.Parse(value)*100.0f + srcXh); // us转换成0.01us
                                         b2E.Time = b2H.Time + offset; // us转换成0.01us
 
-                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
                                             .SigTimings[
                                                 e.RowIndex*2] = b2H;
-                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
                                             .SigTimings[
                                                 e.RowIndex*2 + 1] = b2E;
                                     }
@@ -240,20 +239,20 @@ namespace WELBEVIO
                                             0].Time;
 
                                     SigTiming b2H =
-                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
                                             .SigTimings[
                                                 e.RowIndex * 2];
                                     SigTiming b2E =
-                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).SigTimings[
+                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
                                             e.RowIndex * 2 + 1];
                                     uint offset = b2E.Time - b2H.Time;
 
                                     b2H.Time = (uint)(float.Parse(value) * 100.0f + srcXh); // us转换成0.01us
                                     b2E.Time = b2H.Time + offset; // us转换成0.01us
 
-                                    _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).SigTimings[
+                                    _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
                                         e.RowIndex * 2] = b2H;
-                                    _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).SigTimings[
+                                    _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
                                         e.RowIndex * 2 + 1] = b2E;
                                 }
                                 else
@@ -286,11 +285,11 @@ namespace WELBEVIO
                                                 .SigTimings[0].Time;
 
                                         SigTiming b2H =
-                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
                                                 .SigTimings[
                                                     e.RowIndex * 2];
                                         SigTiming b2E =
-                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
                                                 .SigTimings[
                                                     e.RowIndex * 2 + 1];
                                         uint offset = b2E.Time - b2H.Time;
@@ -298,10 +297,10 @@ namespace WELBEVIO
                                         b2H.Time = (uint)(float.Parse(value) * 100.0f + srcXh); // us转换成0.01us
                                         b2E.Time = b2H.Time + offset; // us转换成0.01us
 
-                                        _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                        _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
                                             .SigTimings[
                                                 e.RowIndex * 2] = b2H;
-                                        _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                        _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
                                             .SigTimings[
                                                 e.RowIndex * 2 + 1] = b2E;
                                     }
@@ -421,10 +420,10 @@ namespace WELBEVIO
                                     .Time;
 
                             SigTiming b2H =
-                                _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).SigTimings[
+                                _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).SigTimings[
                                     e.RowIndex*2];
                             SigTiming b2E =
-                                _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).SigTimings[
+                                _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).SigTimings[
                                     e.RowIndex*2 + 1];
                             // The width is taken before the start is moved, so it can be reapplied
                             // to the end.
@@ -434,10 +433,10 @@ namespace WELBEVIO
                             b2H.Time = (uint) (float.Parse(value)*100.0f + srcXh); // us转换成0.01us
                             b2E.Time = b2H.Time + offset; // us转换成0.01us
 
-                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).SigTimings[
+                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).SigTimings[
                                 e.RowIndex*2] =
                                 b2H;
-                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).SigTimings[
+                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).SigTimings[
                                 e.RowIndex*2 +
                                 1] = b2E;
                         }
@@ -473,11 +472,11 @@ namespace WELBEVIO
                                         .SigTimings[0].Time;
 
                                 SigTiming b2H =
-                                    _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                    _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3)
                                         .SigTimings[
                                             e.RowIndex*2];
                                 SigTiming b2E =
-                                    _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                    _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3)
                                         .SigTimings[
                                             e.RowIndex*2 + 1];
                                 uint offset = b2E.Time - b2H.Time;
@@ -485,10 +484,10 @@ namespace WELBEVIO
                                 b2H.Time = (uint)(float.Parse(value) * 100.0f + srcXh); // us转换成0.01us
                                 b2E.Time = b2H.Time + offset; // us转换成0.01us
 
-                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3)
                                     .SigTimings[
                                         e.RowIndex*2] = b2H;
-                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3)
                                     .SigTimings[
                                         e.RowIndex*2 + 1] = b2E;
                             }

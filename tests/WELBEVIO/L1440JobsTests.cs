@@ -148,6 +148,10 @@ namespace Tests.WELBEVIO
             starts.CurrentCell = starts.Rows[1].Cells[0];
             Click(form1, "button_L1440DelCHBegin_Click");
             Assert.Equal(new[] { "1.00" }, Rows(form1, "dataGridView_L1440_CH_Begin1"));
+
+            // A start typed in moves the channel's pulse, measured from the supply signal.
+            starts.Rows[0].Cells[0].Value = "2.50";
+            Assert.Equal(new[] { "2.50" }, Rows(form1, "dataGridView_L1440_CH_Begin1"));
         }
 
         [Fact]
