@@ -137,13 +137,13 @@ namespace WELBEVIO
 
         private static WfChgdData NewCurveData(float labelVoltCalib, float[] coeffVolt, List<WaveSeg> waveSegs, List<CtrlSig> signals, int wave)
         {
-            var signal = wave < 4 ? signals.Find(x => x.CtlSigHead.SigId == (wave % 2 == 0 ? 3 : 4)) : null;
+            int signal = wave < 4 ? signals.FindIndex(x => x.CtlSigHead.SigId == (wave % 2 == 0 ? 3 : 4)) : -1;
             return new WfChgdData
             {
                 WfChgdDataHead = new WfChgdDataHead { voltCalib = labelVoltCalib, voltCoeff = (float[])coeffVolt.Clone() },
                 WaveSegs = new List<WaveSeg>(waveSegs),
-                SigHead = signal != null ? signal.CtlSigHead : new CtrlSigHead { Rsvd = new byte[2] },
-                SigTime = signal != null ? new List<SigTiming>(signal.SigTimings) : new List<SigTiming>()
+                SigHead = signal >= 0 ? signals[signal].CtlSigHead : new CtrlSigHead { Rsvd = new byte[2] },
+                SigTime = signal >= 0 ? new List<SigTiming>(signals[signal].SigTimings) : new List<SigTiming>()
             };
         }
 

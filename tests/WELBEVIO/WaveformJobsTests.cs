@@ -16,25 +16,43 @@ namespace Tests.WELBEVIO
     public class WelbevioCollection { }
 
     /// <summary>
-    /// The DX5-family jobs of the waveform editor, on Form1 built behind the licence check with the
-    /// board type a MainForm button gives. The test plays the driver where a real one would post a
-    /// kernel message, and answers every message box from a timer on the UI thread.
+    /// The waveform editor's jobs, on Form1 built behind the licence check with the board type a
+    /// MainForm button gives (DX5 family) or as constructed for it (L1440, S2840). The test plays
+    /// the driver where a real one would post a kernel message, and answers every dialog from a
+    /// timer on the UI thread.
     /// </summary>
     [Collection("WELBEVIO")]
-    public class WaveformJobsTests : IDisposable
+    public partial class WaveformJobsTests : IDisposable
     {
         private const ushort Board = 2;
         private readonly Timer _closer = new Timer { Interval = 100 };
         private readonly List<Form> _forms = new List<Form>();
+        private readonly List<string> _messages = new List<string>();
+        /// <summary>Answers the next modal dialog that is neither a message box nor the head-board choice.</summary>
+        private Action<Form> _dialog;
 
         public WaveformJobsTests()
         {
-            // Any message box is answered Yes (OK boxes just close).
+            // Any message box is answered Yes (OK boxes just close), its text kept.
             _closer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().DeclaringType == typeof(MessageBox) && !f.InvokeRequired)
+                    if (f.InvokeRequired)
+                        continue;
+                    else if (f.GetType().DeclaringType == typeof(MessageBox))
+                    {
+                        _messages.Add(Get<string>(f, "msgbox_text"));
                         f.DialogResult = DialogResult.Yes;
+                    }
+                    else if (f is L1440HeadBoardSelect)
+                        f.DialogResult = DialogResult.Yes;
+                    else if (f.Modal && _dialog != null)
+                    {
+                        // Answered after this tick, so that a message box the answer opens is
+                        // itself answered by a later tick.
+                        f.BeginInvoke(_dialog, f);
+                        _dialog = null;
+                    }
             };
             _closer.Start();
         }
@@ -136,9 +154,6 @@ namespace Tests.WELBEVIO
                 + "|" + string.Join(";", w.ToltalTimes.Select(t => string.Join(",", t)));
         }
 
-        // Under Mono the chart's Series.Add is not implemented: the redraw that follows the first
-        // grid row throws, so the import stops there (and shows its error box). The waveform is
-        // loaded before that.
         [Fact]
         public void ExportedWaveFileImportsAsTheSameWaveform()
         {
@@ -155,6 +170,13 @@ namespace Tests.WELBEVIO
             Assert.Equal(Describe(Get<WaveData>(form1, "_waveData")), Describe(Get<WaveData>(again, "_waveData")));
             Assert.True(Get<bool>(again, "_isWelbevioFile"));
             Assert.StartsWith("wave1", Get<JetConditionFile>(again, "_jetConditionFile").HeadInfo.JcFileInfos[0].Contents);
+            Assert.Equal(new[] { "2.00", "5.00", "3.00" }, Steps(again));
+        }
+
+        /// <summary>The lines grid's step column (StepCount / 12 in display mode).</summary>
+        private static IEnumerable<string> Steps(Form1 form1)
+        {
+            return Get<DataGridView>(form1, "dataGridView_Lines").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString());
         }
 
         [Fact]
@@ -169,12 +191,11 @@ namespace Tests.WELBEVIO
             PumpUntil(() => BoardMemory.Read(0x80, Board, 0, request, 3) == 3 && request[1] == 0x70);
             PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_WAVEDATACHANGE, 0);
 
-            // As in the import above, filling the grid stops at the first row's redraw.
             var waveTypes = Get<ComboBox>(form1, "comboBox_WaveType");
             PumpUntil(() => waveTypes.Items.Count > 0);
             Assert.Equal(new byte[] { 0xC5, 0x70, 0 }, request);
             Assert.Equal("VSD11", waveTypes.Items[0].ToString());
-            Assert.Equal(new ushort[] { 300, 500, 100 }, Get<WaveData>(form1, "_waveData").Waveforms[0].WaveSegments.Select(x => x.Voltage));
+            Assert.Equal(new[] { "2.00", "5.00", "3.00" }, Steps(form1));
         }
 
         [Fact]
