@@ -109,8 +109,9 @@ namespace SolteBex
         public static int GetIsRIPSTAR_FLAT() { return 0; }
         public static int GetLayoutColorNum() { return 0; }
         public static int GetLayoutColorID(int index) { return 0; }
-        public static int GetRowNum() { return 0; }
-        public static int GetHeadNumPerRow(int row) { return 0; }
+        /// <summary>Head rows, and heads per row, as the board's "RowNum" and "HeadNumPerRow" blocks hold them.</summary>
+        public static int GetRowNum() { return PrinterBoard.GetValue("RowNum", 1)[0]; }
+        public static int GetHeadNumPerRow(int row) { return PrinterBoard.GetValue("HeadNumPerRow", row + 1)[row]; }
         public static int GetLineNumPerRow(int row) { return 0; }
         public static int GetHeadIDPerRow(int row, int num, byte[] ids) { return 1; }
         public static int GetHeatChanneldataCurHead(int headId, int[] channels, ref int num) { num = 0; return 1; }

@@ -58,7 +58,12 @@ namespace SolteBex
         public static bool GetRalvezoUVParam_tag<T>(ref T param) where T : struct { return PrinterBoard.Get(ref param) != 0; }
         public static bool GetWetParam<T>(ref T param) where T : struct { return PrinterBoard.Get(ref param) != 0; }
         public static bool SetWetParam<T>(T param) where T : struct { return PrinterBoard.Set(param) != 0; }
-        public static bool GetHeadBoardType<T>(ref T type) where T : struct { return PrinterBoard.Get(ref type) != 0; }
+        /// <summary>The head board type, an enum value kept in the board's "HeadBoardType" block.</summary>
+        public static bool GetHeadBoardType<T>(ref T type) where T : struct
+        {
+            type = (T)Enum.ToObject(typeof(T), BitConverter.ToInt32(PrinterBoard.GetValue("HeadBoardType", 4), 0));
+            return true;
+        }
 
         public static IxdazaCleanParameterEx ReadIxdaZaCleanParameterEx()
         {

@@ -88,7 +88,7 @@ namespace SolteBex.JobListView
             {
                 m_EditJob.IsTile = true;
                 m_EditJob.Clips.XDis = Convert.ToInt32(UIPreference.ToInchLength(m_allParam.Preference.Unit, Convert.ToSingle((float)m_numericUpDownXDis.Value * m_EditJob.ResolutionX)));
-                m_EditJob.Clips.W = 2 * m_EditJob.Clips.W + m_EditJob.Clips.XDis;
+                m_EditJob.Clips.W = m_EditJob.Clips.XCnt * m_EditJob.Clips.ClipRect.Width + (m_EditJob.Clips.XCnt - 1) * m_EditJob.Clips.XDis;
             }
             else
             {

@@ -1,0 +1,370 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using CyUSB;
+using ICSharpCode.SharpZipLib.Zip;
+using SolteBex;
+using SolteBex.JobListView;
+using SolteBex.Main;
+using SolteBex.Preview;
+using SolteBex.Setting;
+using Xunit;
+
+namespace Tests.SolteBex
+{
+    /// <summary>
+    /// The 007/011 screens on the board stand-in. Every modal dialog is answered from a timer on
+    /// the UI thread: message boxes Yes, file dialogs with SaveAs, other dialogs by Answer.
+    /// </summary>
+    [Collection("SolteBex")]
+    public class ScreensTests : IDisposable
+    {
+        private readonly Timer _closer = new Timer { Interval = 100 };
+        private readonly List<Form> _forms = new List<Form>();
+        private string _saveAs;
+        private Action<Form> _answer = f => f.DialogResult = DialogResult.OK;
+        private readonly HashSet<Form> _answered = new HashSet<Form>();
+
+        public ScreensTests()
+        {
+            _closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    if (f.GetType().DeclaringType == typeof(MessageBox))
+                        f.DialogResult = DialogResult.Yes;
+                    else if (f.GetType().Name == "DialogForm")
+                    {
+                        All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = _saveAs;
+                        All(f).OfType<Button>().First(b => b.Text.Contains("Save")).PerformClick();
+                    }
+                    else if (_answered.Add(f))
+                        f.BeginInvoke(new Action(() => _answer(f)));
+            };
+            _closer.Start();
+        }
+
+        public void Dispose()
+        {
+            _closer.Dispose();
+            foreach (Form f in _forms)
+                f.Dispose();
+        }
+
+        private static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        private T Shown<T>(T form) where T : Form
+        {
+            _forms.Add(form);
+            form.Show();
+            return form;
+        }
+
+        private static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        private static void Click(object o, string handler)
+        {
+            Call(o, handler, null, EventArgs.Empty);
+        }
+
+        private static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static void PumpUntil(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        private class Host : IPrinterChange
+        {
+            public AllParam All = new AllParam();
+            public AllParam GetAllParam() { return All; }
+            public void OnPreferenceChange(UIPreference up) { }
+            public void PrintJob() { }
+            public void NotifyUIWaveToolExit() { }
+        }
+
+        [Fact]
+        public void NegativePressureShowsTheBoardsValuesUntilPowerOff()
+        {
+            uint len = 3;
+            CoreInterface.SetEpsonEP0Cmd(0x92, new byte[] { 0, 0, 2 }, ref len, 0, 0xF2);
+            byte[] values = new byte[42];
+            BitConverter.GetBytes((ushort)1234).CopyTo(values, 2);
+            BitConverter.GetBytes((ushort)250).CopyTo(values, 8);
+            len = 42;
+            CoreInterface.SetEpsonEP0Cmd(0x92, values, ref len, 0, 0xF1);
+            Form form = Shown(new Form());
+            NegativePressureControl np = new NegativePressureControl();
+            form.Controls.Add(np);
+            Timer poll = Get<Timer>(np, "timer1");
+
+            np.OnPrinterStatusChanged(JetStatusEnum.READY);
+            Label b1p1 = Get<Label>(np, "label_B1NP1"), b2p2 = Get<Label>(np, "label_B2NP2");
+            PumpUntil(() => b1p1.Text.Contains("Kpa") && b2p2.Text.Contains("Kpa"));
+            Assert.Equal(" 12.34Kpa ", b1p1.Text);
+            Assert.Equal(" 2.5Kpa ", b2p2.Text);
+            Assert.True(b2p2.Visible);
+            Assert.False(Get<Label>(np, "label_B3NP1").Visible);
+            np.OnPrinterStatusChanged(JetStatusEnum.PowerOff);
+            Assert.False(poll.Enabled);
+        }
+
+        private static UIJob Job(string preview, float width, AlignType align)
+        {
+            return new UIJob { PreViewFile = preview, FileLocation = preview, JobSize = new System.Drawing.SizeF(width, 10), Align = align };
+        }
+
+        [Fact]
+        public void PreviewLaysOutTwoJobsAndAlignMovesThem()
+        {
+            string png = Path.Combine(Path.GetTempPath(), "s2preview.png");
+            new System.Drawing.Bitmap(20, 10).Save(png);
+            Host host = new Host();
+            host.All.PrinterSetting.sBaseSetting.sStripeSetting.eStripePosition = InkStrPosEnum.isRight;
+            Form form = Shown(new Form { ClientSize = new System.Drawing.Size(460, 400) });
+            PrintingPreviewLayout preview = new PrintingPreviewLayout { Dock = DockStyle.Fill };
+            form.Controls.Add(preview);
+            preview.SetPrinterChange(host);
+            Panel panel = Get<Panel>(preview, "panel_img");
+            DoubleScrollJob jobs = new DoubleScrollJob();
+            jobs.ScrollJobList[0].MaterialWidth = 100;
+            jobs.ScrollJobList[0].YInterval = 5;
+            jobs.ScrollJobList[0].JobList.Add(Job(png, 20, AlignType.Left));
+            jobs.ScrollJobList[0].JobList.Add(Job(png, 40, AlignType.Right));
+            preview.UpdateDoubleScrollPreview(jobs, 0);
+
+            float scale = panel.Width / 100f;
+            PictureBox first = (PictureBox)panel.Controls[0], second = (PictureBox)panel.Controls[1];
+            Assert.Equal(0, first.Left);
+            Assert.Equal(panel.Width - (int)(40 * scale), second.Left);
+            Assert.Equal((int)(10 * scale) + (int)(5 * scale), second.Top);
+
+            foreach (PictureBox box in panel.Controls)
+                box.Tag = true;
+            Click(preview, "toolStripButton_aligncenter_Click");
+            Assert.Equal((panel.Width - first.Width) / 2, first.Left);
+            Assert.Equal(30f, jobs.ScrollJobList[0].JobList[1].Margin);
+            Click(preview, "toolStripButton_alignright_Click");
+            Assert.Equal(panel.Width - first.Width, first.Left);
+            Click(preview, "toolStripButton_alignleft_Click");
+            Assert.Equal(0, second.Left);
+        }
+
+        [Fact]
+        public void HistoryAppendsARowPerPrint()
+        {
+            string old = Environment.CurrentDirectory;
+            string dir = Path.Combine(Path.GetTempPath(), "s2history");
+            Directory.CreateDirectory(dir);
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                File.Delete(History.FileName);
+                Clip_SPrtImageInfo header = new Clip_SPrtImageInfo { nImageWidth = 7200, nImageHeight = 1440, nImageResolutionX = 720, nImageResolutionY = 720, nReserve = new byte[31] };
+                File.WriteAllBytes("job.prt", EpsonLCD.StructToBytes(header));
+                UIJob job = new UIJob { FileLocation = "job.prt" };
+                new History(job).Save();
+                job.IsClip = job.IsTile = true;
+                job.Clips.ClipRect = new System.Drawing.Rectangle(0, 0, 1440, 720);
+                job.Clips.XCnt = 3;
+                new History(job).Save();
+                string[] rows = File.ReadAllLines(History.FileName);
+                Assert.Equal(3, rows.Length);
+                Assert.StartsWith("Start,End,Cost,FileName", rows[0]);
+                Assert.EndsWith(",job.prt,False,10,2", rows[1]);
+                Assert.EndsWith(",job.prt,True,6,1", rows[2]);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = old;
+            }
+        }
+
+        [Fact]
+        public void TemperaturesSavedThroughTheFormReachTheBoard()
+        {
+            PrinterBoard.SetBlock("HeadBoardType", BitConverter.GetBytes((int)HEAD_BOARD_TYPE.HEAD_BOARD_TYPE_GT_I3200));
+            // The A layout (the board is not an S system): one row of two heaters, temperatures in
+            // fifth degrees at offset 2 of EP0 0x5C index 5 (current) and 6 (target).
+            PrinterBoard.SetBlock("RowNum", new byte[] { 1 });
+            PrinterBoard.SetBlock("HeadNumPerRow", new byte[] { 2 });
+            BoardMemory.Write(0x5C, 0, 5, new byte[] { 0, 0, 190, 195 }, 4);
+            BoardMemory.Write(0x5C, 0, 6, new byte[] { 0, 0, 200, 225 }, 4);
+            try
+            {
+                TemperatureForm form = Shown(new TemperatureForm());
+                NumericUpDown[] targets = All(form).OfType<NumericUpDown>().Where(n => (n.Tag as string) == "SetTemperature").ToArray();
+                // Heaters are laid out from the last to the first.
+                Assert.Equal(new decimal[] { 45, 40 }, targets.Select(n => n.Value));
+                targets[1].Value = 50;
+                Click(form, "btnSave_Click");
+
+                // Targets go back from offset 0.
+                byte[] saved = new byte[64];
+                BoardMemory.Read(0x5C, 0, 6, saved, 64);
+                Assert.Equal(new byte[] { 250, 225 }, saved.Take(2));
+            }
+            finally
+            {
+                PrinterBoard.SetBlock("HeadBoardType", new byte[4]);
+                PrinterBoard.SetBlock("RowNum", new byte[1]);
+            }
+        }
+
+        [Fact]
+        public void LogFormListsTheUiLogAndExportsItInAZip()
+        {
+            LogWriter.WriteLog(new[] { "s2 log line" }, true);
+            string uilog = "log-" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt";
+            LogForm form = Shown(new LogForm());
+            ListBox list = Get<ListBox>(form, "listBox_UiLog");
+            list.SelectedItem = uilog;
+            Assert.Contains("s2 log line", Get<RichTextBox>(form, "richTextBox_UiLog").Text);
+
+            _saveAs = Path.Combine(Path.GetTempPath(), "s2logs.zip");
+            File.Delete(_saveAs);
+            Click(form, "toolStripButton_Export_Click");
+            using (ZipFile zip = new ZipFile(_saveAs))
+            {
+                ZipEntry entry = zip.Cast<ZipEntry>().Single(z => z.Name.EndsWith(uilog));
+                Assert.Contains("s2 log line", new StreamReader(zip.GetInputStream(entry)).ReadToEnd());
+                Assert.Contains(zip.Cast<ZipEntry>(), z => z.Name.EndsWith("log_fw.txt"));
+            }
+            Assert.False(Directory.Exists(Path.Combine(Application.StartupPath, "Log")));
+        }
+
+        [Fact]
+        public void JobModesAreAddedSavedReloadedAndExported()
+        {
+            string file = Path.Combine(Application.StartupPath, "JobConfigModes.xml");
+            File.Delete(file);
+            // The shipped layouts, in the program's folder.
+            string layouts = Path.Combine(Application.StartupPath, "LayoutSettingList.xml");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LayoutSettingList.xml"), layouts, true);
+            _answer = f =>
+            {
+                if (f is CommonEditForm)
+                    ((CommonEditForm)f).Input = "Mode A";
+                f.DialogResult = DialogResult.OK;
+            };
+            JobConfigModes form = Shown(new JobConfigModes(new SPrinterProperty()));
+            Click(form, "m_buttonAddMode_Click");
+            Get<CheckBox>(form, "cbxSpotColorEnable").Checked = true;
+            Click(form, "m_buttonSave_Click");
+            form.Close();
+
+            JobConfigModes again = Shown(new JobConfigModes(new SPrinterProperty()));
+            MultiLayerMode mode = again.Modes.Items.Single();
+            Assert.Equal("Mode A", mode.Name);
+            Assert.True(mode.EnableSpotColor);
+            Assert.Equal("Default", mode.LayoutSettingClass.Name);
+
+            string export = Path.Combine(Path.GetTempPath(), "s2modes.xml");
+            _answer = f =>
+            {
+                f.GetType().GetField("fileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, export);
+                Click(f, "btnOK_Click");
+            };
+            Click(again, "m_buttonExport_Click");
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.Load(export);
+            MultiLayerModes exported = (MultiLayerModes)global::EpsonControlLibrary.PubFunc.SystemConvertFromXml(doc.InnerXml, typeof(MultiLayerModes));
+            Assert.Equal("Mode A", exported.Items.Single().Name);
+            again.Close();
+            File.Delete(file);
+            File.Delete(layouts);
+        }
+
+        [Fact]
+        public void QrParametersEditedLandInTheJob()
+        {
+            Host host = new Host();
+            host.All.BarcodeInfos.Add(new PrinterStubC.Common.BarcodeInfo());
+            host.All.BarcodeInfos[0].BlockInfos.Add(new PrinterStubC.Common.BlockInfo());
+            UIJob job = new UIJob { QRSize = 5, QRAngle = 90, QRTextAngle = 180, QRPaddingTop = 1 };
+            QRCodeParamEdit form = new QRCodeParamEdit { EditJob = job };
+            form.SetPrinterChange(host);
+            form.OnPreferenceChange(UILengthUnit.CM);
+            Shown(form);
+            NumericUpDown top = Get<NumericUpDown>(form, "numericUpDown_QRPaddingTop");
+            Assert.Equal(2.54m, top.Value);
+            Assert.Equal("1", Get<Label>(form, "label_CacheNumb").Text);
+            Get<NumericUpDown>(form, "numericUpDown_QRSize").Value = 12;
+            Get<ComboBox>(form, "comboBox_QRAngle").Text = "270";
+            top.Value = 5.08m;
+            Click(form, "button_OK_Click");
+            Assert.Equal(12, job.QRSize);
+            Assert.Equal(270, job.QRAngle);
+            Assert.Equal(180, job.QRTextAngle);
+            Assert.Equal(2f, job.QRPaddingTop, 3);
+        }
+
+        [Fact]
+        public void TShirtPositionsAreRecalculatedAndTheTileKept()
+        {
+            FactoryDataHelper.Instance.OriginXOffset = 1;
+            FactoryDataHelper.Instance.OriginYOffset = 2;
+            FactoryDataHelper.Instance.WorkPosWidth = 12;
+            FactoryDataHelper.Instance.WorkPosSpace = 3;
+            UIJob job = new UIJob { ResolutionX = 720 };
+            job.Clips.ClipRect = new System.Drawing.Rectangle(0, 0, 7200, 7200);
+            TShirtWorkPosForm form = new TShirtWorkPosForm(new AllParam());
+            form.EditJob = job;
+            Shown(form);
+            Get<CheckBox>(form, "m_checkBoxWorkPos3").Checked = true;
+            // "101": two tiles, the middle position skipped: 3 * 2 + 12 + (12 - 10) = 20 apart.
+            Assert.Equal(2, job.WorkPosUsage.m_tileCount);
+            Assert.Equal(20m, Get<NumericUpDown>(form, "m_numericUpDownXDis").Value);
+            Assert.Equal(1m, Get<NumericUpDown>(form, "m_numericUpDownOriginX").Value);
+            Click(form, "m_btnOK_Click");
+            Click(form, "m_btnOK_Click");
+            Assert.Equal("101", job.WorkPosUsage.m_workPosUsage);
+            Assert.True(job.IsTile);
+            Assert.Equal(20 * 720, job.Clips.XDis);
+            Assert.Equal(2 * 7200 + 20 * 720, job.Clips.W);
+        }
+
+        [Fact]
+        public void WidthMeasurementReplyArrivesThroughTheMainWindowAndSetsTheXOrigin()
+        {
+            PrinterBoard.Set(new SPrinterProperty { fPulsePerInchX = 720 });
+            MainWindow main = Shown(new MainWindow());
+            AllParam all = main.GetAllParam();
+            MeasureWidth measure = new MeasureWidth { AllParam = all };
+            typeof(MainWindow).GetField("m_MeasureWidth", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, measure);
+            Shown(measure);
+            Get<NumericUpDown>(measure, "numericUpDown_MeasureXMaxLen").Value = 50;
+            Button button = Get<Button>(measure, "button_Measure");
+            Click(measure, "button_Measure_Click");
+            Assert.False(button.Enabled);
+            string json = "{\"MeasureMedium\":{\"MeasureXMaxLen\":36000,\"MeasureXSpeed\":" + Get<NumericUpDown>(measure, "numericUpDown_MeasureXSpeed").Value + ",\"Func\":\"AutoMeasure\"}}";
+            byte[] sent = new byte[json.Length];
+            BoardMemory.Read(0xF0, (ushort)json.Length, 0, sent, sent.Length);
+            Assert.Equal(json, Encoding.ASCII.GetString(sent));
+
+            byte[] reply = Encoding.ASCII.GetBytes("{\"MeasureMedium\":{\"MeasureResult\":[{\"Start\":7200,\"End\":9000}]}}\0\0");
+            BoardMemory.Write(0xF0, 0, 0, reply, reply.Length);
+            PrinterBoard.PostKernelMessage(CoreMsgEnum.CoreMsgEnum_Dev_Ep0_Reply, 0xF0);
+            PumpUntil(() => button.Enabled);
+            Assert.Equal(10f, all.PrinterSetting.sFrequencySetting.fXOrigin);
+        }
+    }
+}
