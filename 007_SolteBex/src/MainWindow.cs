@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using SolteBex.Setting;
+using SolteBex.Setting2;
 
 namespace SolteBex
 {
@@ -28,6 +30,20 @@ namespace SolteBex
             this.m_StatusLabel = new ToolStripStatusLabel();
             this.m_ProductLabel = new ToolStripStatusLabel();
             // One menu item a screen.
+            AddScreen("Tools", "Stack and motor", delegate { StackAndMotorSetting c = new StackAndMotorSetting(); ShowHosted("Stack and motor", c, delegate { c.OnPrinterPropertyChange(m_allParam.PrinterProperty); c.OnPreferenceChange(m_allParam.Preference); c.OnPrinterSettingChange(m_allParam.PrinterSetting); }, c.OnGetPrinterSetting); });
+            AddScreen("Tools", "Motion tool", delegate { ShowHosted("Motion tool", new MotionTool(), null, null); });
+            AddScreen("Tools", "Fire delay", delegate { FireDelaySetting c = new FireDelaySetting(); ShowHosted("Fire delay", c, delegate { c.OnPrinterPropertyChange(); c.OnPrinterSettingChange(m_allParam); }, delegate { c.OnGetPrinterSetting(ref m_allParam); }); });
+            AddScreen("Tools", "Hollow pattern", delegate { ShowHosted("Hollow pattern", new HollowSetting(), null, null); });
+            AddScreen("Tools", "UV segments", delegate { UvParamControl c = new UvParamControl(); JobModeParam p = new JobModeParam(); ShowHosted("UV segments", c, delegate { c.OnSetJobModeParam(p); }, delegate { c.OnGetJobModeParam(ref p); }); });
+            AddScreen("Tools", "Double Y axis", delegate { DoubleYAxle c = new DoubleYAxle(); ShowHosted("Double Y axis", c, c.OnPrinterSettingChange, c.Save); });
+            AddScreen("Tools", "Head parameter ratio", delegate { HeadParameterRatio c = new HeadParameterRatio(); ShowHosted("Head parameter ratio", c, null, c.OnApplySetting); });
+            AddScreen("Tools", "Margin white X", delegate { MarginWhiteXLocation c = new MarginWhiteXLocation(); ShowHosted("Margin white X", c, null, c.Save); });
+            AddScreen("Tools", "Close nozzles by line", delegate { CustomCloseNozzle2 c = new CustomCloseNozzle2(); ShowHosted("Close nozzles by line", c, delegate { c.OnPrinterPropertyChange(m_allParam.PrinterProperty); c.OnPrinterSettingChange(m_allParam.PrinterSetting); }, c.OnGetPrinterSetting); });
+            AddScreen("Tools", "Gray in head", delegate { ShowHosted("Gray in head", new GrayInHeadControl(), null, null); });
+            AddScreen("Tools", "Feather ink adjust", delegate { FeatherInkAdjustControl c = new FeatherInkAdjustControl(); ShowHosted("Feather ink adjust", c, delegate { c.OnPrinterSettingChange(m_allParam.PrinterSetting); }, delegate { c.OnGetPrinterSetting(ref m_allParam.PrinterSetting); CoreInterface.SetPrinterSetting(ref m_allParam.PrinterSetting); }); });
+            AddScreen("Tools", "Manual take media", delegate { ManualTakeMediaControl c = new ManualTakeMediaControl(); ShowHosted("Manual take media", c, delegate { c.OnPrinterStatusChanged(CoreInterface.GetBoardStatus()); }, null); });
+            AddScreen("Tools", "PLC status", delegate { ShowHosted("PLC status", new PLCStatusControl(), null, null); });
+            AddScreen("Tools", "Progress", delegate { ShowHosted("Progress", new ProgressBarControl(), null, null); });
             this.m_StatusStrip.Items.AddRange(new ToolStripItem[] { this.m_StatusLabel, this.m_ProductLabel });
             this.MainMenuStrip = this.m_MenuStrip;
             this.Controls.Add(this.m_StatusStrip);
@@ -38,9 +54,28 @@ namespace SolteBex
             this.Load += new EventHandler(this.MainWindow_Load);
         }
 
-        private void AddScreen(string text, EventHandler open)
+        /// <summary>Adds the screen's item under the top menu of that name.</summary>
+        private void AddScreen(string menu, string text, EventHandler open)
         {
-            this.m_MenuStrip.Items.Add(new ToolStripMenuItem(text, null, open));
+            ToolStripMenuItem top = null;
+            foreach (ToolStripMenuItem item in this.m_MenuStrip.Items)
+            {
+                if (item.Text == menu)
+                {
+                    top = item;
+                }
+            }
+            if (top == null)
+            {
+                top = new ToolStripMenuItem(menu);
+                this.m_MenuStrip.Items.Add(top);
+            }
+            top.DropDownItems.Add(new ToolStripMenuItem(text, null, open));
+        }
+
+        private void ShowHosted(string text, Control control, Action load, Action apply)
+        {
+            new ControlHostForm(text, control, load, apply).Show(this);
         }
 
         private void MainWindow_Load(object sender, EventArgs e)
@@ -90,6 +125,14 @@ namespace SolteBex
         private void OnPrinterStatusChanged(JetStatusEnum status)
         {
             m_StatusLabel.Text = status.ToString();
+            foreach (Form form in Application.OpenForms)
+            {
+                ControlHostForm host = form as ControlHostForm;
+                if (host != null && host.HostedControl is ManualTakeMediaControl)
+                {
+                    ((ManualTakeMediaControl)host.HostedControl).OnPrinterStatusChanged(status);
+                }
+            }
         }
 
         #region IPrinterChange

@@ -38,8 +38,8 @@ namespace SolteBex
         public float fLeftMargin;
         public float fPaperWidth;
         public float fYOrigin;
-        public bool bUsedMark;
-        public bool bUsedTcpServer;
+        public byte bUsedMark;
+        public byte bUsedTcpServer;
         public float fMarkOriginX;
         public float fCameraDistanceY;
         public SStripeSetting sStripeSetting;

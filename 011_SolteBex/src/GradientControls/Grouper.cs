@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
@@ -66,4 +67,58 @@ namespace SolteBex.GradientControls
         None = 3
     }
 
+    ///<summary>
+    ///Two colours of a gradient.
+    ///</summary>
+    public class Style
+    {
+        public Color Color1 { get; set; }
+        public Color Color2 { get; set; }
+    }
+
+    ///<summary>
+    ///A group box with the look settings the pages give it; CloneGrouperStyle copies them from a
+    ///sample grouper.
+    ///</summary>
+    public class Grouper : GroupBox
+    {
+        public GroupBoxGradientMode BackgroundGradientMode { get; set; }
+        public float BorderThickness { get; set; }
+        public Style GradientColors { get; set; }
+        public Style TitileGradientColors { get; set; }
+        public Image GroupImage { get; set; }
+        public bool PaintGroupBox { get; set; }
+        public int RoundCorners { get; set; }
+        public Color ShadowColor { get; set; }
+        public bool ShadowControl { get; set; }
+        public int ShadowThickness { get; set; }
+        public TitleStyles TitleStyle { get; set; }
+        public Color TitleTextColor { get; set; }
+
+        public void CloneGrouperStyle(Grouper sample)
+        {
+            BackgroundGradientMode = sample.BackgroundGradientMode;
+            BorderThickness = sample.BorderThickness;
+            GradientColors = sample.GradientColors;
+            TitileGradientColors = sample.TitileGradientColors;
+            PaintGroupBox = sample.PaintGroupBox;
+            RoundCorners = sample.RoundCorners;
+            ShadowColor = sample.ShadowColor;
+            ShadowControl = sample.ShadowControl;
+            ShadowThickness = sample.ShadowThickness;
+            TitleStyle = sample.TitleStyle;
+            TitleTextColor = sample.TitleTextColor;
+        }
+    }
+
+    ///<summary>
+    ///A label with the gradient settings the screens give it.
+    ///</summary>
+    public class CrystalLabel : Label
+    {
+        public Style GradientColors { get; set; }
+        public LinearGradientMode GradientMode { get; set; }
+        public StringAlignment TextAlignment { get; set; }
+        public bool TransparentMode { get; set; }
+    }
 }

@@ -1,10 +1,7 @@
 #define OPEN_TEMP_VOLT
 #define OPEN_EPSON
 using System.Windows.Forms;
-using SolteBex.Core;
-using SolteBex.Main;
 using SolteBex.Model;
-using SolteBex.PrinterSetting;
 
 namespace SolteBex.Setting
 {

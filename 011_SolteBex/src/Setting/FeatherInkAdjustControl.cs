@@ -18,11 +18,11 @@ namespace SolteBex.Setting
 
         public void GetColorInfo()
         {
-            colorNum = FENRORAPrnMgrCore.CoreInterface.GetLayoutColorNum();
+            colorNum = CoreInterface.GetLayoutColorNum();
             colorArray = new string[colorNum];
             for (int i = 0; i < colorNum; i++)
             {
-                string colorName = GetColorName(FENRORAPrnMgrCore.CoreInterface.GetLayoutColorID(i));
+                string colorName = GetColorName(CoreInterface.GetLayoutColorID(i));
                 // Enum.GetName returns null when no member has that value, so unnamed colours show
                 // an empty label.
                 if (colorName == null)
@@ -35,7 +35,7 @@ namespace SolteBex.Setting
             if (colorIdx > 52)
                 colorIdx = 52;
             string sColorName = "";
-            sColorName = Enum.GetName(typeof(FENRORAPrnMgrCore.LayoutColorNameEnum), colorIdx);
+            sColorName = Enum.GetName(typeof(LayoutColorNameEnum), colorIdx);
             return sColorName;
         }
 

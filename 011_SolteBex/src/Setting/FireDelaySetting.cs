@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
-using PrinterPublicCode;
-using ZendeNix.LayoutManager;
 using System.Drawing;
 
 namespace SolteBex.Setting

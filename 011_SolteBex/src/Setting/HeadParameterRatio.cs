@@ -26,7 +26,6 @@ namespace SolteBex.Setting
             byte[] byValues = EpsonLCD.GetChanneParamValue(nChanelNum);
 
             List<ChannelInfo> channels = new List<ChannelInfo>();
-            EpsonLCD.GetAllChannelsFromBoard(false, ref channels);
 
             // Channel ids run from 1 to nChanelNum, while byte and input indices are one lower.
             for (int i = 1; i <= nChanelNum; i++)
@@ -81,13 +80,14 @@ namespace SolteBex.Setting
                     ControlClone.LabelClone(labelNext, label1);
                     labelNext.Visible = true;
                     labelNext.Location = new Point(x, y);
-                    labelNext.Text = "name";
+                    labelNext.Text = channel.Name;
                     this.grouperChanel.Controls.Add(labelNext);
 
                     NumericUpDown numericUpDown_ratioNext = new NumericUpDown();
                     ControlClone.NumericUpDownClone(numericUpDown_ratioNext, numericUpDown_ratio);
                     numericUpDown_ratioNext.Visible = true;
                     numericUpDown_ratioNext.Location = new Point(x + nSpaceLabelAndNumericUpDown, y);
+                    UIPreference.SetValueAndClampWithMinMax(numericUpDown_ratioNext, channel.Value);
                     grouperChanel.Controls.Add(numericUpDown_ratioNext);
                     // Input i pairs with channels[i], and OnApplySetting sends bytes in this index
                     // order.
@@ -101,7 +101,7 @@ namespace SolteBex.Setting
         /// One byte per input, in m_Inputs order. The decimal-to-byte cast throws OverflowException
         /// for values below 0.
         /// </summary>
-        private void OnApplySetting()
+        public void OnApplySetting()
         {
             List<byte> values = new List<byte>(this.m_Inputs.Length);
             for (int i = 0; i < m_Inputs.Length; i++)

@@ -82,7 +82,6 @@ namespace SolteBex.Setting
             rectangle.Location = new Point(rectangle.Location.X, height - rectangle.Height);
             g.FillRectangle(brush, rectangle);
             brush.Dispose();
-            g.Dispose();
         }
 
 

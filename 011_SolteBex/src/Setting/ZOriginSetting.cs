@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SMS.Data;
-using SMS;
 using EpsonControlLibrary;
 
 namespace SolteBex.Setting
