@@ -224,7 +224,7 @@ namespace SolteBex.Setting
                         scan[x / 8] |= (byte)(0x80 >> (x % 8));
                     }
                 }
-                Marshal.Copy(scan, 0, (IntPtr)((int)data.Scan0 + data.Stride * y), scan.Length);
+                Marshal.Copy(scan, 0, (IntPtr)((long)data.Scan0 + data.Stride * y), scan.Length);
             }
             bmp.UnlockBits(data);
 

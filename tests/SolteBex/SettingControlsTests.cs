@@ -1,0 +1,229 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CyUSB;
+using SolteBex;
+using SolteBex.Setting;
+using SolteBex.Setting2;
+using Xunit;
+
+namespace Tests.SolteBex
+{
+    /// <summary>The 011 setting controls, opened from the main window's Tools menu on the board stand-in.</summary>
+    [Collection("SolteBex")]
+    public class SettingControlsTests : IDisposable
+    {
+        private readonly MainWindow m_Main = new MainWindow();
+
+        public SettingControlsTests()
+        {
+            m_Main.Show();
+        }
+
+        public void Dispose()
+        {
+            m_Main.Dispose();
+        }
+
+        internal static T Open<T>(MainWindow main, string menu, string item) where T : Control
+        {
+            ToolStripMenuItem top = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == menu);
+            top.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == item).PerformClick();
+            Application.DoEvents();
+            return (T)Application.OpenForms.OfType<ControlHostForm>().Last().HostedControl;
+        }
+
+        internal static T Find<T>(Control c, string name) where T : Control
+        {
+            return (T)c.Controls.Find(name, true)[0];
+        }
+
+        private static void Apply(Control c)
+        {
+            Find<Button>(c.Parent, "Apply").PerformClick();
+        }
+
+        private static byte[] Read(int cmd, ushort value, ushort index, int len)
+        {
+            byte[] buf = new byte[len];
+            BoardMemory.Read(cmd, value, index, buf, len);
+            return buf;
+        }
+
+        /// <summary>Closes the first dialog the code opens, from a timer on the UI thread.</summary>
+        internal static void CloseDialogSoon()
+        {
+            Timer t = new Timer { Interval = 300 };
+            t.Tick += delegate
+            {
+                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dlg != null) { t.Stop(); dlg.Close(); }
+            };
+            t.Start();
+        }
+
+        [Fact]
+        public void StackAndMotorShowsTheCleaningStationAndWritesItBack()
+        {
+            IxdazaCleanParameterEx p = new IxdazaCleanParameterEx { WiperPos_Y = new ushort[8], Carriage_X_WipePos_Start = new int[8], Carriage_X_WipePos_End = new int[8], HeadBox_Z_SuckPos = 300 };
+            p.WiperPos_Y[0] = 12;
+            EpsonLCD.SetIxdaZaCleanParameterEx(p);
+            EpsonLCD.SetWetParam(new WetParam { ZPos = 50 });
+            StackAndMotorSetting c = Open<StackAndMotorSetting>(m_Main, "Tools", "Stack and motor");
+            Assert.Equal(50, Find<NumericUpDown>(c, "numKeepWetPos").Value);
+            Assert.Equal(12, Find<NumericUpDown>(c, "numericUpDownScraperPos").Value);
+            Find<NumericUpDown>(c, "numKeepWetPos").Value = 60;
+            Find<NumericUpDown>(c, "numericUpDownScraperPos").Value = 15;
+            Apply(c);
+            WetParam wet = new WetParam();
+            EpsonLCD.GetWetParam(ref wet);
+            Assert.Equal(60, wet.ZPos);
+            p = EpsonLCD.ReadIxdaZaCleanParameterEx();
+            Assert.Equal(15, p.WiperPos_Y[0]);
+            Assert.Equal(300, p.HeadBox_Z_SuckPos);
+        }
+
+        [Fact]
+        public void DoubleYAxleReadsInchesShowsMillimetresAndRefusesOutOfRange()
+        {
+            byte[] reply = new byte[10];
+            BitConverter.GetBytes(500u).CopyTo(reply, 2);
+            BitConverter.GetBytes(0.5f).CopyTo(reply, 6);
+            BoardMemory.Write(122, 1, 0, reply, reply.Length);
+            DoubleYAxle c = Open<DoubleYAxle>(m_Main, "Tools", "Double Y axis");
+            Assert.Equal(500, Find<NumericUpDown>(c, "numYBMFBL").Value);
+            Assert.Equal(12.7m, Math.Round(Find<NumericUpDown>(c, "numRCZ").Value, 2));
+            Apply(c);
+            byte[] sent = Read(122, 1, 0, 8);
+            Assert.Equal(500u, BitConverter.ToUInt32(sent, 0));
+            Assert.Equal(0.5f, BitConverter.ToSingle(sent, 4), 4);
+            // 2 in = 50.8 mm is over the box's 25.4: refused, the boxes keep their values.
+            BitConverter.GetBytes(9u).CopyTo(reply, 2);
+            BitConverter.GetBytes(2f).CopyTo(reply, 6);
+            BoardMemory.Write(122, 1, 0, reply, reply.Length);
+            CloseDialogSoon();
+            c.Read();
+            Assert.Equal(500, Find<NumericUpDown>(c, "numYBMFBL").Value);
+        }
+
+        [Fact]
+        public void MarginWhiteXReadsAfterTheReplyHeaderAndSavesTheFloat()
+        {
+            byte[] reply = new byte[6];
+            BitConverter.GetBytes(3.5f).CopyTo(reply, 2);
+            BoardMemory.Write(0x92, 0, 0x71, reply, reply.Length);
+            MarginWhiteXLocation c = Open<MarginWhiteXLocation>(m_Main, "Tools", "Margin white X");
+            NumericUpDown x = Find<NumericUpDown>(c, "m_XPosition");
+            Assert.Equal(3.5m, x.Value);
+            x.Value = 7.5m;
+            Apply(c);
+            Assert.Equal(7.5f, BitConverter.ToSingle(Read(0x92, 0, 0x71, 4), 0));
+        }
+
+        [Fact]
+        public void HeadParameterRatioShowsEachChannelOnceAndAppliesTheValues()
+        {
+            PrinterBoard.SetBlock("ChannelValues", new byte[] { 5, 7, 9 });
+            for (int i = 1; i <= 3; i++)
+                PrinterBoard.SetBlock("ChannelName" + i, System.Text.Encoding.Default.GetBytes("CH" + i));
+            HeadParameterRatio c = Open<HeadParameterRatio>(m_Main, "Tools", "Head parameter ratio");
+            Control group = Find<Control>(c, "grouperChanel");
+            NumericUpDown[] inputs = group.Controls.OfType<NumericUpDown>().Where(n => n.Visible).ToArray();
+            Assert.Equal(new decimal[] { 5, 7, 9 }, inputs.Select(n => n.Value));
+            Assert.Contains(group.Controls.OfType<Label>(), l => l.Text == "CH2");
+            inputs[1].Value = 11;
+            Apply(c);
+            Assert.Equal(new byte[] { 5, 11, 9 }, Read(0x7F, 3, 0x21, 3));
+        }
+
+        [Fact]
+        public void CloseNozzleFileKeepsWholeLinesOnceAndSendsThemToTheBoard()
+        {
+            string file = Path.Combine(Application.StartupPath, "CustomCloseNozzle_Manual.txt");
+            File.WriteAllText(file, "3,-1\n3,-1\n4,7\n");
+            CustomCloseNozzle2 c = Open<CustomCloseNozzle2>(m_Main, "Tools", "Close nozzles by line");
+            c.SaveFile();
+            Assert.Equal(new[] { "3,-1" }, File.ReadAllLines(file));
+            byte[] list = PrinterBoard.GetBlock("NozzleList");
+            Assert.Equal(8, list.Length);
+            Assert.Equal(3, BitConverter.ToInt32(list, 0));
+            Assert.Equal(-1, BitConverter.ToInt32(list, 4));
+        }
+
+        [Fact]
+        public void HollowApplyWritesTheOneBitPatternAndThenHandsItsShapeOut()
+        {
+            HollowSetting c = Open<HollowSetting>(m_Main, "Tools", "Hollow pattern");
+            c.SetHollowDataSetting(new HollowDataSetting { CanvasWidth = 2.54f, CanvasHeight = 2.54f, Shape = PatternShape.Rect, Side1 = 1.27f, Side2 = 1.27f, bCenter = true });
+            HollowDataSetting kept = new HollowDataSetting { Side1 = 9f };
+            c.GetHollowDataSetting(ref kept);
+            Assert.Equal(9f, kept.Side1);
+            Find<Button>(c, "btnApply").PerformClick();
+            using (Bitmap bm = new Bitmap("hollowPattern.bmp"))
+            {
+                Assert.Equal(PixelFormat.Format1bppIndexed, bm.PixelFormat);
+                Assert.Equal(384, bm.Width);
+                Assert.NotEqual(bm.GetPixel(2, 2).ToArgb(), bm.GetPixel(180, 300).ToArgb());
+            }
+            c.GetHollowDataSetting(ref kept);
+            Assert.Equal(1.27f, kept.Side1, 2);
+        }
+
+        [Fact]
+        public void FireDelaysFillFromTheSettingsAndGoToTheBoardInOneCommand()
+        {
+            AllParam all = m_Main.GetAllParam();
+            all.ExtendedSettings.ForwardFireDelayList = new int[16];
+            all.ExtendedSettings.BackwardFireDelayList = new int[16];
+            all.ExtendedSettings.ForwardFireDelayList[7] = 8;
+            FireDelaySetting c = Open<FireDelaySetting>(m_Main, "Tools", "Fire delay");
+            Find<NumericUpDown>(c, "numericUpDownBackward1").Value = 3;
+            Apply(c);
+            byte[] sent = Read(0x80, 0, 0, 18);
+            Assert.Equal(new byte[] { 0xC5, 0x6D }, sent.Take(2));
+            Assert.Equal(8, sent[2 + 7]);
+            Assert.Equal(3, sent[10]);
+            Assert.Equal(3, all.ExtendedSettings.BackwardFireDelayList[0]);
+        }
+
+        [Fact]
+        public void MotionToolSetsAndGetsTheCurveOfTheChosenAxisAndTheRatio()
+        {
+            MotionTool c = Open<MotionTool>(m_Main, "Tools", "Motion tool");
+            Find<ComboBox>(c, "comboBoxXorY1").SelectedIndex = 0;
+            Find<ComboBox>(c, "comboBoxX1").SelectedIndex = 8;
+            Find<NumericUpDown>(c, "numericUpDownEndFreq").Value = 4000;
+            Find<Button>(c, "buttonSetCurveInfo").PerformClick();
+            byte[] curve = Read(126, 9, 0x108, 40);
+            Assert.Equal(4000u, BitConverter.ToUInt32(curve, 8));
+            Find<NumericUpDown>(c, "numericUpDownEndFreq").Value = 1;
+            Find<Button>(c, "buttonGetCurveInfo").PerformClick();
+            Assert.Equal(4000, Find<NumericUpDown>(c, "numericUpDownEndFreq").Value);
+            Find<NumericUpDown>(c, "numericUpDowntransmisstionratio").Value = 1.25m;
+            Find<Button>(c, "btnSetTranRatio").PerformClick();
+            Assert.Equal(1.25f, BitConverter.ToSingle(Read(126, 6, 0, 4), 0));
+        }
+
+        [Fact]
+        public void ManualTakeMediaFollowsTheBoardStatusTheMainWindowRoutes()
+        {
+            byte[] reply = new byte[30];
+            reply[3] = 1;
+            BoardMemory.Write(0x92, 0, 0x53, reply, reply.Length);
+            ManualTakeMediaControl c = Open<ManualTakeMediaControl>(m_Main, "Tools", "Manual take media");
+            Assert.True(Find<RadioButton>(c, "cbkfrontInverterToCCW").Checked);
+            reply[4] = 1;
+            BoardMemory.Write(0x92, 0, 0x53, reply, reply.Length);
+            PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_STATUSCHANGE, 0);
+            Application.DoEvents();
+            Assert.True(Find<RadioButton>(c, "cbkfrontInverterToCW").Checked);
+            // The CW button sends the choice back: {1, rear, front}.
+            Assert.Equal(new byte[] { 1, 1, 1 }, Read(0x92, 0, 0x53, 3));
+            c.OnPrinterStatusChanged(JetStatusEnum.disabled);
+            Assert.False(c.Enabled);
+        }
+    }
+}
