@@ -13,6 +13,7 @@ namespace SolteBex
     {
         private readonly uint m_KernelMessage = SystemCall.RegisterWindowMessage("FENRORA_Message_PrinterManager");
         private AllParam m_allParam = new AllParam();
+        private SettingForm m_SettingForm;
         private MenuStrip m_MenuStrip;
         private StatusStrip m_StatusStrip;
         private ToolStripStatusLabel m_StatusLabel;
@@ -30,6 +31,7 @@ namespace SolteBex
             this.m_StatusLabel = new ToolStripStatusLabel();
             this.m_ProductLabel = new ToolStripStatusLabel();
             // One menu item a screen.
+            AddScreen("Settings", "Printer settings", delegate { OpenSettingForm(); });
             AddScreen("Tools", "Stack and motor", delegate { StackAndMotorSetting c = new StackAndMotorSetting(); ShowHosted("Stack and motor", c, delegate { c.OnPrinterPropertyChange(m_allParam.PrinterProperty); c.OnPreferenceChange(m_allParam.Preference); c.OnPrinterSettingChange(m_allParam.PrinterSetting); }, c.OnGetPrinterSetting); });
             AddScreen("Tools", "Motion tool", delegate { ShowHosted("Motion tool", new MotionTool(), null, null); });
             AddScreen("Tools", "Fire delay", delegate { FireDelaySetting c = new FireDelaySetting(); ShowHosted("Fire delay", c, delegate { c.OnPrinterPropertyChange(); c.OnPrinterSettingChange(m_allParam); }, delegate { c.OnGetPrinterSetting(ref m_allParam); }); });
@@ -119,18 +121,53 @@ namespace SolteBex
                 case CoreMsgEnum.MSG_STATUSCHANGE:
                     OnPrinterStatusChanged(CoreInterface.GetBoardStatus());
                     break;
+                case CoreMsgEnum.CoreMsgEnum_Dev_Epson_LcdCmd_Done:
+                    if (m_SettingForm != null)
+                    {
+                        m_SettingForm.OnNotify((Ep6Cmd)lParam.ToInt32());
+                    }
+                    break;
             }
         }
 
         private void OnPrinterStatusChanged(JetStatusEnum status)
         {
             m_StatusLabel.Text = status.ToString();
+            if (m_SettingForm != null)
+            {
+                m_SettingForm.SetPrinterStatusChanged(status);
+            }
             foreach (Form form in Application.OpenForms)
             {
                 ControlHostForm host = form as ControlHostForm;
                 if (host != null && host.HostedControl is ManualTakeMediaControl)
                 {
                     ((ManualTakeMediaControl)host.HostedControl).OnPrinterStatusChanged(status);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The setting dialog, filled from AllParam; on OK its gathered settings go to the board.
+        /// </summary>
+        private void OpenSettingForm()
+        {
+            using (SettingForm form = new SettingForm())
+            {
+                form.OnPrinterPropertyChange(m_allParam.PrinterProperty);
+                form.OnPrinterSettingChange(m_allParam.PrinterSetting, m_allParam.EpsonAllParam);
+                form.OnPreferenceChange(m_allParam.Preference);
+                m_SettingForm = form;
+                DialogResult result = form.ShowDialog(this);
+                m_SettingForm = null;
+                if (result == DialogResult.OK)
+                {
+                    bool changeProperty = false;
+                    form.OnGetPrinterSetting(ref m_allParam, ref changeProperty);
+                    CoreInterface.SetPrinterSetting(ref m_allParam.PrinterSetting);
+                    EpsonLCD.SetMainUI_Param(m_allParam.EpsonAllParam.sUSB_RPT_MainUI_Param);
+                    EpsonLCD.SetMedia_Info(m_allParam.EpsonAllParam.sUSB_RPT_Media_Info);
+                    LogWriter.WriteLog(new string[] { "Printer settings sent to the board" }, true);
                 }
             }
         }

@@ -53,16 +53,17 @@ namespace Tests.SolteBex
             return buf;
         }
 
-        /// <summary>Closes the first dialog the code opens, from a timer on the UI thread.</summary>
-        internal static void CloseDialogSoon()
+        /// <summary>Closes each modal dialog the code opens, from a timer on the UI thread, until disposed.</summary>
+        internal static Timer CloseDialogs()
         {
             Timer t = new Timer { Interval = 300 };
             t.Tick += delegate
             {
-                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (dlg != null) { t.Stop(); dlg.Close(); }
+                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    dlg.Close();
             };
             t.Start();
+            return t;
         }
 
         [Fact]
@@ -104,8 +105,8 @@ namespace Tests.SolteBex
             BitConverter.GetBytes(9u).CopyTo(reply, 2);
             BitConverter.GetBytes(2f).CopyTo(reply, 6);
             BoardMemory.Write(122, 1, 0, reply, reply.Length);
-            CloseDialogSoon();
-            c.Read();
+            using (CloseDialogs())
+                c.Read();
             Assert.Equal(500, Find<NumericUpDown>(c, "numYBMFBL").Value);
         }
 

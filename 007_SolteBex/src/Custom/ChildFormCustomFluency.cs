@@ -14,12 +14,15 @@ namespace SolteBex.Custom
         public override void OnPrinterPropertyChange(TabControl tab, SPrinterProperty sp)
         {
             //自动喷墨
-            TabPage tmpTab = new TabPage();
-            tmpTab.Text = ResString.GetResString("AutoSpitting");
-            // One control instance is reused, so each property change moves it to a new tab page
-            // added to the given control.
-            tmpTab.Controls.Add(m_autoSpit);
-            tab.TabPages.Add(tmpTab);
+            // One control instance is reused; its tab page is added on the first property change
+            // only.
+            if (m_autoSpit.Parent == null)
+            {
+                TabPage tmpTab = new TabPage();
+                tmpTab.Text = ResString.GetResString("AutoSpitting");
+                tmpTab.Controls.Add(m_autoSpit);
+                tab.TabPages.Add(tmpTab);
+            }
             m_autoSpit.OnPrinterPropertyChange(sp);
         }
         public override void OnPrinterSettingChange(SPrinterSetting ss, EpsonExAllParam epsonAllparam)

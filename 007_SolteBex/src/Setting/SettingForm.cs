@@ -378,7 +378,6 @@ namespace SolteBex.Setting
             // 
             // zOriginSetting1
             // 
-            this.zOriginSetting1.GrouperTitleStyle = null;
             resources.ApplyResources(this.zOriginSetting1, "zOriginSetting1");
             this.zOriginSetting1.Name = "zOriginSetting1";
             // 
@@ -677,7 +676,7 @@ namespace SolteBex.Setting
                 }
             }
             //工厂模式添加步进调试界面
-            if (m_TabControlSetting.TabPages.Contains(m_tabPageMoveTool))
+            if (!bFatoryMode)
             {
                 m_TabControlSetting.TabPages.Remove(m_tabPageMoveTool);
             }
@@ -861,6 +860,10 @@ namespace SolteBex.Setting
             {
                 printingSpraySetting1.OnPrinterSettingChange();
             }
+            if (Misc.IsSupportPrintMode)
+            {
+                jobConfigModes1.OnPrinterSettingChange(ss);
+            }
             if (Misc.IsAKB)
             {
                 akbParaContro1.OnPrinterSettingChange();
@@ -962,7 +965,7 @@ namespace SolteBex.Setting
 			m_SeviceSetting.OnGetServiceSetting(ref ssSeviceSetting);
 			// The service setting goes to the core on every call, whatever the machine type.
 			SolteBex.CoreInterface.SetSeviceSetting(ref ssSeviceSetting);
-            if (Misc.IsDYSS_SingleHeadBoard(GlobalSetting.Instance.VendorProduct))
+            if (Misc.IsDYSS)
             {
                 zOriginSetting1.OnGetPrinterSetting(ref allParam.EpsonAllParam.sUSB_RPT_MainUI_Param);
                 zOriginSetting1.OnGetPreference(ref allParam.Preference);

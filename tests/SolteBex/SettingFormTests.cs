@@ -1,0 +1,121 @@
+using System;
+using System.Configuration;
+using System.Linq;
+using System.Windows.Forms;
+using SolteBex;
+using SolteBex.Setting;
+using Xunit;
+using static Tests.SolteBex.SettingControlsTests;
+
+namespace Tests.SolteBex
+{
+    [Collection("SolteBex")]
+    public class SettingFormTests
+    {
+        /// <summary>A RENLAVEL 16H board with Z motion: the Z-origin page is filled and gathered.</summary>
+        private static SPrinterProperty ZBoard()
+        {
+            GlobalSetting.Instance.Init(false, "00BF0500");
+            SPrinterProperty sp = new SPrinterProperty { bSupportZMotion = true };
+            PrinterBoard.Set(sp);
+            return sp;
+        }
+
+        /// <summary>The role setting in the test's own .config, read again by the next IsFactoryUser.</summary>
+        private static void SetFactoryUser(string value)
+        {
+            ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            Configuration config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+            config.AppSettings.Settings.Remove("FactoryUser");
+            config.AppSettings.Settings.Add("FactoryUser", value);
+            config.Save();
+            ConfigurationManager.RefreshSection("appSettings");
+        }
+
+        [Fact]
+        public void ZOriginChangedOnItsPageReachesTheBoardThroughOk()
+        {
+            ZBoard();
+            EpsonLCD.SetMainUI_Param(new USB_RPT_MainUI_Param { PrintZOrigin = 0.5f });
+            decimal shown = 0;
+            Exception error = null;
+            using (MainWindow main = new MainWindow())
+            using (Timer t = new Timer { Interval = 200 })
+            {
+                main.Show();
+                GlobalSetting.Instance.Init(false, "00BF0500");
+                t.Tick += delegate
+                {
+                    SettingForm f = Application.OpenForms.OfType<SettingForm>().FirstOrDefault();
+                    if (f == null || !f.Visible)
+                        return;
+                    t.Stop();
+                    try
+                    {
+                        NumericUpDown z = Find<NumericUpDown>(f, "m_numericUpDownZOrigin");
+                        shown = z.Value;
+                        z.Value = 1.25m;
+                        Find<Button>(f, "m_ButtonOK").PerformClick();
+                    }
+                    catch (Exception e) { error = e; f.Close(); }
+                };
+                t.Start();
+                try
+                {
+                    main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Settings").DropDownItems[0].PerformClick();
+                }
+                finally { GlobalSetting.Instance.Init(false, ""); }
+            }
+            Assert.Null(error);
+            Assert.Equal(0.5m, shown);
+            USB_RPT_MainUI_Param onBoard = new USB_RPT_MainUI_Param();
+            EpsonLCD.GetMainUI_Param(ref onBoard);
+            Assert.Equal(1.25f, onBoard.PrintZOrigin);
+        }
+
+        [Fact]
+        public void ServiceAndMoveToolTabsShowOnlyForAFactoryUser()
+        {
+            using (SettingForm f = new SettingForm())
+            {
+                TabControl tabs = Find<TabControl>(f, "m_TabControlSetting");
+                Func<string, bool> has = name => tabs.TabPages.Cast<TabPage>().Any(p => p.Name == name);
+                f.OnPrinterPropertyChange(new SPrinterProperty());
+                Assert.False(has("m_TabPageService") || has("m_tabPageMoveTool"));
+                SetFactoryUser("true");
+                try
+                {
+                    // A second property change keeps the move tool (it used to flip it off).
+                    f.OnPrinterPropertyChange(new SPrinterProperty());
+                    f.OnPrinterPropertyChange(new SPrinterProperty());
+                    Assert.True(has("m_TabPageService") && has("m_tabPageMoveTool"));
+                }
+                finally { SetFactoryUser("false"); }
+            }
+        }
+
+        [Fact]
+        public void NegativeZOriginIsRefusedOnOk()
+        {
+            SPrinterProperty sp = ZBoard();
+            try
+            {
+                using (SettingForm f = new SettingForm())
+                {
+                    f.OnPrinterPropertyChange(sp);
+                    f.OnPrinterSettingChange(new SPrinterSetting(), new EpsonExAllParam());
+                    f.OnPreferenceChange(new UIPreference());
+                    f.Show();
+                    Find<TabControl>(f, "m_TabControlSetting").SelectedTab = (TabPage)Find<Control>(f, "m_TabPageZOrigin");
+                    Application.DoEvents();
+                    Find<NumericUpDown>(f, "m_numericUpDownZOrigin").Value = -1;
+                    using (CloseDialogs())
+                        Find<Button>(f, "m_ButtonOK").PerformClick();
+                    Assert.Equal(DialogResult.None, f.DialogResult);
+                    Assert.True(f.Visible);
+                }
+            }
+            finally { GlobalSetting.Instance.Init(false, ""); }
+        }
+    }
+}
