@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SolteBex;
 using SolteBex.Setting;
@@ -30,6 +31,9 @@ namespace Tests.SolteBex
             config.AppSettings.Settings.Add("FactoryUser", value);
             config.Save();
             ConfigurationManager.RefreshSection("appSettings");
+            // Mono's RefreshSection keeps the loaded configuration; drop it so the file is read again.
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            system.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(system, null);
         }
 
         [Fact]
