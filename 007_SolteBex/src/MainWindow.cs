@@ -5,6 +5,7 @@ using SolteBex.JobListView;
 using SolteBex.Main;
 using SolteBex.Preview;
 using SolteBex.Setting;
+using SolteBex.Setting2;
 
 namespace SolteBex
 {
@@ -16,6 +17,7 @@ namespace SolteBex
     {
         private readonly uint m_KernelMessage = SystemCall.RegisterWindowMessage("FENRORA_Message_PrinterManager");
         private AllParam m_allParam = new AllParam();
+        private SettingForm m_SettingForm;
         private MenuStrip m_MenuStrip;
         private StatusStrip m_StatusStrip;
         private ToolStripStatusLabel m_StatusLabel;
@@ -39,6 +41,21 @@ namespace SolteBex
             this.m_StatusLabel = new ToolStripStatusLabel();
             this.m_ProductLabel = new ToolStripStatusLabel();
             // One menu item a screen.
+            AddScreen("Settings", "Printer settings", delegate { OpenSettingForm(); });
+            AddScreen("Tools", "Stack and motor", delegate { StackAndMotorSetting c = new StackAndMotorSetting(); ShowHosted("Stack and motor", c, delegate { c.OnPrinterPropertyChange(m_allParam.PrinterProperty); c.OnPreferenceChange(m_allParam.Preference); c.OnPrinterSettingChange(m_allParam.PrinterSetting); }, c.OnGetPrinterSetting); });
+            AddScreen("Tools", "Motion tool", delegate { ShowHosted("Motion tool", new MotionTool(), null, null); });
+            AddScreen("Tools", "Fire delay", delegate { FireDelaySetting c = new FireDelaySetting(); ShowHosted("Fire delay", c, delegate { c.OnPrinterPropertyChange(); c.OnPrinterSettingChange(m_allParam); }, delegate { c.OnGetPrinterSetting(ref m_allParam); }); });
+            AddScreen("Tools", "Hollow pattern", delegate { ShowHosted("Hollow pattern", new HollowSetting(), null, null); });
+            AddScreen("Tools", "UV segments", delegate { UvParamControl c = new UvParamControl(); JobModeParam p = new JobModeParam(); ShowHosted("UV segments", c, delegate { c.OnSetJobModeParam(p); }, delegate { c.OnGetJobModeParam(ref p); }); });
+            AddScreen("Tools", "Double Y axis", delegate { DoubleYAxle c = new DoubleYAxle(); ShowHosted("Double Y axis", c, c.OnPrinterSettingChange, c.Save); });
+            AddScreen("Tools", "Head parameter ratio", delegate { HeadParameterRatio c = new HeadParameterRatio(); ShowHosted("Head parameter ratio", c, null, c.OnApplySetting); });
+            AddScreen("Tools", "Margin white X", delegate { MarginWhiteXLocation c = new MarginWhiteXLocation(); ShowHosted("Margin white X", c, null, c.Save); });
+            AddScreen("Tools", "Close nozzles by line", delegate { CustomCloseNozzle2 c = new CustomCloseNozzle2(); ShowHosted("Close nozzles by line", c, delegate { c.OnPrinterPropertyChange(m_allParam.PrinterProperty); c.OnPrinterSettingChange(m_allParam.PrinterSetting); }, c.OnGetPrinterSetting); });
+            AddScreen("Tools", "Gray in head", delegate { ShowHosted("Gray in head", new GrayInHeadControl(), null, null); });
+            AddScreen("Tools", "Feather ink adjust", delegate { FeatherInkAdjustControl c = new FeatherInkAdjustControl(); ShowHosted("Feather ink adjust", c, delegate { c.OnPrinterSettingChange(m_allParam.PrinterSetting); }, delegate { c.OnGetPrinterSetting(ref m_allParam.PrinterSetting); CoreInterface.SetPrinterSetting(ref m_allParam.PrinterSetting); }); });
+            AddScreen("Tools", "Manual take media", delegate { ManualTakeMediaControl c = new ManualTakeMediaControl(); ShowHosted("Manual take media", c, delegate { c.OnPrinterStatusChanged(CoreInterface.GetBoardStatus()); }, null); });
+            AddScreen("Tools", "PLC status", delegate { ShowHosted("PLC status", new PLCStatusControl(), null, null); });
+            AddScreen("Tools", "Progress", delegate { ShowHosted("Progress", new ProgressBarControl(), null, null); });
             this.m_StatusStrip.Items.AddRange(new ToolStripItem[] { this.m_StatusLabel, this.m_ProductLabel });
             this.MainMenuStrip = this.m_MenuStrip;
             this.m_NegativePressure.Dock = DockStyle.Right;
@@ -46,18 +63,16 @@ namespace SolteBex
             this.m_Preview.SetPrinterChange(this);
             this.Controls.Add(this.m_Preview);
             this.Controls.Add(this.m_NegativePressure);
-            ToolStripMenuItem screens = new ToolStripMenuItem("Screens");
-            this.m_MenuStrip.Items.Add(screens);
-            screens.DropDownItems.Add("Add job", null, (s, e) => AddJob());
-            screens.DropDownItems.Add("Job modes", null, (s, e) => new JobConfigModes(m_allParam.PrinterProperty).ShowDialog(this));
-            screens.DropDownItems.Add("QR code", null, (s, e) => EditJob(new QRCodeParamEdit()));
-            screens.DropDownItems.Add("T-shirt", null, (s, e) => EditJob(new TShirtWorkPosForm(m_allParam)));
-            screens.DropDownItems.Add("Temperature", null, (s, e) => new TemperatureForm().ShowDialog(this));
-            screens.DropDownItems.Add("Head temperature", null, (s, e) => { if (NewTemperatureForm.IsSupport()) { NewTemperatureForm f = new NewTemperatureForm(); f.Init(); f.ShowDialog(this); } });
-            screens.DropDownItems.Add("Measure width", null, (s, e) => { m_MeasureWidth = new MeasureWidth(); m_MeasureWidth.AllParam = m_allParam; m_MeasureWidth.ShowDialog(this); m_MeasureWidth.OnGetAllParam(ref m_allParam); m_MeasureWidth = null; });
-            screens.DropDownItems.Add("Continue print", null, (s, e) => new ContinuePrintForm(m_allParam).ShowDialog(this));
-            screens.DropDownItems.Add("Log", null, (s, e) => new LogForm().ShowDialog(this));
-            screens.DropDownItems.Add("About", null, (s, e) => new AboutForm().ShowDialog(this));
+            AddScreen("Screens", "Add job", (s, e) => AddJob());
+            AddScreen("Screens", "Job modes", (s, e) => new SolteBex.JobListView.JobConfigModes(m_allParam.PrinterProperty).ShowDialog(this));
+            AddScreen("Screens", "QR code", (s, e) => EditJob(new QRCodeParamEdit()));
+            AddScreen("Screens", "T-shirt", (s, e) => EditJob(new TShirtWorkPosForm(m_allParam)));
+            AddScreen("Screens", "Temperature", (s, e) => new TemperatureForm().ShowDialog(this));
+            AddScreen("Screens", "Head temperature", (s, e) => { if (NewTemperatureForm.IsSupport()) { NewTemperatureForm f = new NewTemperatureForm(); f.Init(); f.ShowDialog(this); } });
+            AddScreen("Screens", "Measure width", (s, e) => { m_MeasureWidth = new MeasureWidth(); m_MeasureWidth.AllParam = m_allParam; m_MeasureWidth.ShowDialog(this); m_MeasureWidth.OnGetAllParam(ref m_allParam); m_MeasureWidth = null; });
+            AddScreen("Screens", "Continue print", (s, e) => new ContinuePrintForm(m_allParam).ShowDialog(this));
+            AddScreen("Screens", "Log", (s, e) => new LogForm().ShowDialog(this));
+            AddScreen("Screens", "About", (s, e) => new AboutForm().ShowDialog(this));
             this.Controls.Add(this.m_StatusStrip);
             this.Controls.Add(this.m_MenuStrip);
             this.ClientSize = new System.Drawing.Size(800, 500);
@@ -66,9 +81,28 @@ namespace SolteBex
             this.Load += new EventHandler(this.MainWindow_Load);
         }
 
-        private void AddScreen(string text, EventHandler open)
+        /// <summary>Adds the screen's item under the top menu of that name.</summary>
+        private void AddScreen(string menu, string text, EventHandler open)
         {
-            this.m_MenuStrip.Items.Add(new ToolStripMenuItem(text, null, open));
+            ToolStripMenuItem top = null;
+            foreach (ToolStripMenuItem item in this.m_MenuStrip.Items)
+            {
+                if (item.Text == menu)
+                {
+                    top = item;
+                }
+            }
+            if (top == null)
+            {
+                top = new ToolStripMenuItem(menu);
+                this.m_MenuStrip.Items.Add(top);
+            }
+            top.DropDownItems.Add(new ToolStripMenuItem(text, null, open));
+        }
+
+        private void ShowHosted(string text, Control control, Action load, Action apply)
+        {
+            new ControlHostForm(text, control, load, apply).Show(this);
         }
 
         private void MainWindow_Load(object sender, EventArgs e)
@@ -112,6 +146,12 @@ namespace SolteBex
                 case CoreMsgEnum.MSG_STATUSCHANGE:
                     OnPrinterStatusChanged(CoreInterface.GetBoardStatus());
                     break;
+                case CoreMsgEnum.CoreMsgEnum_Dev_Epson_LcdCmd_Done:
+                    if (m_SettingForm != null)
+                    {
+                        m_SettingForm.OnNotify((Ep6Cmd)lParam.ToInt32());
+                    }
+                    break;
                 case CoreMsgEnum.CoreMsgEnum_Dev_Ep0_Reply:
                     if (lParam.ToInt32() == 0xF0 && m_MeasureWidth != null)
                     {
@@ -136,6 +176,18 @@ namespace SolteBex
             {
                 m_History.Save();
                 m_History = null;
+            }
+            if (m_SettingForm != null)
+            {
+                m_SettingForm.SetPrinterStatusChanged(status);
+            }
+            foreach (Form form in Application.OpenForms)
+            {
+                ControlHostForm host = form as ControlHostForm;
+                if (host != null && host.HostedControl is ManualTakeMediaControl)
+                {
+                    ((ManualTakeMediaControl)host.HostedControl).OnPrinterStatusChanged(status);
+                }
             }
         }
 
@@ -171,6 +223,31 @@ namespace SolteBex
             else
                 ((TShirtWorkPosForm)dialog).EditJob = job;
             dialog.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// The setting dialog, filled from AllParam; on OK its gathered settings go to the board.
+        /// </summary>
+        private void OpenSettingForm()
+        {
+            using (SettingForm form = new SettingForm())
+            {
+                form.OnPrinterPropertyChange(m_allParam.PrinterProperty);
+                form.OnPrinterSettingChange(m_allParam.PrinterSetting, m_allParam.EpsonAllParam);
+                form.OnPreferenceChange(m_allParam.Preference);
+                m_SettingForm = form;
+                DialogResult result = form.ShowDialog(this);
+                m_SettingForm = null;
+                if (result == DialogResult.OK)
+                {
+                    bool changeProperty = false;
+                    form.OnGetPrinterSetting(ref m_allParam, ref changeProperty);
+                    CoreInterface.SetPrinterSetting(ref m_allParam.PrinterSetting);
+                    EpsonLCD.SetMainUI_Param(m_allParam.EpsonAllParam.sUSB_RPT_MainUI_Param);
+                    EpsonLCD.SetMedia_Info(m_allParam.EpsonAllParam.sUSB_RPT_Media_Info);
+                    LogWriter.WriteLog(new string[] { "Printer settings sent to the board" }, true);
+                }
+            }
         }
 
         #region IPrinterChange
