@@ -12,6 +12,7 @@ using SolteBex.JobListView;
 using SolteBex.Main;
 using SolteBex.Preview;
 using SolteBex.Setting;
+using JobConfigModes = SolteBex.JobListView.JobConfigModes;
 using Xunit;
 
 namespace Tests.SolteBex
