@@ -28,6 +28,8 @@ namespace SolteBex
         private MeasureWidth m_MeasureWidth;
         private UIJob m_WorkingJob;
         private History m_History;
+        /// <summary>The per-model custom part of the controls, chosen once the product is known.</summary>
+        private SolteBex.Custom.FENRORAControlCustomBase m_ControlCustom;
 
         public MainWindow()
         {
@@ -117,6 +119,7 @@ namespace SolteBex
             GlobalSetting.Instance.Init(CoreInterface.GetIsRIPSTAR_FLAT() == 1, vendorProduct);
             // This build drives the board through its LCD commands (see the field).
             SPrinterProperty.EPSONLCD_DEFINED = true;
+            m_ControlCustom = SolteBex.Custom.FENRORAControlCustomFactory.GetCustom();
             CoreInterface.GetSPrinterProperty(ref m_allParam.PrinterProperty);
             CoreInterface.GetPrinterSetting(ref m_allParam.PrinterSetting);
             EpsonLCD.GetMedia_Info(ref m_allParam.EpsonAllParam.sUSB_RPT_Media_Info);
