@@ -1,23 +1,5 @@
 using System.Runtime.InteropServices;
 
-namespace SolteBex
-{
-    /// <summary>
-    /// One clean mode's parameter block as the board holds it (EP0 request 0x7F, value 3 reads,
-    /// value 2 writes, mode in the high byte of the index). Also the element of the exported XML.
-    /// </summary>
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct IxdazaCleanParameter
-    {
-        public byte HeadMask;
-        public ushort Carriage_X_SuckPos;
-        public ushort HeadBox_Z_SuckPos;
-        public ushort SuckInkTime;
-        public ushort InputAirTime;
-        public ushort SuckWasteInkTime;
-    }
-}
-
 namespace FactoryWrite
 {
     public enum HeadMaskEnum

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml;
 using EpsonControlLibrary;
+using SolteBex.GradientControls;
 
 namespace SolteBex.Setting
 {
@@ -31,9 +32,9 @@ namespace SolteBex.Setting
         }
 
         /// <summary>
-        /// The title style of the SolteBex pages' Grouper (not in the build yet); the forms only clear it.
+        /// The title style of the SolteBex pages' Grouper; the forms only clear it.
         /// </summary>
-        public Control GrouperTitleStyle { get; set; }
+        public Grouper GrouperTitleStyle { get; set; }
 
         public void HideButton()
         {
@@ -149,5 +150,23 @@ namespace SolteBex.Setting
             this.Controls.Add(this.m_groupBox);
             this.Size = new Size(697, 359);
         }
+    }
+}
+
+namespace SolteBex
+{
+    /// <summary>
+    /// One clean mode's parameter block as the board holds it (EP0 request 0x7F, value 3 reads,
+    /// value 2 writes, mode in the high byte of the index). Also the element of the exported XML.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct IxdazaCleanParameter
+    {
+        public byte HeadMask;
+        public ushort Carriage_X_SuckPos;
+        public ushort HeadBox_Z_SuckPos;
+        public ushort SuckInkTime;
+        public ushort InputAirTime;
+        public ushort SuckWasteInkTime;
     }
 }
