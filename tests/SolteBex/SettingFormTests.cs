@@ -121,5 +121,50 @@ namespace Tests.SolteBex
             }
             finally { GlobalSetting.Instance.Init(false, ""); }
         }
-    }
+    
+        // The pages below are hidden by model flags no known product sets, so they are driven
+        // directly, as SettingForm does.
+
+        [Fact]
+        public void CloseGroupNozzlePageReadsTheGroupsAndGathersThemSwapped()
+        {
+            SFWFactoryData fd = new SFWFactoryData { eColorOrder = new byte[16], m_nReserve = new byte[32], m_nGroupNum = 2 };
+            CoreInterface.SetFWFactoryData(ref fd);
+            byte[] groups = new byte[8];
+            groups[0] = 3;
+            groups[1] = 5;
+            CyUSB.BoardMemory.Write(127, 68, 0, groups, groups.Length);
+            using (CloseGroupNozzle c = new CloseGroupNozzle())
+            {
+                SPrinterSetting ss = new SPrinterSetting();
+                c.OnPrinterSettingChange(ss);
+                Assert.Equal(2, Find<ListBox>(c, "listGroup").Items.Count);
+                Assert.Equal(5, Find<NumericUpDown>(c, "numDown").Value);
+                Find<NumericUpDown>(c, "numUp").Value = 4;
+                c.OnGetPrinterSetting(ref ss);
+                Assert.Equal(5 + (4 << 16), ss.sBaseSetting.validnum[0]);
+                byte[] sent = new byte[8];
+                CyUSB.BoardMemory.Read(127, 79, 0, sent, 8);
+                Assert.Equal(new byte[] { 4, 5 }, sent.Take(2));
+            }
+        }
+
+        [Fact]
+        public void PrintingSprayPageReadsAfterTheReplyHeaderAndWritesTheRecord()
+        {
+            byte[] reply = { 0, 0, 1, 5, 16, 0, 3, 4, 2, 0 };
+            CyUSB.BoardMemory.Write(0x7F, 0x38, 0, reply, reply.Length);
+            using (PrintingSpraySetting c = new PrintingSpraySetting())
+            {
+                c.OnPrinterSettingChange();
+                Assert.True(Find<CheckBox>(c, "cbxIsAutoSpray").Checked);
+                Assert.Equal(16, Find<NumericUpDown>(c, "numFlashFreqInterval").Value);
+                Find<NumericUpDown>(c, "numPassTime").Value = 9;
+                c.OnGetPrinterSetting();
+                byte[] sent = new byte[7];
+                CyUSB.BoardMemory.Read(0x7F, 0x46, 0, sent, 7);
+                Assert.Equal(new byte[] { 1, 9, 16, 0, 3, 4, 2 }, sent);
+            }
+        }
+}
 }
