@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Collections;
+using SolteBex.Main;
 
 namespace SolteBex
 {

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace SolteBex
 {
-    /// <summary>Smallest NozzleLineData for the temperature dialog: head, colour and data channel of a nozzle line.</summary>
+    /// <summary>Head, colour and data channel of one nozzle line.</summary>
     [StructLayout(LayoutKind.Sequential)]
     public struct NozzleLineData
     {

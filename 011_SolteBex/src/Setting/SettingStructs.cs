@@ -53,15 +53,6 @@ namespace SolteBex.Setting
         public int ZPos;
     }
 
-    /// <summary>Head, colour and data channel of one nozzle line.</summary>
-    [StructLayout(LayoutKind.Sequential)]
-    public struct NozzleLineData
-    {
-        public int HeadID;
-        public int ColorID;
-        public int DataChannel;
-    }
-
     /// <summary>A closed nozzle of a line; nozzle -1 closes the whole line.</summary>
     [StructLayout(LayoutKind.Sequential)]
     public struct BrokenNozzleData
