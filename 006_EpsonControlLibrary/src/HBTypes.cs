@@ -31,11 +31,7 @@ namespace EpsonControlLibrary
     /// <summary>
     /// A parameter page that saves itself to XML and loads itself back.
     /// </summary>
-    public interface ISerialize
-    {
-        void FromXML(string xmlstring);
-        string ToXML();
-    }
+    public interface ISerialize { }
 
     /// <summary>
     /// Byte offset and length of one table in the head board's parameter block.

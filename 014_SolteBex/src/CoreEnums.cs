@@ -211,14 +211,6 @@ namespace SolteBex
         TEMPERATURE = 96
     }
 
-    public enum CleanType
-    {
-        Strong,
-        Normal,
-        Weak,
-        Fill
-    }
-
     public enum JetCommondEnum : byte
     {
         BAK_XS = 1

@@ -176,8 +176,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             }
 
             protected override void InsertItem(int index, T item) { base.InsertItem(index, item); m_Owner.Invalidate(); }
-            protected override void SetItem(int index, T item) { base.SetItem(index, item); m_Owner.Invalidate(); }
-            protected override void RemoveItem(int index) { base.RemoveItem(index); m_Owner.Invalidate(); }
             protected override void ClearItems() { base.ClearItems(); m_Owner.Invalidate(); }
         }
     }

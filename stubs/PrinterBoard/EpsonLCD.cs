@@ -102,7 +102,6 @@ namespace SolteBex
         public static bool SetMediaSensorEnable(bool value) { SetBool("MediaSensor", value); return true; }
         public static bool GetUsedHeadNum(ref int num) { num = BitConverter.ToInt32(PrinterBoard.GetValue("UsedHeadNum", 4), 0); return true; }
         public static int GetHeadBoardNum() { return BitConverter.ToInt32(PrinterBoard.GetValue("HeadBoardNum", 4), 0); }
-        public static bool IsNewChannelValue() { return GetBool("NewChannelValue"); }
         public static float GetPulseZ() { return GetFloat("PulsePerInchZ"); }
 
         public static bool SetFallDistance(float distance, bool protectHead)
@@ -153,20 +152,6 @@ namespace SolteBex
         }
         #endregion
 
-        #region cleaning
-        public static bool ManualClean<T>(T type) where T : struct
-        {
-            PrinterBoard.SetBlock("ManualClean", BitConverter.GetBytes(Convert.ToInt32(type)));
-            return true;
-        }
-
-        public static bool SetJetCmdSingleClean(int channelMask)
-        {
-            PrinterBoard.SetBlock("SingleClean", BitConverter.GetBytes(channelMask));
-            return true;
-        }
-        #endregion
-
         #region channels (head parameters)
         /// <summary>The board's channel values, one byte each; their count is the channel count.</summary>
         public static int GetChannelNum() { return PrinterBoard.GetBlock("ChannelValues").Length; }
@@ -183,22 +168,12 @@ namespace SolteBex
 
         public static string GetChannelNameDebug(int index) { return GetChannelName(index); }
 
-        public static void GetAllChannelsFromBoard(bool newValue, ref List<ChannelInfo> channels)
+        public static void GetAllChannelsFromBoard(ref List<ChannelInfo> channels)
         {
             int num = GetChannelNum();
             byte[] values = GetChanneParamValue(num);
             for (int i = 0; i < num; i++)
                 channels.Add(new ChannelInfo { Id = i, Name = GetChannelName(i), OriginalName = GetChannelNameDebug(i), Value = values[i], OriginalValue = values[i].ToString() });
-        }
-
-        public static void GetAllChannelsFromBoard(ref List<ChannelInfo> channels)
-        {
-            GetAllChannelsFromBoard(IsNewChannelValue(), ref channels);
-        }
-
-        public static void GetAllChannelsFromBoard(ref List<ChannelInfo> channels, object filter)
-        {
-            GetAllChannelsFromBoard(ref channels);
         }
         #endregion
 

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace SolteBex
@@ -18,31 +17,14 @@ namespace SolteBex
         /// <summary>Reads the record of type T (zeros before one was set).</summary>
         public static int Get<T>(ref T record) where T : struct
         {
-            byte[] data = GetBlock(typeof(T).FullName);
-            byte[] bytes = new byte[Marshal.SizeOf(typeof(T))];
-            Array.Copy(data, bytes, Math.Min(data.Length, bytes.Length));
-            IntPtr p = Marshal.AllocHGlobal(bytes.Length);
-            try
-            {
-                Marshal.Copy(bytes, 0, p, bytes.Length);
-                record = (T)Marshal.PtrToStructure(p, typeof(T));
-            }
-            finally { Marshal.FreeHGlobal(p); }
+            record = (T)EpsonLCD.BytesToStruct(GetBlock(typeof(T).FullName), typeof(T));
             return 1;
         }
 
         /// <summary>Stores the record of type T.</summary>
         public static int Set<T>(T record) where T : struct
         {
-            byte[] bytes = new byte[Marshal.SizeOf(typeof(T))];
-            IntPtr p = Marshal.AllocHGlobal(bytes.Length);
-            try
-            {
-                Marshal.StructureToPtr(record, p, false);
-                Marshal.Copy(p, bytes, 0, bytes.Length);
-            }
-            finally { Marshal.FreeHGlobal(p); }
-            SetBlock(typeof(T).FullName, bytes);
+            SetBlock(typeof(T).FullName, EpsonLCD.StructToBytes(record));
             return 1;
         }
 

@@ -34,12 +34,5 @@ namespace SolteBex.Model
         {
             get;set;
         }
-
-        /// <summary>The value in the new channel format; setting it sets Value.</summary>
-        public int Valtage
-        {
-            get { return Value; }
-            set { Value = (byte)value; }
-        }
     }
 }
