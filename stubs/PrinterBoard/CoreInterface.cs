@@ -2,6 +2,8 @@
 // member the parts call, over the memory-backed board in PrinterBoard.cs. Non-zero = success.
 // Records of types the screens own are passed through as generic structs.
 using System;
+using System.IO;
+using System.Windows.Forms;
 
 namespace SolteBex
 {
@@ -165,10 +167,13 @@ namespace SolteBex
         }
         #endregion
 
-        /// <summary>The driver's log line goes to the program's log (LogWriter).</summary>
+        /// <summary>Appends to the driver's log, Print-yyyy-M-d.log in the program folder.</summary>
         public static void WriteLogNormal(string text)
         {
-            LogWriter.WriteLog(new string[] { text }, true);
+            DateTime now = DateTime.Now;
+            string file = Path.Combine(Application.StartupPath, "Print-" + now.Year + "-" + now.Month + "-" + now.Day + ".log");
+            lock (typeof(CoreInterface))
+                File.AppendAllText(file, now.ToString("HH:mm:ss.fff") + " " + text + Environment.NewLine);
         }
     }
 }
