@@ -33,18 +33,18 @@ namespace AdpParamTableHost
     class HostForm : Form
     {
         private readonly ADPParamTableControl table = new ADPParamTableControl();
-        private readonly TextBox xml = new TextBox { Multiline = true, ScrollBars = ScrollBars.Both, Location = new Point(290, 10), Size = new Size(380, 200) };
+        private readonly TextBox xml = new TextBox { Multiline = true, ScrollBars = ScrollBars.Both, Location = new Point(335, 10), Size = new Size(380, 200) };
 
         public HostForm()
         {
             Text = "AD table: " + PubFunc.HB_type;
-            ClientSize = new Size(680, 260);
+            ClientSize = new Size(725, 270);
             table.Location = new Point(10, 10);
             // A fresh table: every value zero, the first head and ink type.
             table.setAdParamT_Epson2HeadV1(new ADParamTable());
             table.setAdParamT_ricoh_gen4_8H(new ADParamTable_ricoh_gen4_8H());
-            Button toXml = new Button { Text = "To XML", Location = new Point(290, 220), Width = 100 };
-            Button fromXml = new Button { Text = "From XML", Location = new Point(400, 220), Width = 100 };
+            Button toXml = new Button { Text = "To XML", Location = new Point(335, 220), Width = 100 };
+            Button fromXml = new Button { Text = "From XML", Location = new Point(445, 220), Width = 100 };
             toXml.Click += delegate { SaveTable(); };
             fromXml.Click += delegate { table.FromXML(xml.Text); };
             Controls.AddRange(new Control[] { table, xml, toXml, fromXml });
