@@ -26,9 +26,11 @@ namespace TcpIpClient
             // The board stand-in starts at zeros: give it the encoder resolutions (pulses per inch)
             // and the position (in pulses) that a board would report.
             PrinterBoard.Set(new SPrinterProperty { eColorOrder = new byte[16], fPulsePerInchX = 720 });
+            PrinterBoard.SetBlock("PulsePerInchY", BitConverter.GetBytes(600f));
             PrinterBoard.SetBlock("PulsePerInchZ", BitConverter.GetBytes(360f));
             byte[] debug = new byte[64];
             BitConverter.GetBytes(1440).CopyTo(debug, 4);
+            BitConverter.GetBytes(900).CopyTo(debug, 8);
             BitConverter.GetBytes(180).CopyTo(debug, 12);
             PrinterBoard.SetBlock("DebugInfo", debug);
 

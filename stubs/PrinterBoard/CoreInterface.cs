@@ -116,7 +116,8 @@ namespace SolteBex
         public static int GetHeadIDPerRow(int row, int num, byte[] ids) { return 1; }
         public static int GetHeatChanneldataCurHead(int headId, int[] channels, ref int num) { num = 0; return 1; }
         public static int GetlineIDForCurHeatChannel(int channel, int[] lines, ref int num) { num = 0; return 1; }
-        public static float GetfPulsePerInchY(int index) { return 0; }
+        /// <summary>The Y encoder's pulses per inch, as the board's "PulsePerInchY" block holds it.</summary>
+        public static float GetfPulsePerInchY(int index) { return BitConverter.ToSingle(PrinterBoard.GetValue("PulsePerInchY", 4), 0); }
         #endregion
 
         #region motion and jet commands
