@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Tests.ActiveX
 {
+    [Collection("SolteBex")]
     public class AxWrapperTests
     {
         // Adds the wrapper to a form as designer code does.

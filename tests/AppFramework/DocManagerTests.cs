@@ -1,14 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using AppFramework;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.AppFramework
 {
     // DocManager over a text document; a timer on the test's thread answers every prompt and file dialog.
+    [Collection("SolteBex")]
     public class DocManagerTests
     {
         private class TextDocument : Document
@@ -43,46 +44,22 @@ namespace Tests.AppFramework
         private static bool Answering(Func<bool> action, params object[] answers)
         {
             var left = new Queue<object>(answers);
-            int shown = 0;
-            Form answered = null;
-            using (var timer = new Timer { Interval = 100 })
+            using (var dialogs = new Dialogs(dialog =>
             {
-                timer.Tick += (s, e) =>
+                object answer = left.Count > 0 ? left.Dequeue() : DialogResult.Cancel;
+                if (answer is string file)
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (dialog == null || dialog == answered)
-                    {
-                        return;
-                    }
-                    answered = dialog;
-                    shown++;
-                    object answer = left.Count > 0 ? left.Dequeue() : DialogResult.Cancel;
-                    if (answer is string file)
-                    {
-                        Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                        ((Button)dialog.AcceptButton).PerformClick();
-                    }
-                    else
-                    {
-                        dialog.DialogResult = (DialogResult)answer;
-                    }
-                };
-                timer.Start();
-                bool done = action();
-                Assert.Equal(answers.Length, shown);
-                return done;
-            }
-        }
-
-        private static IEnumerable<Control> Controls(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control inner in Controls(c))
-                {
-                    yield return inner;
+                    TypeFileName(dialog, file);
                 }
+                else
+                {
+                    dialog.DialogResult = (DialogResult)answer;
+                }
+            }))
+            {
+                bool done = action();
+                Assert.Equal(answers.Length, dialogs.Seen.Count);
+                return done;
             }
         }
 

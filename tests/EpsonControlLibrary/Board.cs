@@ -5,9 +5,6 @@ using Xunit;
 
 namespace Tests.EpsonControlLibrary
 {
-    [CollectionDefinition("HeadBoard", DisableParallelization = true)]
-    public class HeadBoardCollection { }
-
     internal static class Board
     {
         /// <summary>

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests.EpsonControlLibrary
 {
-    [Collection("HeadBoard")]
+    [Collection("SolteBex")]
     public class EPSONHBParameterTests
     {
         [Theory]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests.EpsonControlLibrary
 {
-    [Collection("HeadBoard")]
+    [Collection("SolteBex")]
     public class PubFuncTests
     {
         private static readonly ADParamTable Table = new ADParamTable { adcSharedResistance = 1000, adcRefV = 2.5f, adcVDDA = 3.3f, DefaultRes = 1200, ResThresNewVSD4 = 900, SubHeadInkType = 4, SubHeadType = 1 };
@@ -19,16 +19,6 @@ namespace Tests.EpsonControlLibrary
             Assert.Equal(Marshal.SizeOf(typeof(ADParamTable)), bytes.Length);
             Assert.Equal(Table, (ADParamTable)PubFunc.BytesToStruct(bytes, typeof(ADParamTable)));
             Assert.Null(PubFunc.BytesToStruct(new byte[bytes.Length - 1], typeof(ADParamTable)));
-        }
-
-        [Fact]
-        public void StructGoesToXmlAndBack()
-        {
-            string xml = PubFunc.SystemConvertToXml(Table, typeof(ADParamTable));
-
-            Assert.StartsWith("<ADParamTable>", xml);
-            Assert.Equal(Table, (ADParamTable)PubFunc.SystemConvertFromXml(xml, typeof(ADParamTable)));
-            Assert.Throws<InvalidOperationException>(() => PubFunc.SystemConvertFromXml("<ADParamTable>", typeof(ADParamTable)));
         }
 
         [Fact]

@@ -1,8 +1,6 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using CyUSB;
 using EpsonControlLibrary;
@@ -11,76 +9,13 @@ using FactoryWriter;
 using SolteBex;
 using SolteBex.Setting;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.FactoryWrite
 {
     [Collection("SolteBex")]
     public class FactoryWriteTests
     {
-        internal static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        internal static void Click(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Runs act while a UI-thread timer answers each modal dialog it opens: a file dialog gets
-        /// file and its accept button, any other is closed. Returns the dialogs' types.
-        /// </summary>
-        internal static List<Type> WithDialogs(Action act, string file = null)
-        {
-            List<Form> seen = new List<Form>();
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in new ArrayList(Application.OpenForms))
-                {
-                    if (!f.Modal)
-                        continue;
-                    ComboBox name = null;
-                    Button accept = null;
-                    FindFileControls(f, ref name, ref accept);
-                    bool first = !seen.Contains(f);
-                    if (first)
-                        seen.Add(f);
-                    if (name == null || file == null)
-                        f.Close();
-                    else if (first)
-                    {
-                        name.Text = file;
-                        accept.PerformClick();
-                    }
-                }
-            };
-            timer.Start();
-            try { act(); }
-            finally { timer.Dispose(); }
-            return seen.ConvertAll(f => f.GetType());
-        }
-
-        private static void FindFileControls(Control parent, ref ComboBox name, ref Button accept)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
-                    name = (ComboBox)c;
-                if (c is Button && (c.Text == "Save" || c.Text == "Open"))
-                    accept = (Button)c;
-                FindFileControls(c, ref name, ref accept);
-            }
-        }
-
-        private static byte[] Read(int cmd, ushort value, ushort index, int len)
-        {
-            byte[] buf = new byte[len];
-            BoardMemory.Read(cmd, value, index, buf, len);
-            return buf;
-        }
-
         [Fact]
         public void MainWindowOpensEachSettingsFormFromItsMenu()
         {
@@ -137,7 +72,7 @@ namespace Tests.FactoryWrite
         [Fact]
         public void CleanModesExportedToXmlImportBack()
         {
-            string file = Path.Combine(Path.GetTempPath(), "awcp-" + Guid.NewGuid().ToString("N") + ".xml");
+            string file = Path.Combine(NewFolder(), "clean.xml");
             using (EpsonCleanForm4 form = new EpsonCleanForm4())
             {
                 form.Show();

@@ -2,19 +2,35 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using FactoryWrite;
 using FactoryWriter;
 using SolteBex;
 using Xunit;
-using static Tests.FactoryWrite.FactoryWriteTests;
+using static Tests.Ui;
 
 namespace Tests.FactoryWrite
 {
     [Collection("SolteBex")]
-    public class WaveEditorTests
+    public class WaveEditorTests : IDisposable
     {
+        private readonly PrinterWrite _main;
+        private readonly Form _host = new Form();
+
+        /// <summary>The board set up, then the main window shown, as each test starts.</summary>
+        public WaveEditorTests()
+        {
+            SetUpBoard();
+            _main = new PrinterWrite();
+            _main.Show();
+        }
+
+        public void Dispose()
+        {
+            _main.Dispose();
+            _host.Dispose();
+        }
+
         /// <summary>
         /// Two channels K and C, names "VnWm" for 4 VSDs of 3 waves, channel K on wave 2 in VSD1,
         /// and a wave of 20 V whose first phase runs 30 cycles (2.5 µs) from 100 % down to 50 %
@@ -40,23 +56,12 @@ namespace Tests.FactoryWrite
             EpsonLCD.WriteWaveData(wave);
         }
 
-        private static void PumpUntil(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
-        }
-
         /// <summary>The editor in a plain form, as the main window's menu opens it, read from the board.</summary>
-        private static UserControl8 OpenEditor(Form host)
+        private UserControl8 OpenEditor()
         {
             UserControl8 editor = new UserControl8();
-            host.Controls.Add(editor);
-            host.Show();
+            _host.Controls.Add(editor);
+            _host.Show();
             editor.Init();
             PumpUntil(() => editor.IsReady);
             return editor;
@@ -71,95 +76,76 @@ namespace Tests.FactoryWrite
         [Fact]
         public void ReadFromTheBoardFillsTheEditor()
         {
-            SetUpBoard();
-            using (PrinterWrite main = new PrinterWrite())
-            using (Form host = new Form())
-            {
-                main.Show();
-                UserControl8 editor = OpenEditor(host);
-                ComboBox channel = Get<ComboBox>(editor, "m_ComboBox_Channel");
-                Assert.Equal(2, channel.Items.Count);
-                Assert.Equal("C", channel.Items[1]);
-                ComboBox wave = Get<ComboBox>(editor, "m_ComboBox_Wave");
-                Assert.Equal(3, wave.Items.Count);
-                Assert.Equal("V1W2", wave.Text.TrimEnd('\0'));
-                Assert.Equal("20.0", Get<TextBox>(editor, "m_TextBox_Voltage").Text);
-                Assert.Equal("2.5", Cell(editor, 0, 0, 1).Text);
-                Assert.Equal("50.0", Cell(editor, 0, 0, 2).Text);
-                Assert.Equal("10.0", Cell(editor, 0, 0, 3).Text);
-                Assert.True(Get<CheckBox>(editor, "m_CheckBox_NM0").Checked);
-                Assert.False(Get<CheckBox>(editor, "m_CheckBox_NM1").Checked);
-            }
+            UserControl8 editor = OpenEditor();
+            ComboBox channel = Get<ComboBox>(editor, "m_ComboBox_Channel");
+            Assert.Equal(2, channel.Items.Count);
+            Assert.Equal("C", channel.Items[1]);
+            ComboBox wave = Get<ComboBox>(editor, "m_ComboBox_Wave");
+            Assert.Equal(3, wave.Items.Count);
+            Assert.Equal("V1W2", wave.Text.TrimEnd('\0'));
+            Assert.Equal("20.0", Get<TextBox>(editor, "m_TextBox_Voltage").Text);
+            Assert.Equal("2.5", Cell(editor, 0, 0, 1).Text);
+            Assert.Equal("50.0", Cell(editor, 0, 0, 2).Text);
+            Assert.Equal("10.0", Cell(editor, 0, 0, 3).Text);
+            Assert.True(Get<CheckBox>(editor, "m_CheckBox_NM0").Checked);
+            Assert.False(Get<CheckBox>(editor, "m_CheckBox_NM1").Checked);
         }
 
         [Fact]
         public void EditedWaveWrittenToTheBoardReadsBackWithItsVoltageChangeAndWriteFlag()
         {
-            SetUpBoard();
-            using (PrinterWrite main = new PrinterWrite())
-            using (Form host = new Form())
-            {
-                main.Show();
-                UserControl8 editor = OpenEditor(host);
-                Get<TextBox>(editor, "m_TextBox_Voltage").Text = "24.0";
-                Cell(editor, 0, 0, 1).Text = "1.5";
-                Cell(editor, 0, 0, 2).Text = "75";
-                Get<CheckBox>(editor, "m_CheckBox_NM1").Checked = true;
-                Get<CheckBox>(editor, "m_CheckBox_WriteWave").Checked = true;
-                editor.m_Button_Generate_Click(null, null);
-                editor.IsUpdataFinish = false;
-                editor.m_Button_Update_Click(null, null);
-                PumpUntil(() => editor.IsUpdataFinish);
-                Assert.Equal(1, PrinterBoard.GetBlock("WaveData")[2]);
-                // The last amplitude sent: the voltage change of phase 1 from 10 V (as read) to 18 V.
-                byte[] change = PrinterBoard.GetBlock("Amplitude");
-                Assert.Equal(18f, BitConverter.ToSingle(change, 2));
-                Assert.Equal(10f, BitConverter.ToSingle(change, 6));
+            UserControl8 editor = OpenEditor();
+            Get<TextBox>(editor, "m_TextBox_Voltage").Text = "24.0";
+            Cell(editor, 0, 0, 1).Text = "1.5";
+            Cell(editor, 0, 0, 2).Text = "75";
+            Get<CheckBox>(editor, "m_CheckBox_NM1").Checked = true;
+            Get<CheckBox>(editor, "m_CheckBox_WriteWave").Checked = true;
+            editor.m_Button_Generate_Click(null, null);
+            editor.IsUpdataFinish = false;
+            editor.m_Button_Update_Click(null, null);
+            PumpUntil(() => editor.IsUpdataFinish);
+            Assert.Equal(1, PrinterBoard.GetBlock("WaveData")[2]);
+            // The last amplitude sent: the voltage change of phase 1 from 10 V (as read) to 18 V.
+            byte[] change = PrinterBoard.GetBlock("Amplitude");
+            Assert.Equal(18f, BitConverter.ToSingle(change, 2));
+            Assert.Equal(10f, BitConverter.ToSingle(change, 6));
 
-                Cell(editor, 0, 0, 1).Text = "4";
-                editor.IsReady = false;
-                Click(editor, "m_Button_VSD_Click");
-                PumpUntil(() => editor.IsReady);
-                Assert.Equal("24.0", Get<TextBox>(editor, "m_TextBox_Voltage").Text);
-                Assert.Equal("1.5", Cell(editor, 0, 0, 1).Text);
-                Assert.Equal("75.0", Cell(editor, 0, 0, 2).Text);
-                Assert.True(Get<CheckBox>(editor, "m_CheckBox_NM1").Checked);
-            }
+            Cell(editor, 0, 0, 1).Text = "4";
+            editor.IsReady = false;
+            Click(editor, "m_Button_VSD_Click");
+            PumpUntil(() => editor.IsReady);
+            Assert.Equal("24.0", Get<TextBox>(editor, "m_TextBox_Voltage").Text);
+            Assert.Equal("1.5", Cell(editor, 0, 0, 1).Text);
+            Assert.Equal("75.0", Cell(editor, 0, 0, 2).Text);
+            Assert.True(Get<CheckBox>(editor, "m_CheckBox_NM1").Checked);
         }
 
         [Fact]
         public void SavedWaveImportsBackIntoTheImportedFolder()
         {
-            SetUpBoard();
-            string dir = Path.Combine(Path.GetTempPath(), "wave-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            using (PrinterWrite main = new PrinterWrite())
-            using (Form host = new Form())
-            {
-                main.Show();
-                UserControl8 editor = OpenEditor(host);
-                editor.WaveFileName = dir + "\\" + CommonInfoName("newWaveAnalogFileName");
-                // Nothing to import yet: reported, and the folder is kept for Save.
-                Assert.Single(WithDialogs(() => editor.m_Button_Import_Click(null, null)));
-                editor.IsReady = false;
-                Click(editor, "m_Button_VSD_Click");
-                PumpUntil(() => editor.IsReady);
-                Get<TextBox>(editor, "m_TextBox_Voltage").Text = "22.0";
-                Cell(editor, 0, 1, 1).Text = "0.5";
-                Cell(editor, 0, 1, 2).Text = "25";
-                Get<CheckBox>(editor, "m_CheckBox_NM2").Checked = true;
-                Click(editor, "m_Button_Save_Click");
+            string dir = NewFolder();
+            UserControl8 editor = OpenEditor();
+            editor.WaveFileName = dir + "\\" + CommonInfoName("newWaveAnalogFileName");
+            // Nothing to import yet: reported, and the folder is kept for Save.
+            Assert.Single(WithDialogs(() => editor.m_Button_Import_Click(null, null)));
+            editor.IsReady = false;
+            Click(editor, "m_Button_VSD_Click");
+            PumpUntil(() => editor.IsReady);
+            Get<TextBox>(editor, "m_TextBox_Voltage").Text = "22.0";
+            Cell(editor, 0, 1, 1).Text = "0.5";
+            Cell(editor, 0, 1, 2).Text = "25";
+            Get<CheckBox>(editor, "m_CheckBox_NM2").Checked = true;
+            Click(editor, "m_Button_Save_Click");
 
-                Get<TextBox>(editor, "m_TextBox_Voltage").Text = "30.0";
-                Cell(editor, 0, 1, 1).Text = "3";
-                Get<CheckBox>(editor, "m_CheckBox_NM2").Checked = false;
-                Assert.Empty(WithDialogs(() => editor.m_Button_Import_Click(null, null)));
-                Assert.Equal("22.0", Get<TextBox>(editor, "m_TextBox_Voltage").Text);
-                Assert.Equal("2.5", Cell(editor, 0, 0, 1).Text);
-                Assert.Equal("0.5", Cell(editor, 0, 1, 1).Text);
-                Assert.Equal("25.0", Cell(editor, 0, 1, 2).Text);
-                Assert.True(Get<CheckBox>(editor, "m_CheckBox_NM2").Checked);
-            }
+            Get<TextBox>(editor, "m_TextBox_Voltage").Text = "30.0";
+            Cell(editor, 0, 1, 1).Text = "3";
+            Get<CheckBox>(editor, "m_CheckBox_NM2").Checked = false;
+            Assert.Empty(WithDialogs(() => editor.m_Button_Import_Click(null, null)));
+            Assert.Equal("22.0", Get<TextBox>(editor, "m_TextBox_Voltage").Text);
+            Assert.Equal("2.5", Cell(editor, 0, 0, 1).Text);
+            Assert.Equal("0.5", Cell(editor, 0, 1, 1).Text);
+            Assert.Equal("25.0", Cell(editor, 0, 1, 2).Text);
+            Assert.True(Get<CheckBox>(editor, "m_CheckBox_NM2").Checked);
         }
 
         private static string CommonInfoName(string field)
@@ -170,37 +156,26 @@ namespace Tests.FactoryWrite
         [Fact]
         public void GenerateReadiesTheWaveForUpdateAndRefusesOneTooLongForTheBoard()
         {
-            SetUpBoard();
-            using (PrinterWrite main = new PrinterWrite())
-            using (Form host = new Form())
-            {
-                main.Show();
-                UserControl8 editor = OpenEditor(host);
-                Button update = Get<Button>(editor, "m_Button_Update");
-                // 3000 µs is 36000 cycles, past the 15 bits the board keeps.
-                Cell(editor, 0, 0, 1).Text = "3000";
-                Assert.Single(WithDialogs(() => editor.m_Button_Generate_Click(null, null)));
-                Assert.False(update.Enabled);
-                Cell(editor, 0, 0, 1).Text = "2";
-                editor.m_Button_Generate_Click(null, null);
-                Assert.True(update.Enabled);
-            }
+            UserControl8 editor = OpenEditor();
+            Button update = Get<Button>(editor, "m_Button_Update");
+            // 3000 µs is 36000 cycles, past the 15 bits the board keeps.
+            Cell(editor, 0, 0, 1).Text = "3000";
+            Assert.Single(WithDialogs(() => editor.m_Button_Generate_Click(null, null)));
+            Assert.False(update.Enabled);
+            Cell(editor, 0, 0, 1).Text = "2";
+            editor.m_Button_Generate_Click(null, null);
+            Assert.True(update.Enabled);
         }
 
         [Fact]
         public void WaveUpdateImportsTheChosenFileAndWritesItToVsd4()
         {
-            SetUpBoard();
-            string dir = Path.Combine(Path.GetTempPath(), "wave-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
+            string dir = NewFolder();
             string file = dir + "\\" + CommonInfoName("newWaveAnalogFileName");
             File.WriteAllLines(file, new[] { "SN,1,2", "StartV,18,9", "EndV,9,18", "Cycle,24,6" });
             File.WriteAllLines(dir + "\\" + CommonInfoName("newNMFileName"), new[] { "NM0,01", "NM1,01", "NM2,01", "NM3,01", "Cycle,0" });
-            using (PrinterWrite main = new PrinterWrite())
+            using (WaveUpdate form = new WaveUpdate())
             {
-                main.Show();
-                using (WaveUpdate form = new WaveUpdate())
-                {
                 form.Show();
                 Button update = Get<Button>(form, "btnUpdate");
                 PumpUntil(() => update.Enabled);
@@ -217,7 +192,6 @@ namespace Tests.FactoryWrite
                 Assert.Equal(24, BitConverter.ToUInt16(wave, 56));
                 Assert.Equal(2048, BitConverter.ToUInt16(wave, 60));
                 Assert.Equal(6, BitConverter.ToUInt16(wave, 62));
-                }
             }
         }
     }

@@ -11,6 +11,7 @@ using Xunit;
 namespace Tests.PFHttpInterface
 {
     // Real HTTP calls to the host that TestHelper wires; the routes are in tests/App.config.
+    [Collection("SolteBex")]
     public class HttpHostTests
     {
         private const string Host = "http://127.0.0.1:18686";

@@ -4,18 +4,12 @@ using System.Configuration.Install;
 using System.IO;
 using SetupHelpLibrary;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.SetupHelpLibrary
 {
     public class Installer1Tests
     {
-        private static string NewFolder()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "setuphelp-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         private static void Write(string path)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(path));

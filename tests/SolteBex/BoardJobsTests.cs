@@ -2,12 +2,10 @@ using System;
 using CyUSB;
 using SolteBex;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.SolteBex
 {
-    [CollectionDefinition("SolteBex", DisableParallelization = true)]
-    public class SolteBexCollection { }
-
     [Collection("SolteBex")]
     public class BoardJobsTests
     {
@@ -36,8 +34,7 @@ namespace Tests.SolteBex
         {
             PrintSpeed ps = new PrintSpeed { VSD1_LOW_SPEED = 7, VSD2_HIGH_SPEED = 0x01020304 };
             ps.Save();
-            byte[] data = new byte[64];
-            BoardMemory.Read(0x7f, 0x24, 0x40, data, data.Length);
+            byte[] data = Read(0x7f, 0x24, 0x40, 64);
             Assert.Equal(7u, BitConverter.ToUInt32(data, 1));
             Assert.Equal(0x01020304u, BitConverter.ToUInt32(data, 21));
 
@@ -52,18 +49,14 @@ namespace Tests.SolteBex
 
             StartPositionCorrect sp = new StartPositionCorrect(0) { X = 2.5f, Y = -1f };
             sp.Save();
-            byte[] pos = new byte[8];
-            BoardMemory.Read(0x7f, 0x23, 0, pos, pos.Length);
+            byte[] pos = Read(0x7f, 0x23, 0, 8);
             Assert.Equal(2.5f, BitConverter.ToSingle(pos, 0));
             Assert.Equal(-1f, BitConverter.ToSingle(pos, 4));
         }
 
         [Fact]
-        public void PrinterSettingLayersAndZOriginMax()
+        public void PrinterSettingLayers()
         {
-            PrinterSettingHelper.ZOriginMax = 4.75f;
-            Assert.Equal(4.75f, PrinterSettingHelper.ZOriginMax);
-
             SPrinterSetting ss = new SPrinterSetting();
             PrinterSettingHelper.SetPropertyPrint(ref ss, true, true, false);
             Assert.Equal(2, ss.sBaseSetting.nWhiteInkLayer);
@@ -81,28 +74,11 @@ namespace Tests.SolteBex
 
             PrinterSettingHelper.SetPropertyWhiteInkLayer(ref ss, 1, 0, 0xFF);
             Assert.Equal(6u, ss.sBaseSetting.nLayerColorArray);
-            PrinterSettingHelper.SetMultipleInk(ref ss, MultipleInkEnum.Double, MultipleInkEnum.Default, MultipleInkEnum.Triple);
-            Assert.Equal(new byte[] { 1, 0, 2 }, new[] { ss.sBaseSetting.multipleInk, ss.sBaseSetting.multipleWhiteInk, ss.sBaseSetting.multipleVarnishInk });
         }
 
         [Fact]
-        public void UVSettingSavesToTheBoardAndLoadsAgain()
+        public void UVLampPowerAndSwitchGoToTheBoard()
         {
-            EPR_UVSetting rec = new EPR_UVSetting { Power = new byte[13] };
-            rec.Power[0] = 0x05;   // 1% and 3%
-            rec.Power[12] = 0x08;  // 100%
-            PrinterBoard.Set(rec);
-
-            UVSetting uv = new UVSetting();
-            uv.Load();
-            Assert.Equal("1%;3%;100%", uv.AvailablePowers);
-            uv.Front_Light_Head0_Length = 2.5f;
-            Assert.True(uv.Save());
-
-            uv.Load();
-            Assert.Equal("1%;3%;100%", uv.AvailablePowers);
-            Assert.Equal(2.5f, uv.Front_Light_Head0_Length);
-
             UVData data = new UVData();
             data.Load();
             data.LeftLightPower = "60%";

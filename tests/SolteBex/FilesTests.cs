@@ -4,6 +4,7 @@ using System.Reflection;
 using PrinterStubC.Common;
 using SolteBex;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.SolteBex
 {
@@ -14,8 +15,7 @@ namespace Tests.SolteBex
         public void SettingsFilesSaveThenLoad()
         {
             string old = Environment.CurrentDirectory;
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
+            string dir = NewFolder();
             Environment.CurrentDirectory = dir;
             FieldInfo instance = typeof(SettingEx).GetField("m_Instance", BindingFlags.NonPublic | BindingFlags.Static);
             try

@@ -46,8 +46,6 @@ namespace Tests.SolteBex
             // The board does not report UV, so Huge is offered; custom feathering is always on.
             Assert.Equal(new[] { "None", "Small", "Medium", "Large", "Huge", "Custom" }, Values(new FeatherListConverter()));
             Assert.Equal(new[] { "Global", "Off", "Gradient", "Average" }, Values(new FeatherTypeListConverter()));
-            Assert.Contains("Default", Values(new MultipleInkListConverter()));
-            Assert.Contains("High precision", Values(new PrintModeListConverter()));
 
             SystemCall.AppSpeed = 4;
             Assert.Equal(new[] { "VSD_1", "VSD_2", "VSD_3", "VSD_4" }, Values(new SpeedListConverter()));

@@ -14,6 +14,7 @@ using SolteBex.Preview;
 using SolteBex.Setting;
 using JobConfigModes = SolteBex.JobListView.JobConfigModes;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.SolteBex
 {
@@ -24,40 +25,27 @@ namespace Tests.SolteBex
     [Collection("SolteBex")]
     public class ScreensTests : IDisposable
     {
-        private readonly Timer _closer = new Timer { Interval = 100 };
         private readonly List<Form> _forms = new List<Form>();
         private string _saveAs;
         private Action<Form> _answer = f => f.DialogResult = DialogResult.OK;
-        private readonly HashSet<Form> _answered = new HashSet<Form>();
+        private readonly Dialogs _dialogs;
 
         public ScreensTests()
         {
-            _closer.Tick += (s, e) =>
+            _dialogs = new Dialogs(f =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    if (f.GetType().DeclaringType == typeof(MessageBox))
-                        f.DialogResult = DialogResult.Yes;
-                    else if (f.GetType().Name == "DialogForm")
-                    {
-                        All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = _saveAs;
-                        All(f).OfType<Button>().First(b => b.Text.Contains("Save")).PerformClick();
-                    }
-                    else if (_answered.Add(f))
-                        f.BeginInvoke(new Action(() => _answer(f)));
-            };
-            _closer.Start();
+                if (IsMessageBox(f))
+                    f.DialogResult = DialogResult.Yes;
+                else if (!TypeFileName(f, _saveAs))
+                    _answer(f);
+            });
         }
 
         public void Dispose()
         {
-            _closer.Dispose();
+            _dialogs.Dispose();
             foreach (Form f in _forms)
                 f.Dispose();
-        }
-
-        private static IEnumerable<Control> All(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
 
         private T Shown<T>(T form) where T : Form
@@ -65,32 +53,6 @@ namespace Tests.SolteBex
             _forms.Add(form);
             form.Show();
             return form;
-        }
-
-        private static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
-        }
-
-        private static void Click(object o, string handler)
-        {
-            Call(o, handler, null, EventArgs.Empty);
-        }
-
-        private static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        private static void PumpUntil(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
         }
 
         private class Host : IPrinterChange
@@ -136,7 +98,7 @@ namespace Tests.SolteBex
         [Fact]
         public void PreviewLaysOutTwoJobsAndAlignMovesThem()
         {
-            string png = Path.Combine(Path.GetTempPath(), "s2preview.png");
+            string png = Path.Combine(NewFolder(), "preview.png");
             new System.Drawing.Bitmap(20, 10).Save(png);
             Host host = new Host();
             host.All.PrinterSetting.sBaseSetting.sStripeSetting.eStripePosition = InkStrPosEnum.isRight;
@@ -173,12 +135,9 @@ namespace Tests.SolteBex
         public void HistoryAppendsARowPerPrint()
         {
             string old = Environment.CurrentDirectory;
-            string dir = Path.Combine(Path.GetTempPath(), "s2history");
-            Directory.CreateDirectory(dir);
-            Environment.CurrentDirectory = dir;
+            Environment.CurrentDirectory = NewFolder();
             try
             {
-                File.Delete(History.FileName);
                 Clip_SPrtImageInfo header = new Clip_SPrtImageInfo { nImageWidth = 7200, nImageHeight = 1440, nImageResolutionX = 720, nImageResolutionY = 720, nReserve = new byte[31] };
                 File.WriteAllBytes("job.prt", EpsonLCD.StructToBytes(header));
                 UIJob job = new UIJob { FileLocation = "job.prt" };
@@ -219,9 +178,7 @@ namespace Tests.SolteBex
                 Click(form, "btnSave_Click");
 
                 // Targets go back from offset 0.
-                byte[] saved = new byte[64];
-                BoardMemory.Read(0x5C, 0, 6, saved, 64);
-                Assert.Equal(new byte[] { 250, 225 }, saved.Take(2));
+                Assert.Equal(new byte[] { 250, 225 }, Read(0x5C, 0, 6, 64).Take(2));
             }
             finally
             {
@@ -240,8 +197,7 @@ namespace Tests.SolteBex
             list.SelectedItem = uilog;
             Assert.Contains("s2 log line", Get<RichTextBox>(form, "richTextBox_UiLog").Text);
 
-            _saveAs = Path.Combine(Path.GetTempPath(), "s2logs.zip");
-            File.Delete(_saveAs);
+            _saveAs = Path.Combine(NewFolder(), "logs.zip");
             Click(form, "toolStripButton_Export_Click");
             using (ZipFile zip = new ZipFile(_saveAs))
             {
@@ -278,7 +234,7 @@ namespace Tests.SolteBex
             Assert.True(mode.EnableSpotColor);
             Assert.Equal("Default", mode.LayoutSettingClass.Name);
 
-            string export = Path.Combine(Path.GetTempPath(), "s2modes.xml");
+            string export = Path.Combine(NewFolder(), "modes.xml");
             _answer = f =>
             {
                 f.GetType().GetField("fileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, export);
@@ -357,9 +313,7 @@ namespace Tests.SolteBex
             Click(measure, "button_Measure_Click");
             Assert.False(button.Enabled);
             string json = "{\"MeasureMedium\":{\"MeasureXMaxLen\":36000,\"MeasureXSpeed\":" + Get<NumericUpDown>(measure, "numericUpDown_MeasureXSpeed").Value + ",\"Func\":\"AutoMeasure\"}}";
-            byte[] sent = new byte[json.Length];
-            BoardMemory.Read(0xF0, (ushort)json.Length, 0, sent, sent.Length);
-            Assert.Equal(json, Encoding.ASCII.GetString(sent));
+            Assert.Equal(json, Encoding.ASCII.GetString(Read(0xF0, (ushort)json.Length, 0, json.Length)));
 
             byte[] reply = Encoding.ASCII.GetBytes("{\"MeasureMedium\":{\"MeasureResult\":[{\"Start\":7200,\"End\":9000}]}}\0\0");
             BoardMemory.Write(0xF0, 0, 0, reply, reply.Length);

@@ -9,6 +9,7 @@ using SolteBex;
 using SolteBex.Setting;
 using SolteBex.Setting2;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.SolteBex
 {
@@ -44,26 +45,6 @@ namespace Tests.SolteBex
         private static void Apply(Control c)
         {
             Find<Button>(c.Parent, "Apply").PerformClick();
-        }
-
-        private static byte[] Read(int cmd, ushort value, ushort index, int len)
-        {
-            byte[] buf = new byte[len];
-            BoardMemory.Read(cmd, value, index, buf, len);
-            return buf;
-        }
-
-        /// <summary>Closes each modal dialog the code opens, from a timer on the UI thread, until disposed.</summary>
-        internal static Timer CloseDialogs()
-        {
-            Timer t = new Timer { Interval = 300 };
-            t.Tick += delegate
-            {
-                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    dlg.Close();
-            };
-            t.Start();
-            return t;
         }
 
         [Fact]
@@ -105,8 +86,7 @@ namespace Tests.SolteBex
             BitConverter.GetBytes(9u).CopyTo(reply, 2);
             BitConverter.GetBytes(2f).CopyTo(reply, 6);
             BoardMemory.Write(122, 1, 0, reply, reply.Length);
-            using (CloseDialogs())
-                c.Read();
+            WithDialogs(() => c.Read());
             Assert.Equal(500, Find<NumericUpDown>(c, "numYBMFBL").Value);
         }
 

@@ -7,6 +7,7 @@ using SolteBex;
 using SolteBex.Setting;
 using Xunit;
 using static Tests.SolteBex.SettingControlsTests;
+using static Tests.Ui;
 
 namespace Tests.SolteBex
 {
@@ -44,26 +45,20 @@ namespace Tests.SolteBex
             decimal shown = 0;
             Exception error = null;
             using (MainWindow main = new MainWindow())
-            using (Timer t = new Timer { Interval = 200 })
+            using (new Dialogs(f =>
+            {
+                try
+                {
+                    NumericUpDown z = Find<NumericUpDown>(f, "m_numericUpDownZOrigin");
+                    shown = z.Value;
+                    z.Value = 1.25m;
+                    Find<Button>(f, "m_ButtonOK").PerformClick();
+                }
+                catch (Exception e) { error = e; f.Close(); }
+            }))
             {
                 main.Show();
                 GlobalSetting.Instance.Init(false, "00BF0500");
-                t.Tick += delegate
-                {
-                    SettingForm f = Application.OpenForms.OfType<SettingForm>().FirstOrDefault();
-                    if (f == null || !f.Visible)
-                        return;
-                    t.Stop();
-                    try
-                    {
-                        NumericUpDown z = Find<NumericUpDown>(f, "m_numericUpDownZOrigin");
-                        shown = z.Value;
-                        z.Value = 1.25m;
-                        Find<Button>(f, "m_ButtonOK").PerformClick();
-                    }
-                    catch (Exception e) { error = e; f.Close(); }
-                };
-                t.Start();
                 try
                 {
                     main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Settings").DropDownItems[0].PerformClick();
@@ -113,8 +108,7 @@ namespace Tests.SolteBex
                     Find<TabControl>(f, "m_TabControlSetting").SelectedTab = (TabPage)Find<Control>(f, "m_TabPageZOrigin");
                     Application.DoEvents();
                     Find<NumericUpDown>(f, "m_numericUpDownZOrigin").Value = -1;
-                    using (CloseDialogs())
-                        Find<Button>(f, "m_ButtonOK").PerformClick();
+                    WithDialogs(() => Find<Button>(f, "m_ButtonOK").PerformClick());
                     Assert.Equal(DialogResult.None, f.DialogResult);
                     Assert.True(f.Visible);
                 }
@@ -143,9 +137,7 @@ namespace Tests.SolteBex
                 Find<NumericUpDown>(c, "numUp").Value = 4;
                 c.OnGetPrinterSetting(ref ss);
                 Assert.Equal(5 + (4 << 16), ss.sBaseSetting.validnum[0]);
-                byte[] sent = new byte[8];
-                CyUSB.BoardMemory.Read(127, 79, 0, sent, 8);
-                Assert.Equal(new byte[] { 4, 5 }, sent.Take(2));
+                Assert.Equal(new byte[] { 4, 5 }, Read(127, 79, 0, 8).Take(2));
             }
         }
 
@@ -161,10 +153,8 @@ namespace Tests.SolteBex
                 Assert.Equal(16, Find<NumericUpDown>(c, "numFlashFreqInterval").Value);
                 Find<NumericUpDown>(c, "numPassTime").Value = 9;
                 c.OnGetPrinterSetting();
-                byte[] sent = new byte[7];
-                CyUSB.BoardMemory.Read(0x7F, 0x46, 0, sent, 7);
-                Assert.Equal(new byte[] { 1, 9, 16, 0, 3, 4, 2 }, sent);
+                Assert.Equal(new byte[] { 1, 9, 16, 0, 3, 4, 2 }, Read(0x7F, 0x46, 0, 7));
             }
         }
-}
+    }
 }

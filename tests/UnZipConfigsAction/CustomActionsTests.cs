@@ -3,18 +3,12 @@ using System.IO;
 using System.IO.Compression;
 using Microsoft.Deployment.WindowsInstaller;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.UnZipConfigsAction
 {
     public class CustomActionsTests
     {
-        private static string NewFolder()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "unzipconfigs-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         // Runs the action as a deferred installer step would, with the folder as CustomActionData.
         private static ActionResult Run(string dir)
         {

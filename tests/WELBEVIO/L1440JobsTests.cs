@@ -7,6 +7,7 @@ using CyUSB;
 using SolteBex;
 using WELBEVIO;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.WELBEVIO
 {
@@ -87,12 +88,8 @@ namespace Tests.WELBEVIO
         /// <summary>Exports through the save dialog, answered with a new file name.</summary>
         private string Export(Form1 form1)
         {
-            string file = Path.Combine(Path.GetTempPath(), "welbevio-" + Guid.NewGuid().ToString("N") + ".wave");
-            _dialog = f =>
-            {
-                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                ((Button)f.AcceptButton).PerformClick();
-            };
+            string file = Path.Combine(NewFolder(), "saved.wave");
+            _dialog = f => TypeFileName(f, file);
             Call(form1, "ExportFile_L1440", (byte)0);
             return file;
         }

@@ -2,92 +2,58 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CyUSB;
 using SolteBex;
 using WELBEVIO;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.WELBEVIO
 {
-    [CollectionDefinition("WELBEVIO", DisableParallelization = true)]
-    public class WelbevioCollection { }
-
     /// <summary>
     /// The waveform editor's jobs, on Form1 built behind the licence check with the board type a
     /// MainForm button gives (DX5 family) or as constructed for it (L1440, S2840). The test plays
     /// the driver where a real one would post a kernel message, and answers every dialog from a
     /// timer on the UI thread.
     /// </summary>
-    [Collection("WELBEVIO")]
+    [Collection("SolteBex")]
     public partial class WaveformJobsTests : IDisposable
     {
         private const ushort Board = 2;
-        private readonly Timer _closer = new Timer { Interval = 100 };
         private readonly List<Form> _forms = new List<Form>();
         private readonly List<string> _messages = new List<string>();
         /// <summary>Answers the next modal dialog that is neither a message box nor the head-board choice.</summary>
         private Action<Form> _dialog;
+        private readonly Dialogs _dialogs;
 
         public WaveformJobsTests()
         {
             // Any message box is answered Yes (OK boxes just close), its text kept.
-            _closer.Tick += (s, e) =>
+            _dialogs = new Dialogs(f =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.InvokeRequired)
-                        continue;
-                    else if (f.GetType().DeclaringType == typeof(MessageBox))
-                    {
-                        _messages.Add(Get<string>(f, "msgbox_text"));
-                        f.DialogResult = DialogResult.Yes;
-                    }
-                    else if (f is L1440HeadBoardSelect)
-                        f.DialogResult = DialogResult.Yes;
-                    else if (f.Modal && _dialog != null)
-                    {
-                        // Answered after this tick, so that a message box the answer opens is
-                        // itself answered by a later tick.
-                        f.BeginInvoke(_dialog, f);
-                        _dialog = null;
-                    }
-            };
-            _closer.Start();
+                if (IsMessageBox(f))
+                {
+                    _messages.Add(Get<string>(f, "msgbox_text"));
+                    f.DialogResult = DialogResult.Yes;
+                }
+                else if (f is L1440HeadBoardSelect)
+                    f.DialogResult = DialogResult.Yes;
+                else if (_dialog != null)
+                {
+                    Action<Form> answer = _dialog;
+                    _dialog = null;
+                    answer(f);
+                }
+            });
         }
 
         public void Dispose()
         {
-            _closer.Dispose();
+            _dialogs.Dispose();
             foreach (Form f in _forms)
                 f.Dispose();
-        }
-
-        private static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        private static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
-        }
-
-        private static void Click(object o, string handler)
-        {
-            Call(o, handler, null, EventArgs.Empty);
-        }
-
-        private static void PumpUntil(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
         }
 
         /// <summary>The board type the MainForm button gives, then Form1 for it, shown.</summary>
@@ -142,7 +108,7 @@ namespace Tests.WELBEVIO
 
         private static string WaveFile(byte vid, byte[] data)
         {
-            string file = Path.Combine(Path.GetTempPath(), "welbevio-" + Guid.NewGuid().ToString("N") + ".wave");
+            string file = Path.Combine(NewFolder(), "w.wave");
             File.WriteAllText(file, Convert.ToBase64String(new[] { vid }.Concat(data).ToArray()));
             return file;
         }
@@ -161,7 +127,7 @@ namespace Tests.WELBEVIO
             Call(form1, "ImportFile_DX5_XP600_5113", WaveFile(7, BoardWave()));
             Get<TextBox>(form1, "textBox_WFName").Text = "wave1";
 
-            string exported = Path.Combine(Path.GetTempPath(), "welbevio-" + Guid.NewGuid().ToString("N") + ".wave");
+            string exported = Path.Combine(NewFolder(), "w.wave");
             Call(form1, "SaveWaveformFile_DX5_XP600_5113", exported, (byte)7);
 
             Form1 again = Open("button_Yan2_DX5_Click");
@@ -229,8 +195,7 @@ namespace Tests.WELBEVIO
             interval.Value = 20;
 
             Click(form1, "button_SetShock_Click");
-            var set = new byte[15];
-            BoardMemory.Read(0x80, Board, 0, set, set.Length);
+            byte[] set = Read(0x80, Board, 0, 15);
             Assert.Equal(new byte[] { 0xC5, 0xDD, 0 }, set.Take(3));
             Assert.Equal(1500u, BitConverter.ToUInt32(set, 3));
             Assert.Equal(3u, BitConverter.ToUInt32(set, 7));
@@ -256,9 +221,7 @@ namespace Tests.WELBEVIO
 
             Call(form1, "toolStripMenuItem_ClearWF_Click", null, EventArgs.Empty);
 
-            var command = new byte[2];
-            BoardMemory.Read(0x80, Board, 0, command, 2);
-            Assert.Equal(new byte[] { 0xC5, 0xE4 }, command);
+            Assert.Equal(new byte[] { 0xC5, 0xE4 }, Read(0x80, Board, 0, 2));
         }
     }
 }

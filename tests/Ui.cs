@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CyUSB;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Tests that touch shared static state (the board stand-in's memory, the open forms, the
+    /// loopback ports) run one at a time, never beside another test.
+    /// </summary>
+    [CollectionDefinition("SolteBex", DisableParallelization = true)]
+    public class SolteBexCollection { }
+
+    /// <summary>What the tests share: private members by name, the UI thread pumped, board memory read, dialogs answered.</summary>
+    internal static class Ui
+    {
+        public static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        public static void Click(object o, string handler)
+        {
+            Call(o, handler, null, EventArgs.Empty);
+        }
+
+        public static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        public static void PumpUntil(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        public static byte[] Read(int cmd, ushort value, ushort index, int len)
+        {
+            byte[] buf = new byte[len];
+            BoardMemory.Read(cmd, value, index, buf, len);
+            return buf;
+        }
+
+        public static string NewFolder()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+        }
+
+        public static bool IsMessageBox(Form f)
+        {
+            return f.GetType().DeclaringType == typeof(MessageBox);
+        }
+
+        /// <summary>Types file into a file dialog and accepts it; false when f is no file dialog.</summary>
+        public static bool TypeFileName(Form f, string file)
+        {
+            ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+            if (name == null)
+                return false;
+            name.Text = file;
+            ((Button)f.AcceptButton).PerformClick();
+            return true;
+        }
+
+        /// <summary>
+        /// Runs act while each modal dialog it opens is closed, or, given file, a file dialog takes
+        /// it. Returns the dialogs' types.
+        /// </summary>
+        public static List<Type> WithDialogs(Action act, string file = null)
+        {
+            using (Dialogs dialogs = new Dialogs(f => { if (file == null || !TypeFileName(f, file)) f.Close(); }))
+            {
+                act();
+                return dialogs.Seen.ConvertAll(f => f.GetType());
+            }
+        }
+    }
+
+    /// <summary>
+    /// Hands each modal dialog, once, to an answer from a timer on the UI thread, until disposed:
+    /// the last one opened first, so one that opens another while loading is answered after it.
+    /// The answer runs after the tick, so a dialog that it opens is answered by a later tick.
+    /// </summary>
+    internal sealed class Dialogs : IDisposable
+    {
+        private readonly Timer _timer = new Timer { Interval = 100 };
+        public readonly List<Form> Seen = new List<Form>();
+
+        public Dialogs(Action<Form> answer)
+        {
+            _timer.Tick += delegate
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => !x.InvokeRequired && x.Modal);
+                if (f != null && !Seen.Contains(f))
+                {
+                    Seen.Add(f);
+                    f.BeginInvoke(answer, f);
+                }
+            };
+            _timer.Start();
+        }
+
+        public void Dispose()
+        {
+            _timer.Dispose();
+        }
+    }
+}
