@@ -1,7 +1,6 @@
 using System.Reflection;
 using CyUSB;
 using EpsonControlLibrary;
-using Xunit;
 
 namespace Tests.EpsonControlLibrary
 {
