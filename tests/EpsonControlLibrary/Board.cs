@@ -1,13 +1,9 @@
 using System.Reflection;
 using CyUSB;
 using EpsonControlLibrary;
-using Xunit;
 
 namespace Tests.EpsonControlLibrary
 {
-    [CollectionDefinition("HeadBoard", DisableParallelization = true)]
-    public class HeadBoardCollection { }
-
     internal static class Board
     {
         /// <summary>
