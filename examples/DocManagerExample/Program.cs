@@ -8,7 +8,7 @@ using AppFramework;
 namespace DocManagerExample
 {
     // A *.pm document that is a plain text file.
-    internal class TextDocument : Document
+    public class TextDocument : Document
     {
         public string Text = "";
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using AppFramework;
+using DocManagerExample;
 using Xunit;
 using static Tests.Ui;
 
@@ -12,31 +13,6 @@ namespace Tests.AppFramework
     [Collection("SolteBex")]
     public class DocManagerTests
     {
-        private class TextDocument : Document
-        {
-            public string Text = "";
-
-            public override void New()
-            {
-                Text = "";
-                m_FilePath = null;
-                m_Modified = false;
-            }
-
-            public override void Open(string FilePath)
-            {
-                Text = File.ReadAllText(FilePath);
-                m_FilePath = FilePath;
-                m_Modified = false;
-            }
-
-            public override void Save()
-            {
-                File.WriteAllText(m_FilePath, Text);
-                m_Modified = false;
-            }
-        }
-
         private readonly string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pm");
 
         // Calls the action while answering each dialog with the next answer: a DialogResult, or a
