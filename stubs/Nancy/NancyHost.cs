@@ -126,6 +126,10 @@ namespace Nancy.Hosting.Self
                 http.Response.ContentType = ctx.Response.ContentType;
                 http.Response.Close(body.ToArray(), false);
             }
+            catch (ObjectDisposedException)
+            {
+                // the listener has answered the request itself (411 to a POST without a body)
+            }
             catch (Exception)
             {
                 http.Response.StatusCode = (int)HttpStatusCode.InternalServerError;
