@@ -165,7 +165,7 @@ namespace EpsonControlLibrary
 
         /// <summary>
         /// Widens every NumericUpDown under parent whose range the designer left at its default
-        /// (0 to 100), so that board values fit; bNegative also opens it below zero.
+        /// (0 to 100) to the short range that board values fit; bNegative also opens it below zero.
         /// </summary>
         public static void SetNumricMaxAndMin(Control parent, bool bNegative)
         {
@@ -174,9 +174,9 @@ namespace EpsonControlLibrary
                 NumericUpDown num = ctrl as NumericUpDown;
                 if (num != null && num.Maximum == 100 && num.Minimum == 0)
                 {
-                    num.Maximum = int.MaxValue;
+                    num.Maximum = short.MaxValue;
                     if (bNegative)
-                        num.Minimum = int.MinValue;
+                        num.Minimum = short.MinValue;
                 }
                 SetNumricMaxAndMin(ctrl, bNegative);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using EpsonControlLibrary;
 using Xunit;
 
@@ -29,6 +30,17 @@ namespace Tests.EpsonControlLibrary
             loaded.FromXML(xml);
             Assert.StartsWith("<ADParamTable_ricoh_gen4_8H>", xml);
             Assert.Equal(ricoh, loaded.getAdParamT_ricoh_gen4_8H());
+        }
+
+        [Fact]
+        public void ValueTypedAboveTheShortRangeIsKeptInRange()
+        {
+            Board.Fit(0x16);
+            var control = new ADPParamTableControl();
+            control.setAdParamT_Epson2HeadV1(new ADParamTable());
+            Ui.Get<NumericUpDown>(control, "numericUpDownDefaultRes").Controls[1].Text = "40000";
+            Assert.Equal(short.MaxValue, control.getAdParamT_Epson2HeadV1().DefaultRes);
+            Assert.Contains("<DefaultRes>32767</DefaultRes>", control.ToXML());
         }
     }
 }
