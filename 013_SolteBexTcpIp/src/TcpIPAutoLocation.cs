@@ -255,9 +255,9 @@ namespace SolteBex.TcpIp
                             // Pulses divided by pulses-per-inch give inches, which are then
                             // converted to the display unit. If the debug read fails, the reply
                             // reports 0,0,0.
-                            xPos = UIPreference.ToDisplayLength(UILengthUnit.Inch, motionInfo.xPos/(float)xPulse);
-                            yPos = UIPreference.ToDisplayLength(UILengthUnit.Inch, motionInfo.yPos / (float)yPulse);
-                            zPos = UIPreference.ToDisplayLength(UILengthUnit.Inch, motionInfo.nDebugInt1 / (float)zPulse);
+                            xPos = UIPreference.ToDisplayLength(UILengthUnit.Inch, motionInfo.xPos/(double)xPulse);
+                            yPos = UIPreference.ToDisplayLength(UILengthUnit.Inch, motionInfo.yPos / (double)yPulse);
+                            zPos = UIPreference.ToDisplayLength(UILengthUnit.Inch, motionInfo.nDebugInt1 / (double)zPulse);
                         }
                         sendData = "FENRORA:4,"+xPos.ToString()+","+yPos.ToString()+","+zPos.ToString()+",TAIL";
                     }

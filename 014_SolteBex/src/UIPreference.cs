@@ -42,9 +42,9 @@ namespace SolteBex
             return (float)(value / PerInch(unit));
         }
 
-        public static float ToDisplayLength(UILengthUnit unit, float inch)
+        public static double ToDisplayLength(UILengthUnit unit, double inch)
         {
-            return (float)(inch * PerInch(unit));
+            return inch * PerInch(unit);
         }
 
         /// <summary>Shows value, clamped into the box's range.</summary>
