@@ -29,7 +29,7 @@ namespace EpsonControlLibrary
     }
 
     /// <summary>
-    /// A parameter page that saves itself to XML and loads itself back.
+    /// Marks a parameter page; it names no members (nothing calls the pages through it).
     /// </summary>
     public interface ISerialize { }
 

@@ -8,8 +8,8 @@ using EpsonControlLibrary;
 namespace AdpParamTableHost
 {
     /// <summary>
-    /// Host of ADPParamTableControl: opens the board's control endpoint, shows the AD table of the
-    /// fitted head board and saves it to XML and loads it back.
+    /// Host of ADPParamTableControl: opens the board's control endpoint, shows a fresh AD table of
+    /// the fitted head board's kind and saves it to XML and loads it back.
     /// Argument: the board's type code in hex (as the board answers request 0x5E, e.g. 1C for
     /// Ricoh Gen4 8H); it is put in the stand-in board's memory, playing the fitted board.
     /// </summary>

@@ -34,8 +34,8 @@ namespace DocManagerExample
     }
 
     // Plays the host's menu: DocManagerExample [folder]. Each step calls DocManager as a menu item
-    // would; under mono a timer answers the prompts and file dialogs as the user would (Yes, or the
-    // file name typed into the dialog), elsewhere the user answers them.
+    // would; a timer answers the prompts and file dialogs as the user would (Yes, or the file name
+    // typed into the dialog).
     internal static class Program
     {
         private static string file;
