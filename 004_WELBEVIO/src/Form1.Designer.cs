@@ -450,14 +450,14 @@ namespace WELBEVIO
             // 
             this.groupBox1.Controls.Add(this.chart_Waveform);
             this.chart_Waveform.Location = new System.Drawing.Point(3, 17);
-            this.chart_Waveform.Size = new System.Drawing.Size(934, 310);
+            this.chart_Waveform.Size = new System.Drawing.Size(934, 278);
             this.chart_Waveform.Name = "chart_Waveform";
             this.chart_Waveform.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
             // 
             // panel1
             // 
-            this.groupBox2.Controls.Add(this.panel1);
-            this.panel1.Location = new System.Drawing.Point(3, 17);
+            this.groupBox1.Controls.Add(this.panel1);
+            this.panel1.Location = new System.Drawing.Point(3, 297);
             this.panel1.Size = new System.Drawing.Size(934, 30);
             this.panel1.Name = "panel1";
             // 
@@ -1744,16 +1744,16 @@ namespace WELBEVIO
             // 
             // label35
             // 
-            this.groupBox3.Controls.Add(this.label35);
-            this.label35.Location = new System.Drawing.Point(8, 136);
-            this.label35.Size = new System.Drawing.Size(60, 18);
+            this.groupBox_DotCheck.Controls.Add(this.label35);
+            this.label35.Location = new System.Drawing.Point(110, 22);
+            this.label35.Size = new System.Drawing.Size(40, 18);
             this.label35.Name = "label35";
             this.label35.Text = "DPI";
             // 
             // m_ComboBox_DPI
             // 
-            this.groupBox3.Controls.Add(this.m_ComboBox_DPI);
-            this.m_ComboBox_DPI.Location = new System.Drawing.Point(74, 136);
+            this.groupBox_DotCheck.Controls.Add(this.m_ComboBox_DPI);
+            this.m_ComboBox_DPI.Location = new System.Drawing.Point(150, 20);
             this.m_ComboBox_DPI.Size = new System.Drawing.Size(120, 23);
             this.m_ComboBox_DPI.Name = "m_ComboBox_DPI";
             this.m_ComboBox_DPI.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
