@@ -1795,8 +1795,7 @@ namespace WELBEVIO
 
         /// <summary>
         /// Serializes in the exact order the L1440 loader reads. Header fields such as HdSize and
-        /// the file info Ptr and Len are written as stored. They therefore stay correct only if the
-        /// texts keep their loaded lengths and end where HdSize begins.
+        /// the file info Ptr and Len are written as stored, so the texts keep their loaded lengths.
         /// </summary>
         internal static byte[] GetBytesFromWaveFormInfo(WaveformFileEpsonL1440 waveformFileEpsonL1440)
         {
@@ -1806,13 +1805,13 @@ namespace WELBEVIO
             {
                 result.AddRange(GetBytesOrObject.GetBytes(fileInfo));
             }
-            // A zero terminator is added after each text, matching the Len that was read, which
-            // counted it.
+            // Each text ends in the zero that its Len counts; the section follows at HdSize, after
+            // any padding.
             foreach (string str in waveformFileEpsonL1440.FileInfoContents)
             {
                 result.AddRange(Encoding.ASCII.GetBytes(str));
-                result.AddRange(Encoding.ASCII.GetBytes(new[] { '\0' }));
             }
+            result.AddRange(new byte[waveformFileEpsonL1440.HeadInfo.HdSize - result.Count]);
             result.AddRange(GetBytesOrObject.GetBytes(waveformFileEpsonL1440.SectionHead));
             result.AddRange(GetBytesOrObject.GetBytes(waveformFileEpsonL1440.SectionData.WfJetDataHead));
             foreach (WfData wfData in waveformFileEpsonL1440.SectionData.WfDatas)
@@ -1865,8 +1864,8 @@ namespace WELBEVIO
             foreach (string str in waveformFileEpsonL1440New.FileInfoContents)
             {
                 result.AddRange(Encoding.ASCII.GetBytes(str));
-                result.AddRange(Encoding.ASCII.GetBytes(new[] { '\0' }));
             }
+            result.AddRange(new byte[waveformFileEpsonL1440New.HeadInfo.HdSize - result.Count]);
             result.AddRange(GetBytesOrObject.GetBytes(waveformFileEpsonL1440New.SectionHead));
             result.AddRange(GetBytesOrObject.GetBytes(waveformFileEpsonL1440New.SectionData.WfJetDataHead));
             foreach (WfData wfData in waveformFileEpsonL1440New.SectionData.WfDatas)
@@ -1941,8 +1940,8 @@ namespace WELBEVIO
             foreach (string str in waveformFileEpsonS2840.FileInfoContents)
             {
                 result.AddRange(Encoding.ASCII.GetBytes(str));
-                result.AddRange(Encoding.ASCII.GetBytes(new[] { '\0' }));
             }
+            result.AddRange(new byte[waveformFileEpsonS2840.HeadInfo.HdSize - result.Count]);
             result.AddRange(GetBytesOrObject.GetBytes(waveformFileEpsonS2840.SectionHead));
             result.AddRange(GetBytesOrObject.GetBytes(waveformFileEpsonS2840.SectionData.WfJetDataHead));
             foreach (WfDataS2840 wfData in waveformFileEpsonS2840.SectionData.WfDatas)
@@ -2003,8 +2002,8 @@ namespace WELBEVIO
             foreach (string str in waveformFileEpsonS2840New.FileInfoContents)
             {
                 result.AddRange(Encoding.ASCII.GetBytes(str));
-                result.AddRange(Encoding.ASCII.GetBytes(new[] { '\0' }));
             }
+            result.AddRange(new byte[waveformFileEpsonS2840New.HeadInfo.HdSize - result.Count]);
             result.AddRange(GetBytesOrObject.GetBytes(waveformFileEpsonS2840New.SectionHead));
             result.AddRange(GetBytesOrObject.GetBytes(waveformFileEpsonS2840New.SectionData.WfJetDataHead));
             foreach (WfDataS2840 wfData in waveformFileEpsonS2840New.SectionData.WfDatas)
@@ -2082,8 +2081,8 @@ namespace WELBEVIO
             foreach (string str in waveformFileEpsonS1600.FileInfoContents)
             {
                 result.AddRange(Encoding.ASCII.GetBytes(str));
-                result.AddRange(Encoding.ASCII.GetBytes(new[] { '\0' }));
             }
+            result.AddRange(new byte[waveformFileEpsonS1600.HeadInfo.HdSize - result.Count]);
             result.AddRange(GetBytesOrObject.GetBytes(waveformFileEpsonS1600.SectionHead));
             result.AddRange(GetBytesOrObject.GetBytes(waveformFileEpsonS1600.SectionData.WfJetDataHead));
             foreach (WfDataS2840 wfData in waveformFileEpsonS1600.SectionData.WfDatas)
@@ -2142,8 +2141,8 @@ namespace WELBEVIO
             foreach (string str in waveformFileEpsonS1600New.FileInfoContents)
             {
                 result.AddRange(Encoding.ASCII.GetBytes(str));
-                result.AddRange(Encoding.ASCII.GetBytes(new[] { '\0' }));
             }
+            result.AddRange(new byte[waveformFileEpsonS1600New.HeadInfo.HdSize - result.Count]);
             result.AddRange(GetBytesOrObject.GetBytes(waveformFileEpsonS1600New.SectionHead));
             result.AddRange(GetBytesOrObject.GetBytes(waveformFileEpsonS1600New.SectionData.WfJetDataHead));
             foreach (WfDataS2840 wfData in waveformFileEpsonS1600New.SectionData.WfDatas)

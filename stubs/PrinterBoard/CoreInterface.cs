@@ -19,6 +19,8 @@ namespace SolteBex
         public static int SetEpsonEP0Cmd(int cmd, byte[] buf, ref uint len, ushort value, ushort index)
         {
             CyUSB.BoardMemory.Write(cmd, value, index, buf, (int)len);
+            if (cmd == 0x80 && len > 1 && buf[0] == 0xC5)
+                HeadBoardRequest(buf, (int)len, value);
             return 1;
         }
 
@@ -148,23 +150,95 @@ namespace SolteBex
         #endregion
 
         #region waveform download and read-back
+        // Each head keeps the wave downloaded to it (block "Wave" + head number) and its four label
+        // voltages, each head board its shock settings. Heads are numbered across the head boards,
+        // board * heads per head board (board block "HeadNumPerHeadBoard") + head, as downloads
+        // name them. A request's reply is kept apart ("WaveReply") and announced with
+        // MSG_WAVEDATACHANGE; a download's result with MSG_ERRORCODECHANGE.
+
+        /// <summary>
+        /// A download {0x3B, 0, head, ..., wave from byte 21}: the head keeps the wave, and the
+        /// result is reported as an error code (code 1 = taken, 2 = refused; cause and action
+        /// SETJETCONDITION, 1, in the next two bytes).
+        /// </summary>
         public static int Down382WaveForm(byte[] data, int length, int index)
         {
-            byte[] wave = new byte[Math.Min(length, data.Length)];
-            Array.Copy(data, wave, wave.Length);
-            PrinterBoard.SetBlock("WaveForm", wave);
+            int n = Math.Min(length, data.Length);
+            bool taken = n > 21 && data[0] == 0x3B;
+            if (taken)
+                PrinterBoard.SetBlock("Wave" + data[2], Bytes(data, 21, n - 21));
+            PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_ERRORCODECHANGE, 0x010100 | (taken ? 1 : 2));
             return 1;
+        }
+
+        /// <summary>A head-board request {0xC5, code, head, data...} to head board `board`.</summary>
+        private static void HeadBoardRequest(byte[] buf, int len, ushort board)
+        {
+            int heads = PrinterBoard.GetValue("HeadNumPerHeadBoard", 1)[0];
+            string head = len > 2 ? (board * heads + buf[2]).ToString() : "";
+            byte[] reply;
+            switch (buf[1])
+            {
+                case 0x70:
+                    // The wave: DX5-family heads, whose waves are jet-condition files, send it
+                    // back as it is; the others put the request code first.
+                    byte[] wave = PrinterBoard.GetBlock("Wave" + head);
+                    bool jetCondition = wave.Length >= 8 && System.Text.Encoding.ASCII.GetString(wave, 0, 8) == "BJETCOND";
+                    reply = jetCondition ? wave : Join(new byte[] { 0x70 }, wave);
+                    break;
+                case 0x77:
+                    reply = Join(new byte[] { 0x77, 0 }, PrinterBoard.GetValue("LabelVolt" + head, 16));
+                    break;
+                case 0x78:
+                    // {count, voltages}: the given ones are kept, status 0 answers.
+                    byte[] volts = PrinterBoard.GetValue("LabelVolt" + head, 16);
+                    Array.Copy(buf, 4, volts, 0, Math.Min(Math.Min(buf[3] * 4, len - 4), 16));
+                    PrinterBoard.SetBlock("LabelVolt" + head, volts);
+                    reply = new byte[] { 0x78, 0 };
+                    break;
+                case 0xDD:
+                    // Period, times and interval of the whole board; no reply.
+                    PrinterBoard.SetBlock("Shock" + board, Bytes(buf, 3, Math.Min(len - 3, 12)));
+                    return;
+                case 0xDE:
+                    reply = Join(new byte[] { 0xDE, 0, 0 }, PrinterBoard.GetValue("Shock" + board, 12));
+                    break;
+                case 0xE4:
+                    // Erase: the board's heads keep no wave.
+                    for (int i = 0; i < heads; i++)
+                        PrinterBoard.SetBlock("Wave" + (board * heads + i), new byte[0]);
+                    return;
+                default:
+                    return;
+            }
+            PrinterBoard.SetBlock("WaveReply", reply);
+            PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_WAVEDATACHANGE, reply.Length);
+        }
+
+        private static byte[] Bytes(byte[] data, int start, int count)
+        {
+            byte[] part = new byte[Math.Max(count, 0)];
+            Array.Copy(data, start, part, 0, part.Length);
+            return part;
+        }
+
+        private static byte[] Join(byte[] head, byte[] rest)
+        {
+            byte[] all = new byte[head.Length + rest.Length];
+            head.CopyTo(all, 0);
+            rest.CopyTo(all, head.Length);
+            return all;
         }
 
         public static int WaveLen
         {
-            get { return PrinterBoard.GetBlock("WaveForm").Length; }
+            get { return PrinterBoard.GetBlock("WaveReply").Length; }
         }
 
         public static void get_WaveData(byte[] buf)
         {
-            byte[] wave = PrinterBoard.GetBlock("WaveForm");
-            Array.Copy(wave, buf, Math.Min(wave.Length, buf.Length));
+            byte[] reply = PrinterBoard.GetBlock("WaveReply");
+            Array.Copy(reply, buf, Math.Min(reply.Length, buf.Length));
         }
         #endregion
 

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
-using CyUSB;
 using SolteBex;
 using WELBEVIO;
 using Xunit;
@@ -15,17 +15,21 @@ namespace Tests.WELBEVIO
     public partial class WaveformJobsTests
     {
         /// <summary>
-        /// A waveform file: per wave three main segments (0-5 us flat, 5-8 us at DrvVolt 5, 8-15 us
-        /// flat); in group 6 the channel-start signals 3 and 4 and the supply signal 6 (base 2 us),
-        /// one print command per wave; the new layout with no temperature curve.
+        /// A waveform file: a name and an author, padded up to the section at HdSize 48; per wave
+        /// three main segments (0-5 us flat, 5-8 us at DrvVolt 5, 8-15 us flat); in group 6 the
+        /// channel-start signals 3 and 4 and the supply signal 6 (base 2 us), one print command per
+        /// wave; the new layout with no temperature curve.
         /// </summary>
         private static string WaveformFile(bool s2840, bool newLayout)
         {
             var stream = new MemoryStream();
             var w = new BinaryWriter(stream);
             int waves = s2840 ? 4 : 2;
-            w.Write(10u);
-            w.Write(new byte[6]);
+            w.Write(48u);
+            foreach (ushort[] info in new[] { new ushort[] { 1, 6, 22 }, new ushort[] { 2, 7, 28 }, new ushort[3] })
+                Array.ForEach(info, w.Write);
+            w.Write(Encoding.ASCII.GetBytes("wave1\0author\0"));
+            w.Write(new byte[13]);
             w.Write(0u);
             w.Write((byte)waves);
             w.Write(new byte[] { 0, 0, 0, 0, 0, 0, 3 });
@@ -64,9 +68,9 @@ namespace Tests.WELBEVIO
                 w.Write(0x00120012u);
             byte[] bytes = stream.ToArray();
             // Section size and, in the new layout, the curve table address: from the section start.
-            BitConverter.GetBytes((uint)(bytes.Length - 10)).CopyTo(bytes, 10);
+            BitConverter.GetBytes((uint)(bytes.Length - 48)).CopyTo(bytes, 48);
             if (newLayout)
-                BitConverter.GetBytes((uint)(bytes.Length - 10)).CopyTo(bytes, 40);
+                BitConverter.GetBytes((uint)(bytes.Length - 48)).CopyTo(bytes, 78);
             return WaveFile(0, bytes);
         }
 
@@ -76,7 +80,8 @@ namespace Tests.WELBEVIO
             _forms.Add(form1);
             form1.Show();
             Get<ComboBox>(form1, "comboBox_HeadBoardIndex").SelectedIndex = Board;
-            Call(form1, "ImportFile_L1440", file);
+            if (file != null)
+                Call(form1, "ImportFile_L1440", file);
             return form1;
         }
 
@@ -171,6 +176,28 @@ namespace Tests.WELBEVIO
         }
 
         [Fact]
+        public void TypedLevelAndChannelStartAreStored()
+        {
+            Form1 form1 = Open(ApplicationType.Yan2_L1440, WaveformFile(false, false));
+            TypeIn(form1, "dataGridView_L1440Lines1", 1, 4, "7");
+            TypeIn(form1, "dataGridView_L1440_CH_Begin1", 0, 0, "4.50");
+
+            Form1 again = Open(ApplicationType.Yan2_L1440, Export(form1));
+            Assert.Equal(new[] { "0", "7", "0" }, Rows(again, "dataGridView_L1440Lines1", 4));
+            Assert.Equal(new[] { "4.50" }, Rows(again, "dataGridView_L1440_CH_Begin1"));
+        }
+
+        /// <summary>Types text into a cell and presses Enter, as a user does.</summary>
+        private static void TypeIn(Form1 form1, string grid, int row, int column, string text)
+        {
+            var g = Get<DataGridView>(form1, grid);
+            g.CurrentCell = g.Rows[row].Cells[column];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+            Call(g, "ProcessDialogKey", Keys.Enter);
+        }
+
+        [Fact]
         public void LabelVoltageSetThenGet()
         {
             Form1 form1 = Open(ApplicationType.Yan2_L1440, WaveformFile(false, false));
@@ -178,57 +205,45 @@ namespace Tests.WELBEVIO
             var volt2 = Get<NumericUpDown>(form1, "numericUpDown_LableVolt2");
             volt1.Value = 21.5m;
             volt2.Value = 22.25m;
-            BoardMemory.Write(0x80, Board, 0, new byte[12], 12);
 
             Click(form1, "button_LableVoltSet_Click");
-            var set = new byte[12];
-            PumpUntil(() => BoardMemory.Read(0x80, Board, 0, set, set.Length) > 0 && set[1] == 0x78);
-            PrinterBoard.SetBlock("WaveForm", new byte[] { 0x78, 0 });
-            PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_WAVEDATACHANGE, 0);
             PumpUntil(() => _messages.Contains("设置Lable成功！"));
-            Assert.Equal(new byte[] { 0xC5, 0x78, 0, 2 }, set.Take(4));
+            Assert.Equal(new byte[] { 0xC5, 0x78, 0, 2 }, Read(0x80, Board, 0, 4));
 
             // The board answers the get with what was set.
             volt1.Value = volt2.Value = 0;
             Click(form1, "button_LableVoltGet_Click");
-            var get = new byte[3];
-            PumpUntil(() => BoardMemory.Read(0x80, Board, 0, get, 3) == 3 && get[1] == 0x77);
-            PrinterBoard.SetBlock("WaveForm", new byte[] { 0x77, 0 }.Concat(set.Skip(4)).ToArray());
-            PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_WAVEDATACHANGE, 0);
             PumpUntil(() => _messages.Contains("读取Lable成功！"));
             Assert.Equal(21.5m, volt1.Value);
             Assert.Equal(22.25m, volt2.Value);
         }
 
         [Fact]
-        public void DownloadOneHeadThenAllHeads()
+        public void WaveDownloadedToAHeadReadsBackFromIt()
         {
-            string file = WaveformFile(true, false);
-            Form1 form1 = Open(ApplicationType.Yan1_S2840, file);
+            PrinterBoard.SetBlock("HeadNumPerHeadBoard", new byte[] { 4 });
+            Form1 form1 = Open(ApplicationType.Yan2_L1440, WaveformFile(false, false));
             Get<ComboBox>(form1, "comboBox_HeadSelected").SelectedIndex = 1;
-            byte[] wave = Convert.FromBase64String(File.ReadAllText(file)).Skip(1).ToArray();
-            // The driver's report that the board took the jet condition: code 1 (success), cause
-            // and action SETJETCONDITION.
-            int taken = 0x010101;
-
-            PrinterBoard.SetBlock("WaveForm", new byte[0]);
             Click(form1, "button_Download_Click");
-            PumpUntil(() => PrinterBoard.GetBlock("WaveForm").Length > 0);
-            byte[] packet = PrinterBoard.GetBlock("WaveForm");
-            Assert.Equal(Board * 4 + 1, packet[2]);
-            Assert.Equal(wave, packet.Skip(21));
-            PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_ERRORCODECHANGE, taken);
             PumpUntil(() => _messages.Contains("下载波形成功！"));
 
-            PrinterBoard.SetBlock("WaveForm", new byte[0]);
+            Form1 again = Open(ApplicationType.Yan2_L1440, null);
+            Get<ComboBox>(again, "comboBox_HeadSelected").SelectedIndex = 1;
+            Click(again, "button_L1440ReadWaveform_Click");
+            PumpUntil(() => Get<DataGridView>(again, "dataGridView_L1440Lines2").Rows.Count > 0);
+            Assert.Equal(new[] { "5.00", "8.00", "15.00" }, Rows(again, "dataGridView_L1440Lines2", 2));
+        }
+
+        [Fact]
+        public void DownloadOneHeadThenAllHeads()
+        {
+            Form1 form1 = Open(ApplicationType.Yan1_S2840, WaveformFile(true, false));
+            Get<ComboBox>(form1, "comboBox_HeadSelected").SelectedIndex = 1;
+
+            // The board reports each download's result, which the S2840 waits for.
+            Click(form1, "button_Download_Click");
+            PumpUntil(() => _messages.Contains("下载波形成功！"));
             Click(form1, "button_DownloadAll_Click");
-            for (int head = 0; head < 4; head++)
-            {
-                PumpUntil(() => PrinterBoard.GetBlock("WaveForm").Length > 0);
-                Assert.Equal(Board * 4 + head, PrinterBoard.GetBlock("WaveForm")[2]);
-                PrinterBoard.SetBlock("WaveForm", new byte[0]);
-                PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_ERRORCODECHANGE, taken);
-            }
             PumpUntil(() => _messages.Contains("下载波形到头板3上的所有喷头成功！"));
         }
     }

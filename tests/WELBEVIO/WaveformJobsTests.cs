@@ -146,41 +146,22 @@ namespace Tests.WELBEVIO
         }
 
         [Fact]
-        public void ReadFromTheBoardFillsTheGrid()
+        public void DownloadedWaveformReadsBackFromTheHead()
         {
-            Form1 form1 = Open("button_Yan2_5113_Click");
-            PrinterBoard.SetBlock("WaveForm", BoardWave());
-            BoardMemory.Write(0x80, Board, 0, new byte[8], 8);
-
-            Click(form1, "button_ReadWaveform_Click");
-            var request = new byte[3];
-            PumpUntil(() => BoardMemory.Read(0x80, Board, 0, request, 3) == 3 && request[1] == 0x70);
-            PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_WAVEDATACHANGE, 0);
-
-            var waveTypes = Get<ComboBox>(form1, "comboBox_WaveType");
-            PumpUntil(() => waveTypes.Items.Count > 0);
-            Assert.Equal(new byte[] { 0xC5, 0x70, 0 }, request);
-            Assert.Equal("VSD11", waveTypes.Items[0].ToString());
-            Assert.Equal(new[] { "2.00", "5.00", "3.00" }, Steps(form1));
-        }
-
-        [Fact]
-        public void DownloadLandsTheWaveformInTheBoard()
-        {
+            PrinterBoard.SetBlock("HeadNumPerHeadBoard", new byte[] { 8 });
             Form1 form1 = Open("button_Yan2_4720_Click");
             Call(form1, "ImportFile_DX5_XP600_5113", WaveFile(0, BoardWave()));
             Get<ComboBox>(form1, "comboBox_HeadIndex_DX5").SelectedIndex = 3;
-            PrinterBoard.SetBlock("WaveForm", new byte[0]);
-
             Click(form1, "button_Download_Click");
-            PumpUntil(() => PrinterBoard.GetBlock("WaveForm").Length > 0);
+            PumpUntil(() => _messages.Contains("下载波形成功！"));
 
-            byte[] packet = PrinterBoard.GetBlock("WaveForm");
-            byte[] saved = Convert.FromBase64String(File.ReadAllText(Path.Combine(Application.StartupPath, "temp.wave")));
-            Assert.Equal(0x3B, packet[0]);
-            Assert.Equal(Board * 8 + 3, packet[2]);
-            Assert.Equal(1, packet[19]);
-            Assert.Equal(saved.Skip(1), packet.Skip(21));
+            Form1 again = Open("button_Yan2_5113_Click");
+            Get<ComboBox>(again, "comboBox_HeadIndex_DX5").SelectedIndex = 3;
+            Click(again, "button_ReadWaveform_Click");
+            var waveTypes = Get<ComboBox>(again, "comboBox_WaveType");
+            PumpUntil(() => waveTypes.Items.Count > 0);
+            Assert.Equal("VSD11", waveTypes.Items[0].ToString());
+            Assert.Equal(new[] { "2.00", "5.00", "3.00" }, Steps(again));
         }
 
         [Fact]
@@ -203,11 +184,7 @@ namespace Tests.WELBEVIO
 
             // The board answers the get with what was set.
             period.Value = times.Value = interval.Value = 0;
-            PrinterBoard.SetBlock("WaveForm", set);
             Click(form1, "button_GetShock_Click");
-            var request = new byte[2];
-            PumpUntil(() => BoardMemory.Read(0x80, Board, 0, request, 2) == 2 && request[1] == 0xDE);
-            PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_WAVEDATACHANGE, 0);
             PumpUntil(() => period.Value == 1500);
             Assert.Equal(3, times.Value);
             Assert.Equal(20, interval.Value);
