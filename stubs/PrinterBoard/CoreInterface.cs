@@ -192,7 +192,8 @@ namespace SolteBex
                 case 0x78:
                     // {count, voltages}: the given ones are kept, status 0 answers.
                     byte[] volts = PrinterBoard.GetValue("LabelVolt" + head, 16);
-                    Array.Copy(buf, 4, volts, 0, Math.Min(Math.Min(buf[3] * 4, len - 4), 16));
+                    if (len > 4)
+                        Array.Copy(buf, 4, volts, 0, Math.Min(Math.Min(buf[3] * 4, len - 4), 16));
                     PrinterBoard.SetBlock("LabelVolt" + head, volts);
                     reply = new byte[] { 0x78, 0 };
                     break;
