@@ -146,7 +146,7 @@ namespace SolteBex
 
     public enum EP0CmdID
     {
-        EpsonCore_InBuiltC0CmdParseID = 0
+        EpsonCore_InBuiltC0CmdParseID = 0x5C
     }
 
     public enum PrinterHeadEnum

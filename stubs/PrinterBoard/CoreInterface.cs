@@ -2,7 +2,9 @@
 // member the parts call, over the memory-backed board in PrinterBoard.cs. Non-zero = success.
 // Records of types the screens own are passed through as generic structs.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace SolteBex
@@ -42,7 +44,19 @@ namespace SolteBex
         public static int SetPMConfigData<T>(ref T config) where T : struct { return PrinterBoard.Set(config); }
         public static int SetSeviceSetting<T>(ref T setting) where T : struct { return PrinterBoard.Set(setting); }
         public static int GetRealTimeInfo<T>(ref T info, uint type) where T : struct { return PrinterBoard.Get(ref info); }
-        public static int SetRealTimeInfo<T>(ref T info, uint type) where T : struct { return PrinterBoard.Set(info); }
+        /// <summary>A set of real-time data changes only the field its type sets: the targets of a temperature set.</summary>
+        public static int SetRealTimeInfo<T>(ref T info, uint type) where T : struct
+        {
+            T record = default(T);
+            PrinterBoard.Get(ref record);
+            object boxed = record;
+            FieldInfo field = typeof(T).GetField(m_RealTimeSets[type]);
+            field.SetValue(boxed, field.GetValue(info));
+            return PrinterBoard.Set((T)boxed);
+        }
+
+        private static readonly Dictionary<uint, string> m_RealTimeSets = new Dictionary<uint, string> { { (uint)EDEVICE_REAL_TIME.TEMPERATURE, "cTemperatureSet" } };
+
         public static int GetlineIDtoNozzleline<T>(int lineId, ref T line) where T : struct { return PrinterBoard.Get(ref line); }
 
         public static int GetUVStatus(ref int status)

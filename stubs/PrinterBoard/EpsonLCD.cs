@@ -153,12 +153,25 @@ namespace SolteBex
         #endregion
 
         #region channels (head parameters)
-        /// <summary>The board's channel values, one byte each; their count is the channel count.</summary>
-        public static int GetChannelNum() { return PrinterBoard.GetBlock("ChannelValues").Length; }
+        /// <summary>
+        /// The board's channel values, one byte each, in the register EP0 0x7F index 0x21 writes
+        /// (value: their count); their count is the channel count.
+        /// </summary>
+        public static int GetChannelNum() { return CyUSB.BoardMemory.Get(0x7F, 0, 0x21).Length; }
 
-        public static byte[] GetChanneParamValue(int num) { return PrinterBoard.GetValue("ChannelValues", num); }
+        public static byte[] GetChanneParamValue(int num)
+        {
+            byte[] values = new byte[num];
+            uint len = (uint)num;
+            CoreInterface.GetEpsonEP0Cmd(0x7F, values, ref len, 0, 0x21);
+            return values;
+        }
 
-        public static int SetChannelParamValue(byte[] values) { return PrinterBoard.SetBlock("ChannelValues", values); }
+        public static int SetChannelParamValue(byte[] values)
+        {
+            uint len = (uint)values.Length;
+            return CoreInterface.SetEpsonEP0Cmd(0x7F, values, ref len, (ushort)values.Length, 0x21);
+        }
 
         public static int GetChannelNameTotalLength() { return GetChannelNum(); }
 
@@ -178,21 +191,32 @@ namespace SolteBex
         #endregion
 
         #region waveform tables: written data is what the board reads back
-        public static int WriteWaveData(byte[] data) { return PrinterBoard.SetBlock("WaveData", data); }
+        /// <summary>The wave PrepareReadBaiscWave asks for: VSD in the high byte, wave in the low one.</summary>
+        private static ushort m_WaveRead;
+
+        /// <summary>The board keeps one wave per VSD and wave, the first two bytes of its record.</summary>
+        private static string WaveBlock(int vsdWave) { return "WaveData" + vsdWave.ToString("X4"); }
+
+        public static int WriteWaveData(byte[] data) { return PrinterBoard.SetBlock(WaveBlock(data[0] << 8 | data[1]), data); }
         public static int WriteWaveNameData(byte[] data) { return PrinterBoard.SetBlock("WaveName", data); }
         public static int WriteWaveMappingData(byte[] data) { return PrinterBoard.SetBlock("WaveMapping", data); }
         public static int WriteAmplitudeData(byte[] data) { return PrinterBoard.SetBlock("Amplitude", data); }
         public static int WriteNewAddNodeData(byte[] data) { return PrinterBoard.SetBlock("NewAddNode", data); }
-        public static int GetWaveDataTotalLength() { return PrinterBoard.GetBlock("WaveData").Length; }
+        public static int GetWaveDataTotalLength() { return PrinterBoard.GetBlock(WaveBlock(m_WaveRead)).Length; }
         public static int GetWaveNameTotalLength() { return PrinterBoard.GetBlock("WaveName").Length; }
         public static int GetWaveMappingTotalLength() { return PrinterBoard.GetBlock("WaveMapping").Length; }
-        public static byte[] GetWaveData(int len) { return PrinterBoard.GetValue("WaveData", len); }
+        public static byte[] GetWaveData(int len) { return PrinterBoard.GetValue(WaveBlock(m_WaveRead), len); }
         public static byte[] GetWaveNameData(int len) { return PrinterBoard.GetValue("WaveName", len); }
         public static byte[] GetWaveMappingData(int len) { return PrinterBoard.GetValue("WaveMapping", len); }
 
         public static void PrepareReadWaveName() { PrinterBoard.CommandDone(Ep6Cmd.EP6_CMD_T_WAVE_NAME_READY); }
         public static void PrepareReadWaveMapping() { PrinterBoard.CommandDone(Ep6Cmd.EP6_CMD_T_WAVE_CHANNEL_FINISH); }
-        public static void PrepareReadBaiscWave(ushort param) { PrinterBoard.CommandDone(Ep6Cmd.EP6_CMD_T_WAVE_READ_READY); }
+        public static void PrepareReadBaiscWave(ushort param)
+        {
+            m_WaveRead = param;
+            PrinterBoard.CommandDone(Ep6Cmd.EP6_CMD_T_WAVE_READ_READY);
+        }
+
         public static void SetWaveNameTotalLength(int len) { PrinterBoard.CommandDone(Ep6Cmd.EP6_CMD_T_WAVE_NAME_FINISH); }
         public static void SetWaveMappingTotalLength(int len) { }
         public static void SetWaveDataTotalLength(int len) { PrinterBoard.CommandDone(Ep6Cmd.EP6_CMD_T_WAVE_SET_READY); }

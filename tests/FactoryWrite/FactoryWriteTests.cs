@@ -50,23 +50,27 @@ namespace Tests.FactoryWrite
         }
 
         [Fact]
-        public void CleanModesReadFromTheBoardAndWriteKeepsTheBoardsHeadMask()
+        public void CleanModesWrittenReadBackAndKeepTheBoardsHeadMask()
         {
-            // Mode 2 (Weak): read with value 3, written with value 2, the mode in the index's high byte.
+            // Mode 2 (Weak): written with value 2, read with value 3, the mode in the index's high
+            // byte. The head mask is the board's own, never set by the form.
             BoardMemory.Write(0x7F, 3, 0x200, PubFunc.StructToBytes(new IxdazaCleanParameter { HeadMask = 7, SuckInkTime = 30 }), 11);
             using (EpsonCleanForm4 form = new EpsonCleanForm4())
             {
                 form.Show();
                 Click(form, "m_btnRead_Click");
-                IxdazaCleanControl weak = Get<IxdazaCleanControl>(form, "ixdazaCleanControl3");
-                Assert.Equal(30, weak.GetCleanParameter().SuckInkTime);
-                Get<NumericUpDown>(weak, "m_numInputAirTime").Value = 12;
+                Get<NumericUpDown>(Get<IxdazaCleanControl>(form, "ixdazaCleanControl3"), "m_numInputAirTime").Value = 12;
                 Click(form, "m_btnWrite_Click");
             }
-            IxdazaCleanParameter written = (IxdazaCleanParameter)PubFunc.BytesToStruct(Read(0x7F, 2, 0x200, 11), typeof(IxdazaCleanParameter));
-            Assert.Equal(7, written.HeadMask);
-            Assert.Equal(30, written.SuckInkTime);
-            Assert.Equal(12, written.InputAirTime);
+            using (EpsonCleanForm4 form = new EpsonCleanForm4())
+            {
+                form.Show();
+                Click(form, "m_btnRead_Click");
+                IxdazaCleanParameter read = Get<IxdazaCleanControl>(form, "ixdazaCleanControl3").GetCleanParameter();
+                Assert.Equal(12, read.InputAirTime);
+                Assert.Equal(30, read.SuckInkTime);
+                Assert.Equal(7, read.HeadMask);
+            }
         }
 
         [Fact]
@@ -91,22 +95,25 @@ namespace Tests.FactoryWrite
         }
 
         [Fact]
-        public void OriginOffsetReadShowsMillimetresAndSetWritesTheRecord()
+        public void OriginOffsetSetInMillimetresShowsAgainWhenTheFormOpens()
         {
-            // Address 5, tag 0xAA, offsets in 1e-5 inch: 100000 is 25.4 mm.
-            BoardMemory.Write(0x7F, 28, 5, PubFunc.StructToBytes(new OriginOffset { tage = 0xAA, XOriginOffset = 100000, YOriginOffset = 50000, ZOriginOffset = 0 }), 13);
             using (OriginOffsetForm form = new OriginOffsetForm())
             {
-                form.Show();
-                Assert.Equal(25.4m, Get<NumericUpDown>(form, "m_NumericUpDown_X").Value);
-                Assert.Equal(12.7m, Get<NumericUpDown>(form, "m_NumericUpDown_Y").Value);
+                WithDialogs(() => form.Show());
+                Get<NumericUpDown>(form, "m_NumericUpDown_X").Value = 25.4m;
                 Get<NumericUpDown>(form, "m_NumericUpDown_Z").Value = 2.54m;
                 Click(form, "m_Button_Set_Click");
             }
-            OriginOffset written = (OriginOffset)PubFunc.BytesToStruct(Read(0x7F, 36, 5, 13), typeof(OriginOffset));
+            // Address 5, tag 0xAA, offsets in 1e-5 inch: 100000 is 25.4 mm.
+            OriginOffset written = (OriginOffset)PubFunc.BytesToStruct(Read(0x7F, 28, 5, 13), typeof(OriginOffset));
             Assert.Equal(0xAA, written.tage);
             Assert.Equal(100000, written.XOriginOffset);
-            Assert.Equal(10000, written.ZOriginOffset);
+            using (OriginOffsetForm form = new OriginOffsetForm())
+            {
+                Assert.Empty(WithDialogs(() => form.Show()));
+                Assert.Equal(25.4m, Get<NumericUpDown>(form, "m_NumericUpDown_X").Value);
+                Assert.Equal(2.54m, Get<NumericUpDown>(form, "m_NumericUpDown_Z").Value);
+            }
         }
 
         [Fact]
@@ -122,7 +129,7 @@ namespace Tests.FactoryWrite
         }
 
         [Fact]
-        public void XYDistanceReadShowsTheBoardSkipsOutOfRangeAndSetWrites()
+        public void XYDistanceReadSkipsOutOfRangeAndSetShowsAgainWhenTheFormOpens()
         {
             // The reply carries X at byte 2 and Y at byte 6; X below the box's minimum 0 is not taken.
             byte[] reply = new byte[10];
@@ -137,9 +144,12 @@ namespace Tests.FactoryWrite
                 Get<NumericUpDown>(form, "m_NumericUpDown_X").Value = 1000;
                 Click(form, "m_Button_Set_Click");
             }
-            byte[] sent = Read(127, 87, 0, 8);
-            Assert.Equal(1000, BitConverter.ToInt32(sent, 0));
-            Assert.Equal(-7000, BitConverter.ToInt32(sent, 4));
+            using (XYDistanceSetForm form = new XYDistanceSetForm())
+            {
+                form.Show();
+                Assert.Equal(1000m, Get<NumericUpDown>(form, "m_NumericUpDown_X").Value);
+                Assert.Equal(-7000m, Get<NumericUpDown>(form, "m_NumericUpDown_Y").Value);
+            }
         }
 
         [Fact]

@@ -33,12 +33,12 @@ namespace Tests.FactoryWrite
 
         /// <summary>
         /// Two channels K and C, names "VnWm" for 4 VSDs of 3 waves, channel K on wave 2 in VSD1,
-        /// and a wave of 20 V whose first phase runs 30 cycles (2.5 µs) from 100 % down to 50 %
+        /// and that wave of 20 V whose first phase runs 30 cycles (2.5 µs) from 100 % down to 50 %
         /// (digital 0xFFF is the standard voltage), with NM0 set on the first tab.
         /// </summary>
         private static void SetUpBoard()
         {
-            PrinterBoard.SetBlock("ChannelValues", new byte[2]);
+            EpsonLCD.SetChannelParamValue(new byte[2]);
             PrinterBoard.SetBlock("ChannelName1", Encoding.Default.GetBytes("K"));
             PrinterBoard.SetBlock("ChannelName2", Encoding.Default.GetBytes("C"));
             StringBuilder names = new StringBuilder();
@@ -48,6 +48,8 @@ namespace Tests.FactoryWrite
             EpsonLCD.WriteWaveNameData(Encoding.Default.GetBytes(names.ToString()));
             EpsonLCD.WriteWaveMappingData(new byte[] { 0x01, 0x00, 0x00, 0x00 });
             byte[] wave = new byte[29 + 3 * 9 + 6 * 64];
+            wave[0] = 1;
+            wave[1] = 2;
             BitConverter.GetBytes(20f).CopyTo(wave, 4);
             wave[29] = 1;
             BitConverter.GetBytes((ushort)30).CopyTo(wave, 56);
@@ -104,7 +106,7 @@ namespace Tests.FactoryWrite
             editor.IsUpdataFinish = false;
             editor.m_Button_Update_Click(null, null);
             PumpUntil(() => editor.IsUpdataFinish);
-            Assert.Equal(1, PrinterBoard.GetBlock("WaveData")[2]);
+            Assert.Equal(1, PrinterBoard.GetBlock("WaveData0102")[2]);
             // The last amplitude sent: the voltage change of phase 1 from 10 V (as read) to 18 V.
             byte[] change = PrinterBoard.GetBlock("Amplitude");
             Assert.Equal(18f, BitConverter.ToSingle(change, 2));
@@ -168,7 +170,7 @@ namespace Tests.FactoryWrite
         }
 
         [Fact]
-        public void WaveUpdateImportsTheChosenFileAndWritesItToVsd4()
+        public void WaveUpdateImportsTheChosenFileAndWritesItToVsd4BesideTheOtherWaves()
         {
             string dir = NewFolder();
             string file = dir + "\\" + CommonInfoName("newWaveAnalogFileName");
@@ -186,13 +188,15 @@ namespace Tests.FactoryWrite
                     PumpUntil(() => update.Enabled);
                 }, file);
                 Assert.Equal(2, dialogs.Count);
-                byte[] wave = PrinterBoard.GetBlock("WaveData");
+                byte[] wave = PrinterBoard.GetBlock("WaveData0403");
                 Assert.Equal(new byte[] { 4, 3 }, new[] { wave[0], wave[1] });
                 Assert.Equal(18f, BitConverter.ToSingle(wave, 4));
                 Assert.Equal(24, BitConverter.ToUInt16(wave, 56));
                 Assert.Equal(2048, BitConverter.ToUInt16(wave, 60));
                 Assert.Equal(6, BitConverter.ToUInt16(wave, 62));
             }
+            // VSD1's wave 2 is kept beside it.
+            Assert.Equal("20.0", Get<TextBox>(OpenEditor(), "m_TextBox_Voltage").Text);
         }
     }
 }

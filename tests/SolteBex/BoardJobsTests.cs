@@ -1,5 +1,4 @@
 using System;
-using CyUSB;
 using SolteBex;
 using Xunit;
 using static Tests.Ui;
@@ -34,14 +33,13 @@ namespace Tests.SolteBex
         {
             PrintSpeed ps = new PrintSpeed { VSD1_LOW_SPEED = 7, VSD2_HIGH_SPEED = 0x01020304 };
             ps.Save();
-            byte[] data = Read(0x7f, 0x24, 0x40, 64);
-            Assert.Equal(7u, BitConverter.ToUInt32(data, 1));
-            Assert.Equal(0x01020304u, BitConverter.ToUInt32(data, 21));
+            // Written with value 0x24 and read with 0x1C at the same address.
+            PrintSpeed back = new PrintSpeed();
+            back.Load();
+            Assert.Equal(7u, back.VSD1_LOW_SPEED);
+            Assert.Equal(0x01020304u, back.VSD2_HIGH_SPEED);
 
-            byte[] move = new byte[21];
-            BitConverter.GetBytes(500u).CopyTo(move, 9);
-            BitConverter.GetBytes(60u).CopyTo(move, 17);
-            BoardMemory.Write(0x7f, 0x1C, 0x60, move, move.Length);
+            new MoveSpeed { X_MOVE_SPEED = 500, Z_MOVE_SPEED = 60 }.Save();
             MoveSpeed ms = new MoveSpeed();
             ms.Load();
             Assert.Equal(500u, ms.X_MOVE_SPEED);

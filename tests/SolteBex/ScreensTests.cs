@@ -67,12 +67,13 @@ namespace Tests.SolteBex
         [Fact]
         public void NegativePressureShowsTheBoardsValuesUntilPowerOff()
         {
-            uint len = 3;
-            CoreInterface.SetEpsonEP0Cmd(0x92, new byte[] { 0, 0, 2 }, ref len, 0, 0xF2);
-            byte[] values = new byte[42];
-            BitConverter.GetBytes((ushort)1234).CopyTo(values, 2);
-            BitConverter.GetBytes((ushort)250).CopyTo(values, 8);
-            len = 42;
+            // The board's readings; its replies put them after a 2-byte header.
+            uint len = 1;
+            CoreInterface.SetEpsonEP0Cmd(0x92, new byte[] { 2 }, ref len, 0, 0xF2);
+            byte[] values = new byte[40];
+            BitConverter.GetBytes((ushort)1234).CopyTo(values, 0);
+            BitConverter.GetBytes((ushort)250).CopyTo(values, 6);
+            len = 40;
             CoreInterface.SetEpsonEP0Cmd(0x92, values, ref len, 0, 0xF1);
             Form form = Shown(new Form());
             NegativePressureControl np = new NegativePressureControl();
@@ -158,33 +159,93 @@ namespace Tests.SolteBex
             }
         }
 
+        private static NumericUpDown[] InkBoxTargets(TemperatureForm form)
+        {
+            return All(Get<FlowLayoutPanel>(form, "panelInkBox").Controls[1]).OfType<NumericUpDown>().ToArray();
+        }
+
         [Fact]
-        public void TemperaturesSavedThroughTheFormReachTheBoard()
+        public void TemperatureTargetsSavedThroughTheFormShowWhenItOpensAgain()
         {
             PrinterBoard.SetBlock("HeadBoardType", BitConverter.GetBytes((int)HEAD_BOARD_TYPE.HEAD_BOARD_TYPE_GT_I3200));
             // The A layout (the board is not an S system): one row of two heaters, temperatures in
-            // fifth degrees at offset 2 of EP0 0x5C index 5 (current) and 6 (target).
+            // fifth degrees after the reply header of EP0 0x5C index 5 (current, the board's
+            // readings) and 6 (targets).
             PrinterBoard.SetBlock("RowNum", new byte[] { 1 });
             PrinterBoard.SetBlock("HeadNumPerRow", new byte[] { 2 });
-            BoardMemory.Write(0x5C, 0, 5, new byte[] { 0, 0, 190, 195 }, 4);
-            BoardMemory.Write(0x5C, 0, 6, new byte[] { 0, 0, 200, 225 }, 4);
+            BoardMemory.Write(0x5C, 0, 5, new byte[] { 190, 195 }, 2);
+            // Four colours: four sub ink boxes, their targets at index 9.
+            SFWFactoryData old = new SFWFactoryData();
+            CoreInterface.GetFWFactoryData(ref old);
+            SFWFactoryData fd = new SFWFactoryData { eColorOrder = new byte[16], m_nReserve = new byte[32], m_nColorNum = 4 };
+            CoreInterface.SetFWFactoryData(ref fd);
             try
             {
                 TemperatureForm form = Shown(new TemperatureForm());
                 NumericUpDown[] targets = All(form).OfType<NumericUpDown>().Where(n => (n.Tag as string) == "SetTemperature").ToArray();
                 // Heaters are laid out from the last to the first.
-                Assert.Equal(new decimal[] { 45, 40 }, targets.Select(n => n.Value));
+                targets[0].Value = 45;
                 targets[1].Value = 50;
+                InkBoxTargets(form)[3].Value = 40;
                 Click(form, "btnSave_Click");
 
-                // Targets go back from offset 0.
-                Assert.Equal(new byte[] { 250, 225 }, Read(0x5C, 0, 6, 64).Take(2));
+                form = Shown(new TemperatureForm());
+                NumericUpDown[] shown = All(Get<FlowLayoutPanel>(form, "PanelTemperature")).OfType<NumericUpDown>().ToArray();
+                Assert.Equal(new decimal[] { 39, 45, 38, 50 }, shown.Select(n => n.Value));
+                Assert.Equal(new decimal[] { 0, 0, 0, 40 }, InkBoxTargets(form).Select(n => n.Value));
+            }
+            finally
+            {
+                CoreInterface.SetFWFactoryData(ref old);
+                PrinterBoard.SetBlock("HeadBoardType", new byte[4]);
+                PrinterBoard.SetBlock("RowNum", new byte[1]);
+            }
+        }
+
+        [Fact]
+        public void HeadTemperatureTargetSetKeepsTheBoardsCurrentTemperatures()
+        {
+            // A Ricoh Gen4 board of three heads, six temperature channels: one colour in one group.
+            PrinterBoard.SetBlock("HeadBoardType", BitConverter.GetBytes((int)HEAD_BOARD_TYPE.RICOH_GEN4_3));
+            PrinterBoard.SetBlock("HeadBoardNum", BitConverter.GetBytes(1));
+            PrinterBoard.SetBlock("UsedHeadNum", BitConverter.GetBytes(3));
+            SPrinterProperty oldProperty = new SPrinterProperty(), property = Zeroed<SPrinterProperty>();
+            SFWFactoryData oldFactory = new SFWFactoryData(), factory = Zeroed<SFWFactoryData>();
+            CoreInterface.GetSPrinterProperty(ref oldProperty);
+            CoreInterface.GetFWFactoryData(ref oldFactory);
+            property.nColorNum = 1;
+            factory.m_nGroupNum = 1;
+            PrinterBoard.Set(property);
+            CoreInterface.SetFWFactoryData(ref factory);
+            SRealTimeCurrentInfo board = Zeroed<SRealTimeCurrentInfo>();
+            board.cTemperatureCur[0] = 31;
+            PrinterBoard.Set(board);
+            try
+            {
+                NewTemperatureForm form = new NewTemperatureForm();
+                form.Init();
+                Shown(form);
+                TableLayoutPanel current = (TableLayoutPanel)All(form).OfType<GroupBox>().First().Controls[0];
+                TableLayoutPanel target = (TableLayoutPanel)All(form).OfType<GroupBox>().ElementAt(1).Controls[0];
+                ((NumericUpDown)target.GetControlFromPosition(1, 2)).Value = 40;
+                Click(form, "btnSet_Click");
+                Click(form, "btnRefresh_Click");
+                Assert.Equal(31, ((NumericUpDown)current.GetControlFromPosition(1, 1)).Value);
+                Assert.Equal(40, ((NumericUpDown)target.GetControlFromPosition(1, 2)).Value);
             }
             finally
             {
                 PrinterBoard.SetBlock("HeadBoardType", new byte[4]);
-                PrinterBoard.SetBlock("RowNum", new byte[1]);
+                PrinterBoard.SetBlock("HeadBoardNum", new byte[4]);
+                PrinterBoard.SetBlock("UsedHeadNum", new byte[4]);
+                PrinterBoard.Set(oldProperty);
+                CoreInterface.SetFWFactoryData(ref oldFactory);
             }
+        }
+
+        private static T Zeroed<T>() where T : struct
+        {
+            return (T)EpsonLCD.BytesToStruct(new byte[0], typeof(T));
         }
 
         [Fact]

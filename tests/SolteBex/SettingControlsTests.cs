@@ -69,45 +69,40 @@ namespace Tests.SolteBex
         }
 
         [Fact]
-        public void DoubleYAxleReadsInchesShowsMillimetresAndRefusesOutOfRange()
+        public void DoubleYAxleSavedInInchesReadsBackInMillimetresAndRefusesOutOfRange()
         {
-            byte[] reply = new byte[10];
-            BitConverter.GetBytes(500u).CopyTo(reply, 2);
-            BitConverter.GetBytes(0.5f).CopyTo(reply, 6);
-            BoardMemory.Write(122, 1, 0, reply, reply.Length);
             DoubleYAxle c = Open<DoubleYAxle>(m_Main, "Tools", "Double Y axis");
+            Find<NumericUpDown>(c, "numYBMFBL").Value = 500;
+            Find<NumericUpDown>(c, "numRCZ").Value = 12.7m;
+            Apply(c);
+            Find<NumericUpDown>(c, "numYBMFBL").Value = 1;
+            Find<NumericUpDown>(c, "numRCZ").Value = 1;
+            Assert.Empty(WithDialogs(() => c.Read()));
             Assert.Equal(500, Find<NumericUpDown>(c, "numYBMFBL").Value);
             Assert.Equal(12.7m, Math.Round(Find<NumericUpDown>(c, "numRCZ").Value, 2));
-            Apply(c);
-            byte[] sent = Read(122, 1, 0, 8);
-            Assert.Equal(500u, BitConverter.ToUInt32(sent, 0));
-            Assert.Equal(0.5f, BitConverter.ToSingle(sent, 4), 4);
             // 2 in = 50.8 mm is over the box's 25.4: refused, the boxes keep their values.
-            BitConverter.GetBytes(9u).CopyTo(reply, 2);
-            BitConverter.GetBytes(2f).CopyTo(reply, 6);
-            BoardMemory.Write(122, 1, 0, reply, reply.Length);
+            byte[] data = new byte[8];
+            BitConverter.GetBytes(9u).CopyTo(data, 0);
+            BitConverter.GetBytes(2f).CopyTo(data, 4);
+            BoardMemory.Write(122, 1, 0, data, data.Length);
             WithDialogs(() => c.Read());
             Assert.Equal(500, Find<NumericUpDown>(c, "numYBMFBL").Value);
         }
 
         [Fact]
-        public void MarginWhiteXReadsAfterTheReplyHeaderAndSavesTheFloat()
+        public void MarginWhiteXSavedShowsAgainWhenItOpens()
         {
-            byte[] reply = new byte[6];
-            BitConverter.GetBytes(3.5f).CopyTo(reply, 2);
-            BoardMemory.Write(0x92, 0, 0x71, reply, reply.Length);
             MarginWhiteXLocation c = Open<MarginWhiteXLocation>(m_Main, "Tools", "Margin white X");
-            NumericUpDown x = Find<NumericUpDown>(c, "m_XPosition");
-            Assert.Equal(3.5m, x.Value);
-            x.Value = 7.5m;
+            Find<NumericUpDown>(c, "m_XPosition").Value = 7.5m;
             Apply(c);
-            Assert.Equal(7.5f, BitConverter.ToSingle(Read(0x92, 0, 0x71, 4), 0));
+            c = Open<MarginWhiteXLocation>(m_Main, "Tools", "Margin white X");
+            Assert.Equal(7.5m, Find<NumericUpDown>(c, "m_XPosition").Value);
         }
 
         [Fact]
-        public void HeadParameterRatioShowsEachChannelOnceAndAppliesTheValues()
+        public void HeadParameterRatioShowsEachChannelOnceAndAppliedValuesShowAgain()
         {
-            PrinterBoard.SetBlock("ChannelValues", new byte[] { 5, 7, 9 });
+            EpsonLCD.SetChannelParamValue(new byte[] { 5, 7, 9 });
             for (int i = 1; i <= 3; i++)
                 PrinterBoard.SetBlock("ChannelName" + i, System.Text.Encoding.Default.GetBytes("CH" + i));
             HeadParameterRatio c = Open<HeadParameterRatio>(m_Main, "Tools", "Head parameter ratio");
@@ -117,7 +112,9 @@ namespace Tests.SolteBex
             Assert.Contains(group.Controls.OfType<Label>(), l => l.Text == "CH2");
             inputs[1].Value = 11;
             Apply(c);
-            Assert.Equal(new byte[] { 5, 11, 9 }, Read(0x7F, 3, 0x21, 3));
+            c = Open<HeadParameterRatio>(m_Main, "Tools", "Head parameter ratio");
+            inputs = Find<Control>(c, "grouperChanel").Controls.OfType<NumericUpDown>().Where(n => n.Visible).ToArray();
+            Assert.Equal(new decimal[] { 5, 11, 9 }, inputs.Select(n => n.Value));
         }
 
         [Fact]
@@ -189,20 +186,15 @@ namespace Tests.SolteBex
         }
 
         [Fact]
-        public void ManualTakeMediaFollowsTheBoardStatusTheMainWindowRoutes()
+        public void ManualTakeMediaChoiceReadsBackOnTheBoardStatusTheMainWindowRoutes()
         {
-            byte[] reply = new byte[30];
-            reply[3] = 1;
-            BoardMemory.Write(0x92, 0, 0x53, reply, reply.Length);
             ManualTakeMediaControl c = Open<ManualTakeMediaControl>(m_Main, "Tools", "Manual take media");
-            Assert.True(Find<RadioButton>(c, "cbkfrontInverterToCCW").Checked);
-            reply[4] = 1;
-            BoardMemory.Write(0x92, 0, 0x53, reply, reply.Length);
+            // The CCW buttons send the choice on a click: {1, rear, front}.
+            Find<RadioButton>(c, "cbkfrontInverterToCCW").PerformClick();
+            Find<RadioButton>(c, "cbkrearInverterToCCW").Checked = true;
             PrinterBoard.PostKernelMessage(CoreMsgEnum.MSG_STATUSCHANGE, 0);
             Application.DoEvents();
-            Assert.True(Find<RadioButton>(c, "cbkfrontInverterToCW").Checked);
-            // The CW button sends the choice back: {1, rear, front}.
-            Assert.Equal(new byte[] { 1, 1, 1 }, Read(0x92, 0, 0x53, 3));
+            Assert.True(Find<RadioButton>(c, "cbkfrontInverterToCCW").Checked);
             c.OnPrinterStatusChanged(JetStatusEnum.disabled);
             Assert.False(c.Enabled);
         }

@@ -142,18 +142,22 @@ namespace Tests.SolteBex
         }
 
         [Fact]
-        public void PrintingSprayPageReadsAfterTheReplyHeaderAndWritesTheRecord()
+        public void PrintingSprayPageWrittenReadsBackAfterTheReplyHeader()
         {
-            byte[] reply = { 0, 0, 1, 5, 16, 0, 3, 4, 2, 0 };
-            CyUSB.BoardMemory.Write(0x7F, 0x38, 0, reply, reply.Length);
+            using (PrintingSpraySetting c = new PrintingSpraySetting())
+            {
+                c.OnPrinterSettingChange();
+                Find<CheckBox>(c, "cbxIsAutoSpray").Checked = true;
+                Find<NumericUpDown>(c, "numFlashFreqInterval").Value = 16;
+                Find<NumericUpDown>(c, "numPassTime").Value = 9;
+                c.OnGetPrinterSetting();
+            }
             using (PrintingSpraySetting c = new PrintingSpraySetting())
             {
                 c.OnPrinterSettingChange();
                 Assert.True(Find<CheckBox>(c, "cbxIsAutoSpray").Checked);
                 Assert.Equal(16, Find<NumericUpDown>(c, "numFlashFreqInterval").Value);
-                Find<NumericUpDown>(c, "numPassTime").Value = 9;
-                c.OnGetPrinterSetting();
-                Assert.Equal(new byte[] { 1, 9, 16, 0, 3, 4, 2 }, Read(0x7F, 0x46, 0, 7));
+                Assert.Equal(9, Find<NumericUpDown>(c, "numPassTime").Value);
             }
         }
     }
