@@ -28,7 +28,10 @@ namespace CyUSB
             if (Direction == CyConst.DIR_FROM_DEVICE)
                 len = BoardMemory.Read(ReqCode, Value, Index, buf, len);
             else
+            {
                 BoardMemory.Write(ReqCode, Value, Index, buf, len);
+                BoardMemory.Written?.Invoke();
+            }
             return true;
         }
     }
@@ -55,6 +58,26 @@ namespace CyUSB
                 if (blocks.TryGetValue((cmd, value, index), out byte[] data))
                     Array.Copy(data, buf, Math.Min(len, data.Length));
             return len;
+        }
+
+        /// <summary>Called after a write through the endpoint: the printer-board stand-in keeps the memory in its board file.</summary>
+        public static Action Written;
+
+        /// <summary>Every register block, for the board file.</summary>
+        public static Dictionary<(int, ushort, ushort), byte[]> All()
+        {
+            lock (blocks) return new Dictionary<(int, ushort, ushort), byte[]>(blocks);
+        }
+
+        /// <summary>The memory as the board file holds it, in place of what was there.</summary>
+        public static void Load(Dictionary<(int, ushort, ushort), byte[]> memory)
+        {
+            lock (blocks)
+            {
+                blocks.Clear();
+                foreach (var b in memory)
+                    blocks[b.Key] = b.Value;
+            }
         }
     }
 }

@@ -3,7 +3,10 @@
 // Records of types the screens own are passed through as generic structs.
 using System;
 using System.IO;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 
 namespace SolteBex
 {
@@ -19,7 +22,33 @@ namespace SolteBex
         public static int SetEpsonEP0Cmd(int cmd, byte[] buf, ref uint len, ushort value, ushort index)
         {
             CyUSB.BoardMemory.Write(cmd, value, index, buf, (int)len);
+            PrinterBoard.Save();
+            if (cmd == 0xF0)
+                MeasureMedia(buf, (int)len);
             return 1;
+        }
+
+        /// <summary>
+        /// EP0 0xF0 "AutoMeasure": the board runs the carriage over the media and replies, in the
+        /// EP0 0xF0 read (value 0), with the media's edges in X pulses as its media info holds
+        /// them (origin and width in inches), at most MeasureXMaxLen.
+        /// </summary>
+        private static void MeasureMedia(byte[] buf, int len)
+        {
+            JToken measure = JObject.Parse(Encoding.ASCII.GetString(buf, 0, len))["MeasureMedium"];
+            if (measure == null || (string)measure["Func"] != "AutoMeasure")
+                return;
+            USB_RPT_Media_Info media = new USB_RPT_Media_Info();
+            EpsonLCD.GetMedia_Info(ref media);
+            SPrinterProperty sp = new SPrinterProperty();
+            GetSPrinterProperty(ref sp);
+            int max = (int)measure["MeasureXMaxLen"];
+            int start = Math.Min((int)Math.Round(media.MediaOrigin * sp.fPulsePerInchX), max);
+            int end = Math.Min((int)Math.Round((media.MediaOrigin + media.MediaWidth) * sp.fPulsePerInchX), max);
+            byte[] reply = Encoding.ASCII.GetBytes("{\"MeasureMedium\":{\"MeasureResult\":[{\"Start\":" + start + ",\"End\":" + end + "}]}}");
+            CyUSB.BoardMemory.Write(0xF0, 0, 0, reply, reply.Length);
+            PrinterBoard.Save();
+            PrinterBoard.PostKernelMessage(CoreMsgEnum.CoreMsgEnum_Dev_Ep0_Reply, 0xF0);
         }
 
         /// <summary>A pipe command {length, command, data...}; kept per command.</summary>
@@ -43,7 +72,8 @@ namespace SolteBex
         public static int SetSeviceSetting<T>(ref T setting) where T : struct { return PrinterBoard.Set(setting); }
         public static int GetRealTimeInfo<T>(ref T info, uint type) where T : struct { return PrinterBoard.Get(ref info); }
         public static int SetRealTimeInfo<T>(ref T info, uint type) where T : struct { return PrinterBoard.Set(info); }
-        public static int GetlineIDtoNozzleline<T>(int lineId, ref T line) where T : struct { return PrinterBoard.Get(ref line); }
+        /// <summary>The nozzle line of a line id (1 up), one record each ("NozzleLine" + id).</summary>
+        public static int GetlineIDtoNozzleline<T>(int lineId, ref T line) where T : struct { return PrinterBoard.Get("NozzleLine" + lineId, ref line); }
 
         public static int GetUVStatus(ref int status)
         {
@@ -94,28 +124,90 @@ namespace SolteBex
 
         public static JetStatusEnum GetBoardStatus()
         {
-            return JetStatusEnum.READY;
+            return PrinterBoard.Status;
         }
 
-        // Capability and layout queries read the board's configuration, all zero here.
-        public static int IsHMLSpeed() { return 0; }
-        public static int IsSpotOffset() { return 0; }
-        public static int IsRemoveLCD() { return 0; }
-        public static int ISSsystem() { return 0; }
-        public static int IsCaliInPM() { return 0; }
-        public static int IsSupportUV() { return 0; }
-        public static int IsSupportNewUV() { return 0; }
-        public static int IsNewTemperatureInterface() { return 0; }
-        public static int GetIsRIPSTAR_FLAT() { return 0; }
-        public static int GetLayoutColorNum() { return 0; }
-        public static int GetLayoutColorID(int index) { return 0; }
-        /// <summary>Head rows, and heads per row, as the board's "RowNum" and "HeadNumPerRow" blocks hold them.</summary>
+        /// <summary>
+        /// Prints a job file: the board goes to printing and, the print done a second and a half
+        /// later, back to ready, each change told by MSG_STATUSCHANGE. Non-zero = accepted (the
+        /// file is there and the board is ready).
+        /// </summary>
+        public static int PrintFile(string file)
+        {
+            if (!File.Exists(file) || PrinterBoard.Status != JetStatusEnum.READY)
+                return 0;
+            PrinterBoard.SetStatus(JetStatusEnum.PRINTING);
+            new Thread(() => { Thread.Sleep(1500); PrinterBoard.SetStatus(JetStatusEnum.READY); }) { IsBackground = true }.Start();
+            return 1;
+        }
+
+        // Capability flags: a one-byte board block of the same name each (1 = yes); UV support is
+        // the printer property's.
+        public static int IsHMLSpeed() { return Flag("IsHMLSpeed"); }
+        public static int IsSpotOffset() { return Flag("IsSpotOffset"); }
+        public static int IsRemoveLCD() { return Flag("IsRemoveLCD"); }
+        public static int ISSsystem() { return Flag("ISSsystem"); }
+        public static int IsCaliInPM() { return Flag("IsCaliInPM"); }
+        public static int IsSupportNewUV() { return Flag("IsSupportNewUV"); }
+        public static int IsNewTemperatureInterface() { return Flag("IsNewTemperatureInterface"); }
+        public static int GetIsRIPSTAR_FLAT() { return Flag("IsRIPSTAR_FLAT"); }
+
+        public static int IsSupportUV()
+        {
+            SPrinterProperty sp = new SPrinterProperty();
+            GetSPrinterProperty(ref sp);
+            return sp.bSupportUV ? 1 : 0;
+        }
+
+        private static int Flag(string name) { return PrinterBoard.GetValue(name, 1)[0]; }
+
+        /// <summary>The layout's colour ids, one byte each in the board's "LayoutColorID" block.</summary>
+        public static int GetLayoutColorNum() { return PrinterBoard.GetBlock("LayoutColorID").Length; }
+        public static int GetLayoutColorID(int index) { return PrinterBoard.GetValue("LayoutColorID", index + 1)[index]; }
+        /// <summary>Head rows, and heads and nozzle lines per row, as the board's "RowNum", "HeadNumPerRow" and "LineNumPerRow" blocks hold them.</summary>
         public static int GetRowNum() { return PrinterBoard.GetValue("RowNum", 1)[0]; }
         public static int GetHeadNumPerRow(int row) { return PrinterBoard.GetValue("HeadNumPerRow", row + 1)[row]; }
-        public static int GetLineNumPerRow(int row) { return 0; }
-        public static int GetHeadIDPerRow(int row, int num, byte[] ids) { return 1; }
-        public static int GetHeatChanneldataCurHead(int headId, int[] channels, ref int num) { num = 0; return 1; }
-        public static int GetlineIDForCurHeatChannel(int channel, int[] lines, ref int num) { num = 0; return 1; }
+        public static int GetLineNumPerRow(int row) { return PrinterBoard.GetValue("LineNumPerRow", row + 1)[row]; }
+
+        /// <summary>Head ids count from 1, row after row.</summary>
+        public static int GetHeadIDPerRow(int row, int num, byte[] ids)
+        {
+            int first = 1;
+            for (int r = 0; r < row; r++)
+                first += GetHeadNumPerRow(r);
+            for (int i = 0; i < num && i < ids.Length; i++)
+                ids[i] = (byte)(first + i);
+            return 1;
+        }
+
+        /// <summary>Each head has one heater channel, numbered as the head.</summary>
+        public static int GetHeatChanneldataCurHead(int headId, int[] channels, ref int num)
+        {
+            int heads = 0;
+            for (int r = 0; r < GetRowNum(); r++)
+                heads += GetHeadNumPerRow(r);
+            num = headId >= 1 && headId <= heads ? 1 : 0;
+            if (num == 1)
+                channels[0] = headId;
+            return 1;
+        }
+
+        /// <summary>The line ids of the nozzle lines on the heater channel's head.</summary>
+        public static int GetlineIDForCurHeatChannel(int channel, int[] lines, ref int num)
+        {
+            int all = 0;
+            for (int r = 0; r < GetRowNum(); r++)
+                all += GetLineNumPerRow(r);
+            num = 0;
+            for (int id = 1; id <= all && num < lines.Length; id++)
+            {
+                NozzleLineData line = new NozzleLineData();
+                GetlineIDtoNozzleline(id, ref line);
+                if (line.HeadID == channel)
+                    lines[num++] = id;
+            }
+            return 1;
+        }
         /// <summary>The Y encoder's pulses per inch, as the board's "PulsePerInchY" block holds it.</summary>
         public static float GetfPulsePerInchY(int index) { return BitConverter.ToSingle(PrinterBoard.GetValue("PulsePerInchY", 4), 0); }
         #endregion
