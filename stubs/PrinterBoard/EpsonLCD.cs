@@ -197,7 +197,16 @@ namespace SolteBex
         public static void SetWaveMappingTotalLength(int len) { }
         public static void SetWaveDataTotalLength(int len) { PrinterBoard.CommandDone(Ep6Cmd.EP6_CMD_T_WAVE_SET_READY); }
         public static void SetAmplitudeTotalLength(int len) { PrinterBoard.CommandDone(Ep6Cmd.EP6_CMD_T_SWING_READY); }
-        public static void SetNewAddNodeTotalLength(int len) { PrinterBoard.CommandDone(Ep6Cmd.EP6_CMD_T_WAVE_PRINT_READY); }
+        /// <summary>
+        /// The last node of a wave update: the board takes the new wave and its heads settle on it,
+        /// its state told as CoreMsgEnum_Dev_Common_TempState 3 (settling), then 1 (ready).
+        /// </summary>
+        public static void SetNewAddNodeTotalLength(int len)
+        {
+            PrinterBoard.CommandDone(Ep6Cmd.EP6_CMD_T_WAVE_PRINT_READY);
+            PrinterBoard.PostKernelMessage(CoreMsgEnum.CoreMsgEnum_Dev_Common_TempState, 3);
+            PrinterBoard.PostKernelMessage(CoreMsgEnum.CoreMsgEnum_Dev_Common_TempState, 1);
+        }
         #endregion
     }
 }
