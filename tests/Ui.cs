@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CyUSB;
+using SolteBex;
 using Xunit;
 
 namespace Tests
@@ -55,6 +56,18 @@ namespace Tests
             byte[] buf = new byte[len];
             BoardMemory.Read(cmd, value, index, buf, len);
             return buf;
+        }
+
+        /// <summary>
+        /// A temp copy of the shipped board description loaded, as a program starts with it beside
+        /// it; returns its path. PrinterBoard.Load(null) empties the board again.
+        /// </summary>
+        public static string LoadBoard()
+        {
+            string file = Path.Combine(NewFolder(), "Board.xml");
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(PrinterBoard).Assembly.Location), "Board.xml"), file);
+            PrinterBoard.Load(file);
+            return file;
         }
 
         public static string NewFolder()

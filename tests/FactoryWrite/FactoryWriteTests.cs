@@ -30,6 +30,31 @@ namespace Tests.FactoryWrite
         }
 
         [Fact]
+        public void FireFrequencySetInWaveUpdateIsStillThereAfterARestart()
+        {
+            string board = LoadBoard();
+            try
+            {
+                using (WaveUpdate update = new WaveUpdate())
+                {
+                    update.Show();
+                    Get<ComboBox>(update, "listFF").SelectedItem = 2000;
+                    WithDialogs(() => Click(update, "btnFFset_Click"));
+                }
+                PrinterBoard.Load(board);
+                using (WaveUpdate update = new WaveUpdate())
+                {
+                    update.Show();
+                    Assert.Equal("2000", Get<ComboBox>(update, "listFF").Text);
+                }
+            }
+            finally
+            {
+                PrinterBoard.Load(null);
+            }
+        }
+
+        [Fact]
         public void SprayingReadShowsTheBoardAndWriteLandsTheEdits()
         {
             EpsonLCD.SetSprayingSetting(new SprayingInfo { IsOpenBefore = true, IntensityBefore = 3, TimeBefore = 25, TimeHand = 40, ASF = 500 });

@@ -1,5 +1,8 @@
+using System.IO;
+using System.Windows.Forms;
 using SolteBex;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.SolteBex
 {
@@ -21,6 +24,23 @@ namespace Tests.SolteBex
                 Assert.Equal(6, all.PrinterProperty.nColorNum);
                 Assert.Equal(2.5f, all.PrinterSetting.sFrequencySetting.fXOrigin);
                 Assert.Equal(1.5f, all.EpsonAllParam.sUSB_RPT_MainUI_Param.PrintZOrigin);
+            }
+        }
+
+        [Fact]
+        public void APrintShowsPrintingInTheMainWindowAndThenReadyAgain()
+        {
+            string job = Path.Combine(NewFolder(), "job.prt");
+            File.WriteAllBytes(job, new byte[16]);
+            using (MainWindow w = new MainWindow())
+            {
+                w.Show();
+                ToolStripStatusLabel status = Get<ToolStripStatusLabel>(w, "m_StatusLabel");
+                Assert.NotEqual(0, CoreInterface.PrintFile(job));
+                PumpUntil(() => status.Text == JetStatusEnum.PRINTING.ToString());
+                // A second print is refused while the board prints.
+                Assert.Equal(0, CoreInterface.PrintFile(job));
+                PumpUntil(() => status.Text == JetStatusEnum.READY.ToString());
             }
         }
     }

@@ -302,24 +302,29 @@ namespace Tests.SolteBex
         [Fact]
         public void WidthMeasurementReplyArrivesThroughTheMainWindowAndSetsTheXOrigin()
         {
-            PrinterBoard.Set(new SPrinterProperty { fPulsePerInchX = 720 });
-            MainWindow main = Shown(new MainWindow());
-            AllParam all = main.GetAllParam();
-            MeasureWidth measure = new MeasureWidth { AllParam = all };
-            typeof(MainWindow).GetField("m_MeasureWidth", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, measure);
-            Shown(measure);
-            Get<NumericUpDown>(measure, "numericUpDown_MeasureXMaxLen").Value = 50;
-            Button button = Get<Button>(measure, "button_Measure");
-            Click(measure, "button_Measure_Click");
-            Assert.False(button.Enabled);
-            string json = "{\"MeasureMedium\":{\"MeasureXMaxLen\":36000,\"MeasureXSpeed\":" + Get<NumericUpDown>(measure, "numericUpDown_MeasureXSpeed").Value + ",\"Func\":\"AutoMeasure\"}}";
-            Assert.Equal(json, Encoding.ASCII.GetString(Read(0xF0, (ushort)json.Length, 0, json.Length)));
+            // The board's media starts 1 in from its X origin, at 720 pulses an inch.
+            LoadBoard();
+            try
+            {
+                MainWindow main = Shown(new MainWindow());
+                AllParam all = main.GetAllParam();
+                MeasureWidth measure = new MeasureWidth { AllParam = all };
+                typeof(MainWindow).GetField("m_MeasureWidth", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, measure);
+                Shown(measure);
+                Get<NumericUpDown>(measure, "numericUpDown_MeasureXMaxLen").Value = 50;
+                Button button = Get<Button>(measure, "button_Measure");
+                Click(measure, "button_Measure_Click");
+                Assert.False(button.Enabled);
+                string json = "{\"MeasureMedium\":{\"MeasureXMaxLen\":36000,\"MeasureXSpeed\":" + Get<NumericUpDown>(measure, "numericUpDown_MeasureXSpeed").Value + ",\"Func\":\"AutoMeasure\"}}";
+                Assert.Equal(json, Encoding.ASCII.GetString(Read(0xF0, (ushort)json.Length, 0, json.Length)));
 
-            byte[] reply = Encoding.ASCII.GetBytes("{\"MeasureMedium\":{\"MeasureResult\":[{\"Start\":7200,\"End\":9000}]}}\0\0");
-            BoardMemory.Write(0xF0, 0, 0, reply, reply.Length);
-            PrinterBoard.PostKernelMessage(CoreMsgEnum.CoreMsgEnum_Dev_Ep0_Reply, 0xF0);
-            PumpUntil(() => button.Enabled);
-            Assert.Equal(10f, all.PrinterSetting.sFrequencySetting.fXOrigin);
+                PumpUntil(() => button.Enabled);
+                Assert.Equal(1f, all.PrinterSetting.sFrequencySetting.fXOrigin);
+            }
+            finally
+            {
+                PrinterBoard.Load(null);
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -132,6 +133,30 @@ namespace Tests.SolteBex
             Assert.Equal(8, list.Length);
             Assert.Equal(3, BitConverter.ToInt32(list, 0));
             Assert.Equal(-1, BitConverter.ToInt32(list, 4));
+        }
+
+        [Fact]
+        public void CloseNozzlesByLineShowsTheBoardsLinesPerHeadAndClosesTheLineTicked()
+        {
+            LoadBoard();
+            try
+            {
+                File.Delete(Path.Combine(Application.StartupPath, "CustomCloseNozzle_Manual.txt"));
+                CustomCloseNozzle2 c = Open<CustomCloseNozzle2>(m_Main, "Tools", "Close nozzles by line");
+                // Four heads of two nozzle lines: head 2 has data channels 2 and 3.
+                List<List<CheckBox>> heads = Get<List<List<CheckBox>>>(c, "cbxList");
+                Assert.Equal(4, heads.Count);
+                Assert.Equal(new object[] { 2, 3, null }, heads[1].Take(3).Select(b => b.Tag));
+                heads[1][1].Checked = true;
+                Apply(c);
+                byte[] list = PrinterBoard.GetBlock("NozzleList");
+                Assert.Equal(8, list.Length);
+                Assert.Equal(3, BitConverter.ToInt32(list, 0));
+            }
+            finally
+            {
+                PrinterBoard.Load(null);
+            }
         }
 
         [Fact]
