@@ -1,9 +1,9 @@
 // Stand-in for the printer board as its driver DLL sees it (outside device, not available here):
 // the board's memory, its status and the kernel messages the driver posts to the program's windows.
 // EP0 commands go to CyUSB.BoardMemory, the memory CyUSB transfers also use; records (structs)
-// and data blocks are kept here. What is written is what a later read returns, zeros before.
-// The board is described by Board.xml in the program folder, read at start; each write goes back
-// to it, so the board keeps it over a restart. Without that file the board is empty.
+// and data blocks are kept here. What is written is what a later read returns. The board is
+// described by Board.xml in the program folder, read at start; each write goes back to it, so the
+// board keeps it over a restart. What neither the file nor a write has set reads as zeros.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
