@@ -11,7 +11,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -132,21 +131,31 @@ namespace SolteBex
                     entries[r.Key] = new XElement("Record", new XAttribute("Name", r.Key), r.Value);
                 foreach (KeyValuePair<string, byte[]> b in m_Blocks)
                 {
-                    if (!m_Types.TryGetValue(b.Key, out Type type))
-                        entries[b.Key] = new XElement("Block", new XAttribute("Name", b.Key), Hex(b.Value));
-                    else
-                    {
-                        XDocument record = new XDocument();
-                        using (System.Xml.XmlWriter w = record.CreateWriter())
-                            Serializer(type).Serialize(w, EpsonLCD.BytesToStruct(b.Value, type), new XmlSerializerNamespaces(new[] { System.Xml.XmlQualifiedName.Empty }));
-                        entries[b.Key] = new XElement("Record", new XAttribute("Name", b.Key), record.Root);
-                    }
+                    XElement record = m_Types.TryGetValue(b.Key, out Type type) ? Record(type, b.Value) : null;
+                    entries[b.Key] = record != null ? new XElement("Record", new XAttribute("Name", b.Key), record)
+                        : new XElement("Block", new XAttribute("Name", b.Key), Hex(b.Value));
                 }
                 XElement board = new XElement("Board", entries.Values);
                 foreach (KeyValuePair<(int, ushort, ushort), byte[]> e in CyUSB.BoardMemory.All().OrderBy(e => e.Key))
                     board.Add(new XElement("Ep0", new XAttribute("Command", e.Key.Item1.ToString("X2")), new XAttribute("Value", e.Key.Item2.ToString("X4")),
                         new XAttribute("Index", e.Key.Item3.ToString("X4")), Hex(e.Value)));
                 board.Save(m_File);
+            }
+        }
+
+        /// <summary>A record by field name; null for a type the serializer can't write (not public), kept as hex bytes.</summary>
+        private static XElement Record(Type type, byte[] data)
+        {
+            try
+            {
+                XDocument record = new XDocument();
+                using (System.Xml.XmlWriter w = record.CreateWriter())
+                    Serializer(type).Serialize(w, EpsonLCD.BytesToStruct(data, type), new XmlSerializerNamespaces(new[] { System.Xml.XmlQualifiedName.Empty }));
+                return record.Root;
+            }
+            catch (InvalidOperationException)
+            {
+                return null;
             }
         }
 
