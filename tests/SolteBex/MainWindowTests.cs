@@ -12,18 +12,25 @@ namespace Tests.SolteBex
         [Fact]
         public void MainWindowFillsAllParamFromTheBoard()
         {
-            PrinterBoard.Set(new SPrinterProperty { nColorNum = 6, fPulsePerInchX = 720 });
+            LoadBoard();
             SPrinterSetting ss = new SPrinterSetting();
             ss.sFrequencySetting.fXOrigin = 2.5f;
             CoreInterface.SetPrinterSetting(ref ss);
-            EpsonLCD.SetMainUI_Param(new USB_RPT_MainUI_Param { PrintZOrigin = 1.5f });
-            using (MainWindow w = new MainWindow())
+            try
             {
-                w.Show();
-                AllParam all = w.GetAllParam();
-                Assert.Equal(6, all.PrinterProperty.nColorNum);
-                Assert.Equal(2.5f, all.PrinterSetting.sFrequencySetting.fXOrigin);
-                Assert.Equal(1.5f, all.EpsonAllParam.sUSB_RPT_MainUI_Param.PrintZOrigin);
+                using (MainWindow w = new MainWindow())
+                {
+                    w.Show();
+                    AllParam all = w.GetAllParam();
+                    Assert.Equal(4, all.PrinterProperty.nColorNum);
+                    Assert.Equal(2.5f, all.PrinterSetting.sFrequencySetting.fXOrigin);
+                    Assert.Equal(0.5f, all.EpsonAllParam.sUSB_RPT_MainUI_Param.PrintZOrigin);
+                    Assert.Equal(63f, all.EpsonAllParam.sUSB_RPT_Media_Info.MediaWidth);
+                }
+            }
+            finally
+            {
+                PrinterBoard.Load(null);
             }
         }
 

@@ -12,14 +12,20 @@ using static Tests.Ui;
 namespace Tests.SolteBex
 {
     [Collection("SolteBex")]
-    public class SettingFormTests
+    public class SettingFormTests : IDisposable
     {
-        /// <summary>A RENLAVEL 16H board with Z motion: the Z-origin page is filled and gathered.</summary>
+        public void Dispose()
+        {
+            PrinterBoard.Load(null);
+        }
+
+        /// <summary>A RENLAVEL 16H on the shipped board, which has Z motion: the Z-origin page is filled and gathered.</summary>
         private static SPrinterProperty ZBoard()
         {
             GlobalSetting.Instance.Init(false, "00BF0500");
-            SPrinterProperty sp = new SPrinterProperty { bSupportZMotion = true };
-            PrinterBoard.Set(sp);
+            LoadBoard();
+            SPrinterProperty sp = new SPrinterProperty();
+            CoreInterface.GetSPrinterProperty(ref sp);
             return sp;
         }
 
@@ -41,7 +47,6 @@ namespace Tests.SolteBex
         public void ZOriginChangedOnItsPageReachesTheBoardThroughOk()
         {
             ZBoard();
-            EpsonLCD.SetMainUI_Param(new USB_RPT_MainUI_Param { PrintZOrigin = 0.5f });
             decimal shown = 0;
             Exception error = null;
             using (MainWindow main = new MainWindow())
