@@ -29,7 +29,7 @@ namespace SolteBex
 
         static PrinterBoard()
         {
-            Load(Path.Combine(Application.StartupPath, "Board.xml"));
+            Read(Path.Combine(Application.StartupPath, "Board.xml"));
         }
 
         /// <summary>Reads the record of type T (zeros before one was set).</summary>
@@ -101,7 +101,17 @@ namespace SolteBex
             {
                 m_Blocks.Clear();
                 m_Records.Clear();
+                CyUSB.BoardMemory.Clear();
                 m_Status = JetStatusEnum.READY;
+                Read(file);
+            }
+        }
+
+        /// <summary>Adds what the board file holds to the board (over what is there).</summary>
+        private static void Read(string file)
+        {
+            lock (m_Blocks)
+            {
                 m_File = File.Exists(file) ? file : null;
                 Dictionary<(int, ushort, ushort), byte[]> ep0 = new Dictionary<(int, ushort, ushort), byte[]>();
                 if (m_File != null)
