@@ -149,7 +149,7 @@ namespace SolteBex
                 foreach (KeyValuePair<(int, ushort, ushort), byte[]> e in CyUSB.BoardMemory.All().OrderBy(e => e.Key))
                     board.Add(new XElement("Ep0", new XAttribute("Command", e.Key.Item1.ToString("X2")), new XAttribute("Value", e.Key.Item2.ToString("X4")),
                         new XAttribute("Index", e.Key.Item3.ToString("X4")), Hex(e.Value)));
-                board.Save(m_File);
+                new XDocument(new XComment(" The printer-board stand-in's board (stubs/PrinterBoard): read at start, written back on each write. "), board).Save(m_File);
             }
         }
 
