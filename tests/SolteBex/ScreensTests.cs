@@ -361,6 +361,23 @@ namespace Tests.SolteBex
         }
 
         [Fact]
+        public void TemperatureHeatersAreNamedByTheHeadAndColoursOfTheBoardsLines()
+        {
+            LoadBoard();
+            try
+            {
+                TemperatureForm form = Shown(new TemperatureForm());
+                // One heater a head, laid out from the last head to the first.
+                string[] names = All(Get<FlowLayoutPanel>(form, "PanelTemperature")).OfType<Label>().Select(l => l.Text).Where(t => t.StartsWith("H")).ToArray();
+                Assert.Equal(new[] { "H4V", "H3W", "H2YM", "H1CK" }, names);
+            }
+            finally
+            {
+                PrinterBoard.Load(null);
+            }
+        }
+
+        [Fact]
         public void WidthMeasurementReplyArrivesThroughTheMainWindowAndSetsTheXOrigin()
         {
             // The board's media starts 1 in from its X origin, at 720 pulses an inch.

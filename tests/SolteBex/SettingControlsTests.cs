@@ -157,6 +157,27 @@ namespace Tests.SolteBex
         }
 
         [Fact]
+        public void FeatherInkAdjustShowsTheBoardsLayoutColoursAndAppliesTheirValues()
+        {
+            LoadBoard();
+            try
+            {
+                FeatherInkAdjustControl c = Open<FeatherInkAdjustControl>(m_Main, "Tools", "Feather ink adjust");
+                Assert.Equal(new[] { "K", "C", "M", "Y", "W", "V" }, Get<string[]>(c, "colorArray"));
+                // White's first value.
+                Get<NumericUpDown[]>(c, "numberList")[4 * 3].Value = 0.5m;
+                Apply(c);
+                SPrinterSetting ss = new SPrinterSetting();
+                CoreInterface.GetPrinterSetting(ref ss);
+                Assert.Equal(0.5f, ss.sExtensionSetting.FeatherInkAdjust[12]);
+            }
+            finally
+            {
+                PrinterBoard.Load(null);
+            }
+        }
+
+        [Fact]
         public void HollowApplyWritesTheOneBitPatternAndThenHandsItsShapeOut()
         {
             HollowSetting c = Open<HollowSetting>(m_Main, "Tools", "Hollow pattern");
