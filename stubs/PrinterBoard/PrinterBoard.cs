@@ -169,7 +169,7 @@ namespace SolteBex
             }
         }
 
-        /// <summary>The serializer of a record type, its byte arrays written as hex.</summary>
+        /// <summary>The serializer of a record type, its byte arrays written as hex, other arrays as a list in one attribute.</summary>
         private static XmlSerializer Serializer(Type type)
         {
             if (!m_Serializers.TryGetValue(type, out XmlSerializer s))
@@ -186,6 +186,8 @@ namespace SolteBex
             foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
                 if (f.FieldType == typeof(byte[]))
                     hex.Add(type, f.Name, new XmlAttributes { XmlElements = { new XmlElementAttribute { DataType = "hexBinary" } } });
+                else if (f.FieldType.IsArray && f.FieldType.GetElementType().IsPrimitive)
+                    hex.Add(type, f.Name, new XmlAttributes { XmlAttribute = new XmlAttributeAttribute() });
                 else if (f.FieldType.IsValueType && !f.FieldType.IsPrimitive && !f.FieldType.IsEnum)
                     HexArrays(f.FieldType, hex);
         }
