@@ -2,6 +2,7 @@
 // EpsonControlLibrary calls. The "device" behind the endpoint is BoardMemory, the same memory
 // that the printer-board stand-in (stubs/PrinterBoard) reads and writes, so that what is written
 // through a command is what a later read of the same register returns (zeros before).
+// The printer-board stand-in keeps this memory in its board file and writes it back after each write.
 using System;
 using System.Collections.Generic;
 
