@@ -2,6 +2,7 @@
 // EpsonControlLibrary calls. The "device" behind the endpoint is BoardMemory, the same memory
 // that the printer-board stand-in (stubs/PrinterBoard) reads and writes, so that what is written
 // through a command is what a later read of the same register returns (zeros before).
+// The printer-board stand-in keeps this memory in its board file and writes it back after each write.
 using System;
 using System.Collections.Generic;
 
@@ -28,7 +29,10 @@ namespace CyUSB
             if (Direction == CyConst.DIR_FROM_DEVICE)
                 len = BoardMemory.Read(ReqCode, Value, Index, buf, len);
             else
+            {
                 BoardMemory.Write(ReqCode, Value, Index, buf, len);
+                BoardMemory.Written?.Invoke();
+            }
             return true;
         }
     }
@@ -94,6 +98,28 @@ namespace CyUSB
                 if (blocks.TryGetValue((cmd, value, index), out byte[] data))
                     Array.Copy(data, buf, Math.Min(len, data.Length));
             return len;
+        }
+
+        /// <summary>Called after a write through the endpoint: the printer-board stand-in keeps the memory in its board file.</summary>
+        public static Action Written;
+
+        /// <summary>Every register block, for the board file.</summary>
+        public static Dictionary<(int, ushort, ushort), byte[]> All()
+        {
+            lock (blocks) return new Dictionary<(int, ushort, ushort), byte[]>(blocks);
+        }
+
+        /// <summary>The registers the board file holds, over what is there.</summary>
+        public static void Load(Dictionary<(int, ushort, ushort), byte[]> memory)
+        {
+            lock (blocks)
+                foreach (var b in memory)
+                    blocks[b.Key] = b.Value;
+        }
+
+        public static void Clear()
+        {
+            lock (blocks) blocks.Clear();
         }
     }
 }
