@@ -99,15 +99,18 @@ namespace SolteBex
         VSD_4
     }
 
-    /// <summary>Board status as the driver reports it; the names the parts use for one state share its value.</summary>
+    /// <summary>
+    /// Board status as the driver reports it; the names the parts use for one state share its
+    /// value. Mono's ToString shows the last name declared for a value: the ready one, Ready.
+    /// </summary>
     public enum JetStatusEnum
     {
         PowerOff,
         JSTATUS_NOTPOWERED = PowerOff,
         READY,
-        Ready = READY,
-        enabled = READY,
         Complete = READY,
+        enabled = READY,
+        Ready = READY,
         PRINTING,
         jsPrinting = PRINTING,
         jsPause,
