@@ -6,6 +6,7 @@ using SolteBex.Main;
 using SolteBex.Preview;
 using SolteBex.Setting;
 using SolteBex.Setting2;
+using SolteBex.TcpIp;
 
 namespace SolteBex
 {
@@ -30,6 +31,9 @@ namespace SolteBex
         private History m_History;
         /// <summary>The per-model custom part of the controls, chosen once the product is known.</summary>
         private SolteBex.Custom.FENRORAControlCustomBase m_ControlCustom;
+        /// <summary>The positioning server (9003) and the camera mark server (9002), each run while its setting is on.</summary>
+        private TcpIPAutoLocation m_TcpIPAutoLocation = new TcpIPAutoLocation();
+        private TcpIPMark m_TcpIPMark = new TcpIPMark();
 
         public MainWindow()
         {
@@ -128,6 +132,28 @@ namespace SolteBex
             m_ProductLabel.Text = vendorProduct;
             LogWriter.WriteLog(new string[] { "Start, product " + vendorProduct + ", head " + m_allParam.PrinterProperty.ePrinterHead }, true);
             OnPrinterStatusChanged(CoreInterface.GetBoardStatus());
+            StartTcpServers();
+        }
+
+        /// <summary>Starts each TCP server whose setting is on and stops the other.</summary>
+        private void StartTcpServers()
+        {
+            m_TcpIPAutoLocation.SetPrinterChange(this);
+            if (m_allParam.PrinterSetting.sBaseSetting.bUsedTcpServer == 1)
+                m_TcpIPAutoLocation.Conncect();
+            else
+                m_TcpIPAutoLocation.Close();
+            if (m_allParam.PrinterSetting.sBaseSetting.bUsedMark == 1)
+                m_TcpIPMark.Conncect();
+            else
+                m_TcpIPMark.Close();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            m_TcpIPAutoLocation.Close();
+            m_TcpIPMark.Close();
+            base.OnFormClosed(e);
         }
 
         protected override void WndProc(ref Message m)
@@ -249,6 +275,7 @@ namespace SolteBex
                     EpsonLCD.SetMainUI_Param(m_allParam.EpsonAllParam.sUSB_RPT_MainUI_Param);
                     EpsonLCD.SetMedia_Info(m_allParam.EpsonAllParam.sUSB_RPT_Media_Info);
                     LogWriter.WriteLog(new string[] { "Printer settings sent to the board" }, true);
+                    StartTcpServers();
                 }
             }
         }
@@ -264,12 +291,17 @@ namespace SolteBex
             m_allParam.Preference = up;
         }
 
-        /// <summary>No job list is held here.</summary>
+        /// <summary>The TCP print request: the first preview job goes to the board to print.</summary>
         public void PrintJob()
         {
-            LogWriter.WriteLog(new string[] { "PrintJob: no job list" }, true);
-            if (m_ScrollJobs.ScrollJobList[0].JobList.Count > 0)
-                m_WorkingJob = m_ScrollJobs.ScrollJobList[0].JobList[0];
+            if (m_ScrollJobs.ScrollJobList[0].JobList.Count == 0)
+            {
+                LogWriter.WriteLog(new string[] { "PrintJob: no job" }, true);
+                return;
+            }
+            m_WorkingJob = m_ScrollJobs.ScrollJobList[0].JobList[0];
+            if (CoreInterface.PrintFile(m_WorkingJob.FileLocation) == 0)
+                LogWriter.WriteLog(new string[] { "PrintJob: the board refused " + m_WorkingJob.FileLocation }, true);
         }
 
         public void NotifyUIWaveToolExit()
