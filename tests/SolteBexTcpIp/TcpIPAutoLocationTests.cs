@@ -150,10 +150,11 @@ namespace Tests.SolteBexTcpIp
             Environment.CurrentDirectory = Ui.NewFolder();
             string png = Path.GetFullPath("preview.png");
             new System.Drawing.Bitmap(20, 10).Save(png);
+            Ui.LoadBoard();
             SPrinterSetting ss = new SPrinterSetting();
+            CoreInterface.GetPrinterSetting(ref ss);
             ss.sBaseSetting.bUsedTcpServer = 1;
             CoreInterface.SetPrinterSetting(ref ss);
-            EpsonLCD.SetMedia_Info(new USB_RPT_Media_Info { MediaWidth = 10 });
             MainWindow w = new MainWindow();
             try
             {
@@ -174,8 +175,7 @@ namespace Tests.SolteBexTcpIp
             finally
             {
                 w.Close();
-                ss = new SPrinterSetting();
-                CoreInterface.SetPrinterSetting(ref ss);
+                PrinterBoard.Load(null);
                 Environment.CurrentDirectory = old;
             }
         }
