@@ -47,8 +47,8 @@ namespace SolteBex
             AddScreen("Tools", "Stack and motor", delegate { StackAndMotorSetting c = new StackAndMotorSetting(); ShowHosted("Stack and motor", c, delegate { c.OnPrinterPropertyChange(m_allParam.PrinterProperty); c.OnPreferenceChange(m_allParam.Preference); c.OnPrinterSettingChange(m_allParam.PrinterSetting); }, c.OnGetPrinterSetting); });
             AddScreen("Tools", "Motion tool", delegate { ShowHosted("Motion tool", new MotionTool(), null, null); });
             AddScreen("Tools", "Fire delay", delegate { FireDelaySetting c = new FireDelaySetting(); ShowHosted("Fire delay", c, delegate { c.OnPrinterPropertyChange(); c.OnPrinterSettingChange(m_allParam); }, delegate { c.OnGetPrinterSetting(ref m_allParam); }); });
-            AddScreen("Tools", "Hollow pattern", delegate { ShowHosted("Hollow pattern", new HollowSetting(), null, null); });
-            AddScreen("Tools", "UV segments", delegate { UvParamControl c = new UvParamControl(); JobModeParam p = new JobModeParam(); ShowHosted("UV segments", c, delegate { c.OnSetJobModeParam(p); }, delegate { c.OnGetJobModeParam(ref p); }); });
+            AddScreen("Tools", "Hollow pattern", delegate { HollowSetting c = new HollowSetting(); ShowHosted("Hollow pattern", c, delegate { c.SetHollowDataSetting(m_allParam.ExtendedSettings.HollowData); }, delegate { c.GetHollowDataSetting(ref m_allParam.ExtendedSettings.HollowData); }); });
+            AddScreen("Tools", "UV segments", delegate { UvParamControl c = new UvParamControl(); ShowHosted("UV segments", c, delegate { c.OnSetJobModeParam(m_allParam.ExtendedSettings.UvJobModeParam); }, delegate { c.OnGetJobModeParam(ref m_allParam.ExtendedSettings.UvJobModeParam); }); });
             AddScreen("Tools", "Double Y axis", delegate { DoubleYAxle c = new DoubleYAxle(); ShowHosted("Double Y axis", c, c.OnPrinterSettingChange, c.Save); });
             AddScreen("Tools", "Head parameter ratio", delegate { HeadParameterRatio c = new HeadParameterRatio(); ShowHosted("Head parameter ratio", c, null, c.OnApplySetting); });
             AddScreen("Tools", "Margin white X", delegate { MarginWhiteXLocation c = new MarginWhiteXLocation(); ShowHosted("Margin white X", c, null, c.Save); });
@@ -70,8 +70,8 @@ namespace SolteBex
             AddScreen("Screens", "QR code", (s, e) => EditJob(new QRCodeParamEdit()));
             AddScreen("Screens", "T-shirt", (s, e) => EditJob(new TShirtWorkPosForm(m_allParam)));
             AddScreen("Screens", "Temperature", (s, e) => new TemperatureForm().ShowDialog(this));
-            AddScreen("Screens", "Head temperature", (s, e) => { if (NewTemperatureForm.IsSupport()) { NewTemperatureForm f = new NewTemperatureForm(); f.Init(); f.ShowDialog(this); } });
-            AddScreen("Screens", "Measure width", (s, e) => { m_MeasureWidth = new MeasureWidth(); m_MeasureWidth.AllParam = m_allParam; m_MeasureWidth.ShowDialog(this); m_MeasureWidth.OnGetAllParam(ref m_allParam); m_MeasureWidth = null; });
+            AddScreen("Screens", "Head temperature", (s, e) => { if (NewTemperatureForm.IsSupport()) { NewTemperatureForm f = new NewTemperatureForm(); f.Init(); if (!f.IsDisposed) f.ShowDialog(this); } });
+            AddScreen("Screens", "Measure width", (s, e) => { m_MeasureWidth = new MeasureWidth(); m_MeasureWidth.AllParam = m_allParam; m_MeasureWidth.ShowDialog(this); m_MeasureWidth.OnGetAllParam(ref m_allParam); CoreInterface.SetPrinterSetting(ref m_allParam.PrinterSetting); m_MeasureWidth = null; });
             AddScreen("Screens", "Continue print", (s, e) => new ContinuePrintForm(m_allParam).ShowDialog(this));
             AddScreen("Screens", "Log", (s, e) => new LogForm().ShowDialog(this));
             AddScreen("Screens", "About", (s, e) => new AboutForm().ShowDialog(this));
@@ -200,9 +200,10 @@ namespace SolteBex
             OpenFileDialog dialog = new OpenFileDialog();
             if (dialog.ShowDialog(this) != DialogResult.OK)
                 return;
-            UIJob job = new UIJob { FileLocation = dialog.FileName, PreViewFile = dialog.FileName };
+            UIJob job = new UIJob { FileLocation = dialog.FileName, PreViewFile = dialog.FileName, TilePreViewFile = dialog.FileName };
             using (Image image = Image.FromFile(dialog.FileName))
             {
+                job.Clips.ClipRect = new Rectangle(0, 0, image.Width, image.Height);
                 job.JobSize = new SizeF(image.Width / image.HorizontalResolution, image.Height / image.VerticalResolution);
                 job.ResolutionX = (int)image.HorizontalResolution;
             }
@@ -236,8 +237,10 @@ namespace SolteBex
             using (SettingForm form = new SettingForm())
             {
                 form.OnPrinterPropertyChange(m_allParam.PrinterProperty);
-                form.OnPrinterSettingChange(m_allParam.PrinterSetting, m_allParam.EpsonAllParam);
+                // Preferences first: their head-to-media gap recalculates the Z origin, which the
+                // settings then set back to the board's value.
                 form.OnPreferenceChange(m_allParam.Preference);
+                form.OnPrinterSettingChange(m_allParam.PrinterSetting, m_allParam.EpsonAllParam);
                 m_SettingForm = form;
                 DialogResult result = form.ShowDialog(this);
                 m_SettingForm = null;

@@ -2770,9 +2770,11 @@ namespace SolteBex
         public static bool IsNorviLix { get { return false; } }
         public static bool IsObneDex { get { return false; } }
         public static bool IsAKB { get { return false; } }
-        public static bool IsSupportAutoLocation { get { return false; } }
-        public static bool IsSupportYColorCalibration { get { return false; } }
-        public static bool SupportCloseGroupNozzle { get { return false; } }
-        public static bool SupportPrintingSpray { get { return false; } }
+        // The auto-location page sets the TCP/IP positioning servers; the other pages are tied to
+        // no product and answer true, as IsSupportPrintMode does.
+        public static bool IsSupportAutoLocation { get { return SupportTCPIPFunction(); } }
+        public static bool IsSupportYColorCalibration { get { return true; } }
+        public static bool SupportCloseGroupNozzle { get { return true; } }
+        public static bool SupportPrintingSpray { get { return true; } }
     }
 }

@@ -88,6 +88,8 @@ namespace SolteBex
         public bool BackOriginX;
         public int[] ForwardFireDelayList;
         public int[] BackwardFireDelayList;
+        public SolteBex.Setting.JobModeParam UvJobModeParam;
+        public SolteBex.Setting.HollowDataSetting HollowData;
     }
 
     /// <summary>Everything the main window holds about the printer, handed to the pages.</summary>

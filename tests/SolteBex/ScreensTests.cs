@@ -175,10 +175,12 @@ namespace Tests.SolteBex
                 // Heaters are laid out from the last to the first.
                 Assert.Equal(new decimal[] { 45, 40 }, targets.Select(n => n.Value));
                 targets[1].Value = 50;
+                // Fifths of a degree in a byte: the highest target is 51 (255), none wraps.
+                targets[0].Value = targets[0].Maximum;
                 Click(form, "btnSave_Click");
 
                 // Targets go back from offset 0.
-                Assert.Equal(new byte[] { 250, 225 }, Read(0x5C, 0, 6, 64).Take(2));
+                Assert.Equal(new byte[] { 250, 255 }, Read(0x5C, 0, 6, 64).Take(2));
             }
             finally
             {

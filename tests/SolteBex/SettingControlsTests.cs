@@ -154,6 +154,20 @@ namespace Tests.SolteBex
         }
 
         [Fact]
+        public void UvSegmentsAppliedAreShownAgainOnTheNextOpen()
+        {
+            UvParamControl c = Open<UvParamControl>(m_Main, "Tools", "UV segments");
+            Find<CheckBox>(c, "checkBox_Enable").Checked = true;
+            Find<CheckBox>(c, "checkBox2Leftprinton").Checked = true;
+            Apply(c);
+            c.FindForm().Close();
+            c = Open<UvParamControl>(m_Main, "Tools", "UV segments");
+            Assert.True(Find<CheckBox>(c, "checkBox_Enable").Checked);
+            Assert.True(Find<CheckBox>(c, "checkBox2Leftprinton").Checked);
+            Assert.False(Find<CheckBox>(c, "checkBox1Leftprinton").Checked);
+        }
+
+        [Fact]
         public void FireDelaysFillFromTheSettingsAndGoToTheBoardInOneCommand()
         {
             AllParam all = m_Main.GetAllParam();

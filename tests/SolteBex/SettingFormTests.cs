@@ -37,28 +37,19 @@ namespace Tests.SolteBex
             system.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(system, null);
         }
 
-        [Fact]
-        public void ZOriginChangedOnItsPageReachesTheBoardThroughOk()
+        /// <summary>
+        /// Opens Settings > Printer settings from the main window as the given product, with the
+        /// given preferences; answer handles the dialog (closed if answer throws).
+        /// </summary>
+        private static void OpenSettings(string product, UIPreference up, Action<Form> answer)
         {
-            ZBoard();
-            EpsonLCD.SetMainUI_Param(new USB_RPT_MainUI_Param { PrintZOrigin = 0.5f });
-            decimal shown = 0;
             Exception error = null;
             using (MainWindow main = new MainWindow())
-            using (new Dialogs(f =>
-            {
-                try
-                {
-                    NumericUpDown z = Find<NumericUpDown>(f, "m_numericUpDownZOrigin");
-                    shown = z.Value;
-                    z.Value = 1.25m;
-                    Find<Button>(f, "m_ButtonOK").PerformClick();
-                }
-                catch (Exception e) { error = e; f.Close(); }
-            }))
+            using (new Dialogs(f => { try { answer(f); } catch (Exception e) { error = e; f.Close(); } }))
             {
                 main.Show();
-                GlobalSetting.Instance.Init(false, "00BF0500");
+                main.OnPreferenceChange(up);
+                GlobalSetting.Instance.Init(false, product);
                 try
                 {
                     main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Settings").DropDownItems[0].PerformClick();
@@ -66,10 +57,67 @@ namespace Tests.SolteBex
                 finally { GlobalSetting.Instance.Init(false, ""); }
             }
             Assert.Null(error);
-            Assert.Equal(0.5m, shown);
+        }
+
+        private static float ZOriginOnBoard()
+        {
             USB_RPT_MainUI_Param onBoard = new USB_RPT_MainUI_Param();
             EpsonLCD.GetMainUI_Param(ref onBoard);
-            Assert.Equal(1.25f, onBoard.PrintZOrigin);
+            return onBoard.PrintZOrigin;
+        }
+
+        [Fact]
+        public void ZOriginChangedOnItsPageReachesTheBoardThroughOk()
+        {
+            ZBoard();
+            EpsonLCD.SetMainUI_Param(new USB_RPT_MainUI_Param { PrintZOrigin = 0.5f });
+            decimal shown = 0;
+            OpenSettings("00BF0500", new UIPreference(), f =>
+            {
+                NumericUpDown z = Find<NumericUpDown>(f, "m_numericUpDownZOrigin");
+                shown = z.Value;
+                z.Value = 1.25m;
+                Find<Button>(f, "m_ButtonOK").PerformClick();
+            });
+            Assert.Equal(0.5m, shown);
+            Assert.Equal(1.25f, ZOriginOnBoard());
+        }
+
+        [Fact]
+        public void ZOriginIsLeftAloneByTheHeadToMediaPreference()
+        {
+            ZBoard();
+            EpsonLCD.SetMainUI_Param(new USB_RPT_MainUI_Param { PrintZOrigin = 0.5f });
+            // The head height (the same factory bytes) the gap is taken from: 4 - 0.25 would be 3.75.
+            FactoryDataHelper.Instance.OriginXOffset = 4;
+            try
+            {
+                OpenSettings("00BF0500", new UIPreference { head2Media = 0.25f }, f => Find<Button>(f, "m_ButtonOK").PerformClick());
+            }
+            finally { FactoryDataHelper.Instance.OriginXOffset = 0; }
+            Assert.Equal(0.5f, ZOriginOnBoard());
+        }
+
+        [Fact]
+        public void ColorCalibrationPageFillsFromTheBoardAndHandsTheEditBackOnOk()
+        {
+            SFWFactoryData fd = new SFWFactoryData { eColorOrder = new byte[16], m_nReserve = new byte[32], m_nColorNum = 4 };
+            CoreInterface.SetFWFactoryData(ref fd);
+            SPrinterSetting ss = new SPrinterSetting();
+            CoreInterface.GetPrinterSetting(ref ss);
+            ss.sBaseSetting.YCalibration[2] = 0.25f;
+            CoreInterface.SetPrinterSetting(ref ss);
+            decimal shown = 0;
+            OpenSettings("", new UIPreference(), f =>
+            {
+                NumericUpDown y = Find<NumericUpDown>(f, "numUp2");
+                shown = y.Value;
+                y.Value = -1.5m;
+                Find<Button>(f, "m_ButtonOK").PerformClick();
+            });
+            Assert.Equal(0.25m, shown);
+            CoreInterface.GetPrinterSetting(ref ss);
+            Assert.Equal(-1.5f, ss.sBaseSetting.YCalibration[2]);
         }
 
         [Fact]
@@ -116,8 +164,7 @@ namespace Tests.SolteBex
             finally { GlobalSetting.Instance.Init(false, ""); }
         }
     
-        // The pages below are hidden by model flags no known product sets, so they are driven
-        // directly, as SettingForm does.
+        // The pages below are driven directly, as SettingForm does.
 
         [Fact]
         public void CloseGroupNozzlePageReadsTheGroupsAndGathersThemSwapped()

@@ -14,7 +14,7 @@ namespace SolteBex.JobListView
     /// </summary>
     public class MultiLayerMode
     {
-        public string Name;
+        public string Name { get; set; }
         public List<Layer> Items = new List<Layer>();
         /// <summary>The layer settings edited in the job mode dialog's grid.</summary>
         public Layer Item = new Layer();

@@ -944,7 +944,8 @@ namespace SolteBex.Setting
                     y += YInterval + NumYInterval;
                     NumericUpDown numSet = new NumericUpDown();
 
-                    // These two board types cap the target at 50 °C and all others at 55. The
+                    // These two board types cap the target at 50 °C and all others at 55, or at 51
+                    // where the A layout stores fifths of a degree in a byte (255 / 5). The
                     // minimum is 0.
                     if ( (HeadType == SolteBex.HEAD_BOARD_TYPE.HEAD_BOARD_TYPE_EMB_I3200) || (HeadType == SolteBex.HEAD_BOARD_TYPE.HEAD_BOARD_TYPE_S_I3200) )
                     {
@@ -952,7 +953,7 @@ namespace SolteBex.Setting
                     }
                     else
                     {
-                        numSet.Maximum = 55;
+                        numSet.Maximum = (IsALayout && !IsNewTempStruct && SolteBex.CoreInterface.IsNewTemperatureInterface() != 1) ? 51 : 55;
                     }
 
                     numSet.Minimum = 0;
