@@ -12,14 +12,20 @@ using static Tests.Ui;
 namespace Tests.SolteBex
 {
     [Collection("SolteBex")]
-    public class SettingFormTests
+    public class SettingFormTests : IDisposable
     {
-        /// <summary>A RENLAVEL 16H board with Z motion: the Z-origin page is filled and gathered.</summary>
+        public void Dispose()
+        {
+            PrinterBoard.Load(null);
+        }
+
+        /// <summary>A RENLAVEL 16H on the shipped board, which has Z motion: the Z-origin page is filled and gathered.</summary>
         private static SPrinterProperty ZBoard()
         {
             GlobalSetting.Instance.Init(false, "00BF0500");
-            SPrinterProperty sp = new SPrinterProperty { bSupportZMotion = true };
-            PrinterBoard.Set(sp);
+            LoadBoard();
+            SPrinterProperty sp = new SPrinterProperty();
+            CoreInterface.GetSPrinterProperty(ref sp);
             return sp;
         }
 
@@ -70,7 +76,6 @@ namespace Tests.SolteBex
         public void ZOriginChangedOnItsPageReachesTheBoardThroughOk()
         {
             ZBoard();
-            EpsonLCD.SetMainUI_Param(new USB_RPT_MainUI_Param { PrintZOrigin = 0.5f });
             decimal shown = 0;
             OpenSettings("00BF0500", new UIPreference(), f =>
             {
@@ -101,8 +106,7 @@ namespace Tests.SolteBex
         [Fact]
         public void ColorCalibrationPageFillsFromTheBoardAndHandsTheEditBackOnOk()
         {
-            SFWFactoryData fd = new SFWFactoryData { eColorOrder = new byte[16], m_nReserve = new byte[32], m_nColorNum = 4 };
-            CoreInterface.SetFWFactoryData(ref fd);
+            LoadBoard();
             SPrinterSetting ss = new SPrinterSetting();
             CoreInterface.GetPrinterSetting(ref ss);
             ss.sBaseSetting.YCalibration[2] = 0.25f;
