@@ -184,14 +184,15 @@ namespace Tests.SolteBex
                 TemperatureForm form = Shown(new TemperatureForm());
                 NumericUpDown[] targets = All(form).OfType<NumericUpDown>().Where(n => (n.Tag as string) == "SetTemperature").ToArray();
                 // Heaters are laid out from the last to the first.
-                targets[0].Value = 45;
+                // Fifths of a degree in a byte: the highest target is 51 (255), none wraps.
+                targets[0].Value = targets[0].Maximum;
                 targets[1].Value = 50;
                 InkBoxTargets(form)[3].Value = 40;
                 Click(form, "btnSave_Click");
 
                 form = Shown(new TemperatureForm());
                 NumericUpDown[] shown = All(Get<FlowLayoutPanel>(form, "PanelTemperature")).OfType<NumericUpDown>().ToArray();
-                Assert.Equal(new decimal[] { 39, 45, 38, 50 }, shown.Select(n => n.Value));
+                Assert.Equal(new decimal[] { 39, 51, 38, 50 }, shown.Select(n => n.Value));
                 Assert.Equal(new decimal[] { 0, 0, 0, 40 }, InkBoxTargets(form).Select(n => n.Value));
             }
             finally
