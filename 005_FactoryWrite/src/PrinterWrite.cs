@@ -37,7 +37,12 @@ namespace FactoryWriter
             AddMenuItem("Wave update", delegate { return new WaveUpdate(); });
             AddMenuItem("Wave editor", delegate
             {
-                UserControl8 editor = new UserControl8();
+                // As in Wave update, the user picks the wave file: Import reads and Save writes
+                // the wave files in its folder. No pick, no editor.
+                OpenFileDialog dialog = new OpenFileDialog { Title = "Wave file", Filter = "csv files (*.csv)|*.csv|All files (*.*)|*.*", CheckFileExists = false };
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                    return null;
+                UserControl8 editor = new UserControl8 { WaveFileName = dialog.FileName };
                 Form form = new Form { Text = "Wave editor", AutoScroll = true, ClientSize = editor.Size };
                 form.Controls.Add(editor);
                 editor.Init();
@@ -75,7 +80,8 @@ namespace FactoryWriter
             {
                 using (Form form = create())
                 {
-                    form.ShowDialog(this);
+                    if (form != null)
+                        form.ShowDialog(this);
                 }
             });
         }

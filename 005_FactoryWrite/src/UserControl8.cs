@@ -1246,20 +1246,20 @@ namespace FactoryWrite
 
         /// <summary>
         /// Uses the new analog and NM files when both exist, otherwise the old pair; one file of a
-        /// pair alone is not enough. WaveFileName must contain a backslash, or Substring throws.
+        /// pair alone is not enough. They are read from the folder of WaveFileName.
         /// </summary>
         public void m_Button_Import_Click(object sender, EventArgs e)
         {
             this.ControlsEnable(false);
             this.m_ImportOverFlag = false;
             string wf = this.WaveFileName;
-            string source = wf.Substring(0, wf.LastIndexOf('\\'));
+            string source = Path.GetDirectoryName(wf);
             this.strOpenFilePath = source;
-            string str3 = source + @"\" + CommonInfo.newWaveFileName;
-            string str4 = source + @"\" + CommonInfo.newNMFileName;
-            string str5 = source + @"\" + CommonInfo.newWaveAnalogFileName;
-            string str6 = source + @"\" + CommonInfo.oldWaveFileName;
-            string str7 = source + @"\" + CommonInfo.oldNMFileName;
+            string str3 = Path.Combine(source, CommonInfo.newWaveFileName);
+            string str4 = Path.Combine(source, CommonInfo.newNMFileName);
+            string str5 = Path.Combine(source, CommonInfo.newWaveAnalogFileName);
+            string str6 = Path.Combine(source, CommonInfo.oldWaveFileName);
+            string str7 = Path.Combine(source, CommonInfo.oldNMFileName);
             if (File.Exists(str5) && File.Exists(str4))
             {
                 this.m_WaveData.ParseWaveDataFromLocalFile_Analog(this.HBTypeName, str5);
@@ -1397,13 +1397,13 @@ namespace FactoryWrite
 
         /// <summary>
         /// Recomputes digital voltages and integer cycles from the percentages, then the NM table,
-        /// then writes three CSV files. The analog one holds volts and the other holds digital
-        /// values.
+        /// then writes three CSV files into the folder of WaveFileName. The analog one holds volts
+        /// and the other holds digital values.
         /// </summary>
         private void m_Button_Save_Click(object sender, EventArgs e)
         {
             this.ControlsEnable(false);
-            string path = this.strOpenFilePath;
+            string path = Path.GetDirectoryName(this.WaveFileName);
           
             this.WaveDebugInfos.Clear();
             this.WaveDebugAnalogInfos.Clear();
@@ -1477,9 +1477,9 @@ namespace FactoryWrite
             }
             try
             {
-                this.m_WaveData.SaveWaveDataToCsvFile(this.WaveDebugInfos, path + @"\" + CommonInfo.newWaveFileName);
-                this.m_WaveData.SaveWaveDataToCsvFile(this.WaveDebugAnalogInfos, path + @"\" + CommonInfo.newWaveAnalogFileName);
-                this.m_WaveData.SaveNMDataToCsvFile(this.NMDebugInfos, path + @"\" + CommonInfo.newNMFileName);
+                this.m_WaveData.SaveWaveDataToCsvFile(this.WaveDebugInfos, Path.Combine(path, CommonInfo.newWaveFileName));
+                this.m_WaveData.SaveWaveDataToCsvFile(this.WaveDebugAnalogInfos, Path.Combine(path, CommonInfo.newWaveAnalogFileName));
+                this.m_WaveData.SaveNMDataToCsvFile(this.NMDebugInfos, Path.Combine(path, CommonInfo.newNMFileName));
             }
             catch (Exception exception)
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using FactoryWrite;
@@ -121,31 +122,33 @@ namespace Tests.FactoryWrite
         }
 
         [Fact]
-        public void SavedWaveImportsBackIntoTheImportedFolder()
+        public void EditorWindowImportsThePickedWaveAndSavesIntoItsFolder()
         {
             string dir = NewFolder();
-            UserControl8 editor = OpenEditor();
-            editor.WaveFileName = dir + "\\" + CommonInfoName("newWaveAnalogFileName");
-            // Nothing to import yet: reported, and the folder is kept for Save.
-            Assert.Single(WithDialogs(() => editor.m_Button_Import_Click(null, null)));
-            editor.IsReady = false;
-            Click(editor, "m_Button_VSD_Click");
-            PumpUntil(() => editor.IsReady);
-            Get<TextBox>(editor, "m_TextBox_Voltage").Text = "22.0";
-            Cell(editor, 0, 1, 1).Text = "0.5";
-            Cell(editor, 0, 1, 2).Text = "25";
-            Get<CheckBox>(editor, "m_CheckBox_NM2").Checked = true;
-            Click(editor, "m_Button_Save_Click");
-
-            Get<TextBox>(editor, "m_TextBox_Voltage").Text = "30.0";
-            Cell(editor, 0, 1, 1).Text = "3";
-            Get<CheckBox>(editor, "m_CheckBox_NM2").Checked = false;
-            Assert.Empty(WithDialogs(() => editor.m_Button_Import_Click(null, null)));
-            Assert.Equal("22.0", Get<TextBox>(editor, "m_TextBox_Voltage").Text);
-            Assert.Equal("2.5", Cell(editor, 0, 0, 1).Text);
-            Assert.Equal("0.5", Cell(editor, 0, 1, 1).Text);
-            Assert.Equal("25.0", Cell(editor, 0, 1, 2).Text);
-            Assert.True(Get<CheckBox>(editor, "m_CheckBox_NM2").Checked);
+            string file = Path.Combine(dir, CommonInfoName("newWaveAnalogFileName"));
+            File.WriteAllLines(file, new[] { "SN,1,2", "StartV,18,9", "EndV,9,18", "Cycle,24,6" });
+            File.WriteAllLines(Path.Combine(dir, CommonInfoName("newNMFileName")), new[] { "NM0,01", "NM1,01", "NM2,01", "NM3,01", "Cycle,0" });
+            string imported = null;
+            // The file dialog takes the path, the editor window imports, edits, saves and closes.
+            using (new Dialogs(f =>
+            {
+                UserControl8 editor = f.Controls.OfType<UserControl8>().FirstOrDefault();
+                if (editor == null && TypeFileName(f, file))
+                    return;
+                if (editor != null)
+                {
+                    PumpUntil(() => editor.IsReady);
+                    Get<Button>(editor, "m_Button_Import").PerformClick();
+                    imported = Get<TextBox>(editor, "m_TextBox_Voltage").Text;
+                    Get<TextBox>(editor, "m_TextBox_Voltage").Text = "22.0";
+                    Get<Button>(editor, "m_Button_Save").PerformClick();
+                }
+                f.Close();
+            }))
+                ((ToolStripMenuItem)_main.MainMenuStrip.Items[0]).DropDownItems[10].PerformClick();
+            Assert.Equal("18.0", imported);
+            Assert.StartsWith("StartV,22,11,", File.ReadAllLines(file)[1]);
+            Assert.True(File.Exists(Path.Combine(dir, CommonInfoName("newWaveFileName"))));
         }
 
         private static string CommonInfoName(string field)
@@ -171,9 +174,9 @@ namespace Tests.FactoryWrite
         public void WaveUpdateImportsTheChosenFileAndWritesItToVsd4()
         {
             string dir = NewFolder();
-            string file = dir + "\\" + CommonInfoName("newWaveAnalogFileName");
+            string file = Path.Combine(dir, CommonInfoName("newWaveAnalogFileName"));
             File.WriteAllLines(file, new[] { "SN,1,2", "StartV,18,9", "EndV,9,18", "Cycle,24,6" });
-            File.WriteAllLines(dir + "\\" + CommonInfoName("newNMFileName"), new[] { "NM0,01", "NM1,01", "NM2,01", "NM3,01", "Cycle,0" });
+            File.WriteAllLines(Path.Combine(dir, CommonInfoName("newNMFileName")), new[] { "NM0,01", "NM1,01", "NM2,01", "NM3,01", "Cycle,0" });
             using (WaveUpdate form = new WaveUpdate())
             {
                 form.Show();
