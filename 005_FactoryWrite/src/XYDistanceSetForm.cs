@@ -23,8 +23,8 @@ namespace FactoryWrite
             InitializeComponent();
             // This runs after InitializeComponent, so it overrides the designer's maximum of
             // 10,000,000. The designer's minimum stays: -10,000,000 for Y and the default 0 for X.
-            m_NumericUpDown_X.Maximum = UInt32.MaxValue;
-            m_NumericUpDown_Y.Maximum = UInt32.MaxValue;
+            m_NumericUpDown_X.Maximum = Int32.MaxValue;
+            m_NumericUpDown_Y.Maximum = Int32.MaxValue;
         }
 
         private void XYDistanceSetForm_Load(object sender, EventArgs e)
@@ -58,8 +58,6 @@ namespace FactoryWrite
 
         private void m_Button_Set_Click(object sender, EventArgs e)
         {
-            // The explicit decimal-to-int cast throws OverflowException for values above
-            // Int32.MaxValue.
             int x = (int)m_NumericUpDown_X.Value;
             int y = (int)m_NumericUpDown_Y.Value;
             // The payload is X in bytes 0–3 and Y in bytes 4–7, in BitConverter's byte order. For
