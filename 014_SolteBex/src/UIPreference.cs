@@ -65,9 +65,10 @@ namespace SolteBex
             toolTip.SetToolTip(nud, text);
         }
 
-        /// <summary>Converts the box's range and value from oldUnit to newUnit.</summary>
+        /// <summary>Converts the box's range and value from oldUnit to newUnit, shown with two decimals.</summary>
         public static void OnFloatNumericUpDownUnitChanged(UILengthUnit newUnit, UILengthUnit oldUnit, NumericUpDown nud)
         {
+            nud.DecimalPlaces = 2;
             decimal f = (decimal)(PerInch(newUnit) / PerInch(oldUnit));
             decimal min = nud.Minimum * f, max = nud.Maximum * f, v = nud.Value * f;
             nud.Minimum = Math.Min(min, nud.Minimum);

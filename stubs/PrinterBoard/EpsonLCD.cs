@@ -173,7 +173,7 @@ namespace SolteBex
             int num = GetChannelNum();
             byte[] values = GetChanneParamValue(num);
             for (int i = 0; i < num; i++)
-                channels.Add(new ChannelInfo { Id = i, Name = GetChannelName(i), OriginalName = GetChannelNameDebug(i), Value = values[i], OriginalValue = values[i].ToString() });
+                channels.Add(new ChannelInfo { Id = i, Name = GetChannelName(i + 1), OriginalName = GetChannelNameDebug(i + 1), Value = values[i], OriginalValue = values[i].ToString() });
         }
         #endregion
 
