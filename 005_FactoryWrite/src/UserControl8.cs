@@ -222,12 +222,6 @@ namespace FactoryWrite
             }
             else
             {
-                WaveDataEx item = new WaveDataEx(this.m_WaveData);
-                AmplitudeHeadParameter amp = new AmplitudeHeadParameter(Convert.ToInt32((int) 0));
-                item.AddAmplitude(amp);
-                AmplitudeVoltageChange change = new AmplitudeVoltageChange(this.m_OriginalWaveSnips, this.m_WaveData.WaveDatas);
-                item.AddAmplitude(change);
-                this.m_Waves.Add(item);
                 Thread.Sleep(500);
                 // Values are rounded to 0.01 so that accumulated float steps do not leak into the
                 // wave.
@@ -239,6 +233,13 @@ namespace FactoryWrite
                 {
                     this.m_WaveData.NewWaveDatas[this.indexN].m_dVoltage_Cycle = Math.Round(this.currValue, 2);
                 }
+                // Built once the step's value is in, so the voltage change sent is this step's.
+                WaveDataEx item = new WaveDataEx(this.m_WaveData);
+                AmplitudeHeadParameter amp = new AmplitudeHeadParameter(Convert.ToInt32((int) 0));
+                item.AddAmplitude(amp);
+                AmplitudeVoltageChange change = new AmplitudeVoltageChange(this.m_OriginalWaveSnips, this.m_WaveData.WaveDatas);
+                item.AddAmplitude(change);
+                this.m_Waves.Add(item);
                 // The label always lists the standard voltage and the times of phases 1 to 4 of
                 // the selected wave, whichever value is being swept.
                 this.currStr = "(V)" + this.m_WaveData.NewWaveDatas[0].m_StandardVoltage.ToString() + " (W)" + (this.waveIdx + 1).ToString() + " (1)" + this.m_WaveData.NewWaveDatas[this.waveIdx * this.m_WavePhase_Number].m_dVoltage_Cycle.ToString() + " (2)" + this.m_WaveData.NewWaveDatas[(this.waveIdx * this.m_WavePhase_Number) + 1].m_dVoltage_Cycle.ToString() + " (3)" + this.m_WaveData.NewWaveDatas[(this.waveIdx * this.m_WavePhase_Number) + 2].m_dVoltage_Cycle.ToString() + " (4)" + this.m_WaveData.NewWaveDatas[(this.waveIdx * this.m_WavePhase_Number) + 3].m_dVoltage_Cycle.ToString() + " ";

@@ -16,7 +16,7 @@ namespace Tests.FactoryWrite
     public class WaveEditorTests : IDisposable
     {
         private readonly PrinterWrite _main;
-        private readonly Form _host = new Form();
+        private readonly VoltageLog _host = new VoltageLog();
 
         /// <summary>The board set up, then the main window shown, as each test starts.</summary>
         public WaveEditorTests()
@@ -149,6 +149,35 @@ namespace Tests.FactoryWrite
             Assert.Equal("18.0", imported);
             Assert.StartsWith("StartV,22,11,", File.ReadAllLines(file)[1]);
             Assert.True(File.Exists(Path.Combine(dir, CommonInfoName("newWaveFileName"))));
+        }
+
+        /// <summary>The editor's host form, noting each new voltage change (new end voltage of phase 1) on the board.</summary>
+        private sealed class VoltageLog : Form
+        {
+            public readonly List<float> Sent = new List<float>();
+
+            protected override void WndProc(ref Message m)
+            {
+                base.WndProc(ref m);
+                byte[] change = PrinterBoard.GetBlock("Amplitude");
+                if (change.Length > 5 && (Sent.Count == 0 || Sent[Sent.Count - 1] != BitConverter.ToSingle(change, 2)))
+                    Sent.Add(BitConverter.ToSingle(change, 2));
+            }
+        }
+
+        [Fact]
+        public void VoltageSweepSendsEachStepsVoltage()
+        {
+            UserControl8 editor = OpenEditor();
+            PrinterBoard.SetBlock("Amplitude", new byte[0]);
+            Get<RadioButton>(editor, "rBtnVoltage").Checked = true;
+            Get<NumericUpDown>(editor, "numCount").Value = 3;
+            Get<NumericUpDown>(editor, "numValue").Value = 0.5m;
+            Button auto = Get<Button>(editor, "btnAuto");
+            auto.PerformClick();
+            PumpUntil(() => auto.Enabled);
+            // 19.5, 20 and 20.5 V around the wave's 20 V; phase 1 ends at 50 %.
+            Assert.Equal(new[] { 9.75f, 10f, 10.25f }, _host.Sent);
         }
 
         private static string CommonInfoName(string field)
