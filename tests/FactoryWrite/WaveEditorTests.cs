@@ -168,8 +168,8 @@ namespace Tests.FactoryWrite
         [Fact]
         public void VoltageSweepSendsEachStepsVoltage()
         {
-            UserControl8 editor = OpenEditor();
             PrinterBoard.SetBlock("Amplitude", new byte[0]);
+            UserControl8 editor = OpenEditor();
             Get<RadioButton>(editor, "rBtnVoltage").Checked = true;
             Get<NumericUpDown>(editor, "numCount").Value = 3;
             Get<NumericUpDown>(editor, "numValue").Value = 0.5m;
