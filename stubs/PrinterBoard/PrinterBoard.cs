@@ -29,7 +29,7 @@ namespace SolteBex
 
         static PrinterBoard()
         {
-            Load(Path.Combine(Application.StartupPath, "Board.xml"));
+            Read(Path.Combine(Application.StartupPath, "Board.xml"));
         }
 
         /// <summary>Reads the record of type T (zeros before one was set).</summary>
@@ -101,7 +101,17 @@ namespace SolteBex
             {
                 m_Blocks.Clear();
                 m_Records.Clear();
+                CyUSB.BoardMemory.Clear();
                 m_Status = JetStatusEnum.READY;
+                Read(file);
+            }
+        }
+
+        /// <summary>Adds what the board file holds to the board (over what is there).</summary>
+        private static void Read(string file)
+        {
+            lock (m_Blocks)
+            {
                 m_File = File.Exists(file) ? file : null;
                 Dictionary<(int, ushort, ushort), byte[]> ep0 = new Dictionary<(int, ushort, ushort), byte[]>();
                 if (m_File != null)
@@ -139,7 +149,7 @@ namespace SolteBex
                 foreach (KeyValuePair<(int, ushort, ushort), byte[]> e in CyUSB.BoardMemory.All().OrderBy(e => e.Key))
                     board.Add(new XElement("Ep0", new XAttribute("Command", e.Key.Item1.ToString("X2")), new XAttribute("Value", e.Key.Item2.ToString("X4")),
                         new XAttribute("Index", e.Key.Item3.ToString("X4")), Hex(e.Value)));
-                board.Save(m_File);
+                new XDocument(new XComment(" The printer-board stand-in's board (stubs/PrinterBoard): read at start, written back on each write. "), board).Save(m_File);
             }
         }
 
@@ -159,7 +169,7 @@ namespace SolteBex
             }
         }
 
-        /// <summary>The serializer of a record type, its byte arrays written as hex.</summary>
+        /// <summary>The serializer of a record type, its byte arrays written as hex, other arrays as a list in one attribute.</summary>
         private static XmlSerializer Serializer(Type type)
         {
             if (!m_Serializers.TryGetValue(type, out XmlSerializer s))
@@ -176,6 +186,8 @@ namespace SolteBex
             foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
                 if (f.FieldType == typeof(byte[]))
                     hex.Add(type, f.Name, new XmlAttributes { XmlElements = { new XmlElementAttribute { DataType = "hexBinary" } } });
+                else if (f.FieldType.IsArray && f.FieldType.GetElementType().IsPrimitive)
+                    hex.Add(type, f.Name, new XmlAttributes { XmlAttribute = new XmlAttributeAttribute() });
                 else if (f.FieldType.IsValueType && !f.FieldType.IsPrimitive && !f.FieldType.IsEnum)
                     HexArrays(f.FieldType, hex);
         }
