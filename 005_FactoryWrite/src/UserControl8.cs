@@ -222,12 +222,6 @@ namespace FactoryWrite
             }
             else
             {
-                WaveDataEx item = new WaveDataEx(this.m_WaveData);
-                AmplitudeHeadParameter amp = new AmplitudeHeadParameter(Convert.ToInt32((int) 0));
-                item.AddAmplitude(amp);
-                AmplitudeVoltageChange change = new AmplitudeVoltageChange(this.m_OriginalWaveSnips, this.m_WaveData.WaveDatas);
-                item.AddAmplitude(change);
-                this.m_Waves.Add(item);
                 Thread.Sleep(500);
                 // Values are rounded to 0.01 so that accumulated float steps do not leak into the
                 // wave.
@@ -239,6 +233,13 @@ namespace FactoryWrite
                 {
                     this.m_WaveData.NewWaveDatas[this.indexN].m_dVoltage_Cycle = Math.Round(this.currValue, 2);
                 }
+                // Built once the step's value is in, so the voltage change sent is this step's.
+                WaveDataEx item = new WaveDataEx(this.m_WaveData);
+                AmplitudeHeadParameter amp = new AmplitudeHeadParameter(Convert.ToInt32((int) 0));
+                item.AddAmplitude(amp);
+                AmplitudeVoltageChange change = new AmplitudeVoltageChange(this.m_OriginalWaveSnips, this.m_WaveData.WaveDatas);
+                item.AddAmplitude(change);
+                this.m_Waves.Add(item);
                 // The label always lists the standard voltage and the times of phases 1 to 4 of
                 // the selected wave, whichever value is being swept.
                 this.currStr = "(V)" + this.m_WaveData.NewWaveDatas[0].m_StandardVoltage.ToString() + " (W)" + (this.waveIdx + 1).ToString() + " (1)" + this.m_WaveData.NewWaveDatas[this.waveIdx * this.m_WavePhase_Number].m_dVoltage_Cycle.ToString() + " (2)" + this.m_WaveData.NewWaveDatas[(this.waveIdx * this.m_WavePhase_Number) + 1].m_dVoltage_Cycle.ToString() + " (3)" + this.m_WaveData.NewWaveDatas[(this.waveIdx * this.m_WavePhase_Number) + 2].m_dVoltage_Cycle.ToString() + " (4)" + this.m_WaveData.NewWaveDatas[(this.waveIdx * this.m_WavePhase_Number) + 3].m_dVoltage_Cycle.ToString() + " ";
@@ -1246,20 +1247,20 @@ namespace FactoryWrite
 
         /// <summary>
         /// Uses the new analog and NM files when both exist, otherwise the old pair; one file of a
-        /// pair alone is not enough. WaveFileName must contain a backslash, or Substring throws.
+        /// pair alone is not enough. They are read from the folder of WaveFileName.
         /// </summary>
         public void m_Button_Import_Click(object sender, EventArgs e)
         {
             this.ControlsEnable(false);
             this.m_ImportOverFlag = false;
             string wf = this.WaveFileName;
-            string source = wf.Substring(0, wf.LastIndexOf('\\'));
+            string source = Path.GetDirectoryName(wf);
             this.strOpenFilePath = source;
-            string str3 = source + @"\" + CommonInfo.newWaveFileName;
-            string str4 = source + @"\" + CommonInfo.newNMFileName;
-            string str5 = source + @"\" + CommonInfo.newWaveAnalogFileName;
-            string str6 = source + @"\" + CommonInfo.oldWaveFileName;
-            string str7 = source + @"\" + CommonInfo.oldNMFileName;
+            string str3 = Path.Combine(source, CommonInfo.newWaveFileName);
+            string str4 = Path.Combine(source, CommonInfo.newNMFileName);
+            string str5 = Path.Combine(source, CommonInfo.newWaveAnalogFileName);
+            string str6 = Path.Combine(source, CommonInfo.oldWaveFileName);
+            string str7 = Path.Combine(source, CommonInfo.oldNMFileName);
             if (File.Exists(str5) && File.Exists(str4))
             {
                 this.m_WaveData.ParseWaveDataFromLocalFile_Analog(this.HBTypeName, str5);
@@ -1397,13 +1398,13 @@ namespace FactoryWrite
 
         /// <summary>
         /// Recomputes digital voltages and integer cycles from the percentages, then the NM table,
-        /// then writes three CSV files. The analog one holds volts and the other holds digital
-        /// values.
+        /// then writes three CSV files into the folder of WaveFileName. The analog one holds volts
+        /// and the other holds digital values.
         /// </summary>
         private void m_Button_Save_Click(object sender, EventArgs e)
         {
             this.ControlsEnable(false);
-            string path = this.strOpenFilePath;
+            string path = Path.GetDirectoryName(this.WaveFileName);
           
             this.WaveDebugInfos.Clear();
             this.WaveDebugAnalogInfos.Clear();
@@ -1477,9 +1478,9 @@ namespace FactoryWrite
             }
             try
             {
-                this.m_WaveData.SaveWaveDataToCsvFile(this.WaveDebugInfos, path + @"\" + CommonInfo.newWaveFileName);
-                this.m_WaveData.SaveWaveDataToCsvFile(this.WaveDebugAnalogInfos, path + @"\" + CommonInfo.newWaveAnalogFileName);
-                this.m_WaveData.SaveNMDataToCsvFile(this.NMDebugInfos, path + @"\" + CommonInfo.newNMFileName);
+                this.m_WaveData.SaveWaveDataToCsvFile(this.WaveDebugInfos, Path.Combine(path, CommonInfo.newWaveFileName));
+                this.m_WaveData.SaveWaveDataToCsvFile(this.WaveDebugAnalogInfos, Path.Combine(path, CommonInfo.newWaveAnalogFileName));
+                this.m_WaveData.SaveNMDataToCsvFile(this.NMDebugInfos, Path.Combine(path, CommonInfo.newNMFileName));
             }
             catch (Exception exception)
             {
