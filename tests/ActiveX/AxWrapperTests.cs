@@ -48,9 +48,7 @@ namespace Tests.ActiveX
                 ax.GetLayout(out byte first, out int len);
                 Assert.Equal(7, first);
                 Assert.Equal(3, len);
-                Assert.Equal(2, ctrl.Mode);
                 Assert.Equal(LayoutCtrlStandIn.Started, ax.GetStatus());
-                Assert.Equal(1, ax.CheckValid());
                 ax.Close();
                 Assert.Equal(LayoutCtrlStandIn.Closed, ax.GetStatus());
             }

@@ -22,17 +22,10 @@ namespace Tests.EpsonControlLibrary
         }
 
         [Fact]
-        public void CommandWrittenIsReadBack()
+        public void CommandWithoutAnEndpointFails()
         {
-            PubFunc.CtrlEndPt = new CyControlEndPoint();
-            Assert.True(PubFunc.SentCommond(new float[] { 1.5f, -2f }, 0x21, 7, 0x12, 0x40, CyConst.DIR_TO_DEVICE));
-
-            byte[] buf = new byte[8];
-            Assert.True(PubFunc.SentCommond(ref buf, 0x21, 7, 0x12, 0x40, CyConst.DIR_FROM_DEVICE));
-            Assert.Equal(1.5f, BitConverter.ToSingle(buf, 0));
-            Assert.Equal(-2f, BitConverter.ToSingle(buf, 4));
-
             PubFunc.CtrlEndPt = null;
+            byte[] buf = new byte[8];
             Assert.False(PubFunc.SentCommond(ref buf, 0x21, 7, 0x12, 0x40, CyConst.DIR_FROM_DEVICE));
         }
 

@@ -66,7 +66,7 @@ namespace Tests.SetupHelpLibrary
         public void CommitWithoutSourceFails()
         {
             string dst = NewFolder();
-            Assert.ThrowsAny<Exception>(() => Commit("targ=" + dst + "//"));
+            Assert.Throws<NullReferenceException>(() => Commit("targ=" + dst + "//"));
         }
     }
 }

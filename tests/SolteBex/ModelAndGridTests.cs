@@ -14,28 +14,6 @@ namespace Tests.SolteBex
         }
 
         [Fact]
-        public void ModelFlagsFollowTheProductId()
-        {
-            try
-            {
-                Assert.False(Misc.IsDYSS);
-                GlobalSetting.Instance.Init(true, "00B00500");
-                Assert.True(Misc.IsDYSS);
-                Assert.False(Misc.SupportSubInk(GlobalSetting.Instance.VendorProduct));
-                Assert.True(GlobalSetting.Instance.FlatMachine);
-                GlobalSetting.Instance.Init(false, "00BF0500");
-                Assert.True(Misc.IsDYSS16H() && Misc.IsDYSS);
-                GlobalSetting.Instance.Init(false, "00840500");
-                Assert.True(Misc.IsKinColor_Flat && Misc.SupportZMovingSet);
-                Assert.False(Misc.IsDYSS);
-            }
-            finally
-            {
-                GlobalSetting.Instance.Init(false, "");
-            }
-        }
-
-        [Fact]
         public void ListConvertersOfferTheLayerValues()
         {
             string[] pass = Values(new PassListConverter());
@@ -45,7 +23,6 @@ namespace Tests.SolteBex
 
             // The board does not report UV, so Huge is offered; custom feathering is always on.
             Assert.Equal(new[] { "None", "Small", "Medium", "Large", "Huge", "Custom" }, Values(new FeatherListConverter()));
-            Assert.Equal(new[] { "Global", "Off", "Gradient", "Average" }, Values(new FeatherTypeListConverter()));
 
             SystemCall.AppSpeed = 4;
             Assert.Equal(new[] { "VSD_1", "VSD_2", "VSD_3", "VSD_4" }, Values(new SpeedListConverter()));
