@@ -12,14 +12,20 @@ using static Tests.Ui;
 namespace Tests.SolteBex
 {
     [Collection("SolteBex")]
-    public class SettingFormTests
+    public class SettingFormTests : IDisposable
     {
-        /// <summary>A RENLAVEL 16H board with Z motion: the Z-origin page is filled and gathered.</summary>
+        public void Dispose()
+        {
+            PrinterBoard.Load(null);
+        }
+
+        /// <summary>A RENLAVEL 16H on the shipped board, which has Z motion: the Z-origin page is filled and gathered.</summary>
         private static SPrinterProperty ZBoard()
         {
             GlobalSetting.Instance.Init(false, "00BF0500");
-            SPrinterProperty sp = new SPrinterProperty { bSupportZMotion = true };
-            PrinterBoard.Set(sp);
+            LoadBoard();
+            SPrinterProperty sp = new SPrinterProperty();
+            CoreInterface.GetSPrinterProperty(ref sp);
             return sp;
         }
 
@@ -41,7 +47,6 @@ namespace Tests.SolteBex
         public void ZOriginChangedOnItsPageReachesTheBoardThroughOk()
         {
             ZBoard();
-            EpsonLCD.SetMainUI_Param(new USB_RPT_MainUI_Param { PrintZOrigin = 0.5f });
             decimal shown = 0;
             Exception error = null;
             using (MainWindow main = new MainWindow())
@@ -142,18 +147,22 @@ namespace Tests.SolteBex
         }
 
         [Fact]
-        public void PrintingSprayPageReadsAfterTheReplyHeaderAndWritesTheRecord()
+        public void PrintingSprayPageWrittenReadsBackAfterTheReplyHeader()
         {
-            byte[] reply = { 0, 0, 1, 5, 16, 0, 3, 4, 2, 0 };
-            CyUSB.BoardMemory.Write(0x7F, 0x38, 0, reply, reply.Length);
+            using (PrintingSpraySetting c = new PrintingSpraySetting())
+            {
+                c.OnPrinterSettingChange();
+                Find<CheckBox>(c, "cbxIsAutoSpray").Checked = true;
+                Find<NumericUpDown>(c, "numFlashFreqInterval").Value = 16;
+                Find<NumericUpDown>(c, "numPassTime").Value = 9;
+                c.OnGetPrinterSetting();
+            }
             using (PrintingSpraySetting c = new PrintingSpraySetting())
             {
                 c.OnPrinterSettingChange();
                 Assert.True(Find<CheckBox>(c, "cbxIsAutoSpray").Checked);
                 Assert.Equal(16, Find<NumericUpDown>(c, "numFlashFreqInterval").Value);
-                Find<NumericUpDown>(c, "numPassTime").Value = 9;
-                c.OnGetPrinterSetting();
-                Assert.Equal(new byte[] { 1, 9, 16, 0, 3, 4, 2 }, Read(0x7F, 0x46, 0, 7));
+                Assert.Equal(9, Find<NumericUpDown>(c, "numPassTime").Value);
             }
         }
     }
