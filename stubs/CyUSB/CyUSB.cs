@@ -55,6 +55,7 @@ namespace CyUSB
             (0x7F, 36, -1, 28, 0),      // parameter block at an address (origin offset, speeds)
             (0x7F, 87, 0, 74, 2),       // XY distance
             (0x7F, 0x46, 0, 0x38, 2),   // printing spray
+            (0x7F, 79, 0, 68, 0),       // closed nozzles of each group
             (122, 1, -1, 1, 2),         // double Y axis
             (0x5C, -1, -1, -1, 2),      // temperatures (targets, sub ink boxes)
             (0x92, -1, -1, -1, 2),      // media control, margin white X, negative pressure

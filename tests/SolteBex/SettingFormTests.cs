@@ -173,24 +173,25 @@ namespace Tests.SolteBex
         // The pages below are driven directly, as SettingForm does.
 
         [Fact]
-        public void CloseGroupNozzlePageReadsTheGroupsAndGathersThemSwapped()
+        public void CloseGroupNozzlePageGathersTheGroupsSwappedAndReadsThemBack()
         {
             SFWFactoryData fd = new SFWFactoryData { eColorOrder = new byte[16], m_nReserve = new byte[32], m_nGroupNum = 2 };
             CoreInterface.SetFWFactoryData(ref fd);
-            byte[] groups = new byte[8];
-            groups[0] = 3;
-            groups[1] = 5;
-            CyUSB.BoardMemory.Write(127, 68, 0, groups, groups.Length);
+            SPrinterSetting ss = new SPrinterSetting();
             using (CloseGroupNozzle c = new CloseGroupNozzle())
             {
-                SPrinterSetting ss = new SPrinterSetting();
                 c.OnPrinterSettingChange(ss);
                 Assert.Equal(2, Find<ListBox>(c, "listGroup").Items.Count);
-                Assert.Equal(5, Find<NumericUpDown>(c, "numDown").Value);
                 Find<NumericUpDown>(c, "numUp").Value = 4;
+                Find<NumericUpDown>(c, "numDown").Value = 5;
                 c.OnGetPrinterSetting(ref ss);
                 Assert.Equal(5 + (4 << 16), ss.sBaseSetting.validnum[0]);
-                Assert.Equal(new byte[] { 4, 5 }, Read(127, 79, 0, 8).Take(2));
+            }
+            using (CloseGroupNozzle c = new CloseGroupNozzle())
+            {
+                c.OnPrinterSettingChange(ss);
+                Assert.Equal(4, Find<NumericUpDown>(c, "numUp").Value);
+                Assert.Equal(5, Find<NumericUpDown>(c, "numDown").Value);
             }
         }
 
