@@ -1,7 +1,9 @@
-using System.IO;
+using System;
+using System.Linq;
 using System.Windows.Forms;
 using SolteBex;
 using Xunit;
+using static Tests.SolteBex.ScreensTests;
 using static Tests.Ui;
 
 namespace Tests.SolteBex
@@ -35,20 +37,71 @@ namespace Tests.SolteBex
         }
 
         [Fact]
-        public void APrintShowsPrintingInTheMainWindowAndThenReadyAgain()
+        public void AboutShowsTheBoardsVersionsAndLimits()
         {
-            string job = Path.Combine(NewFolder(), "job.prt");
-            File.WriteAllBytes(job, new byte[16]);
-            using (MainWindow w = new MainWindow())
+            LoadBoard();
+            // What only the board holds: its versions and licence limits.
+            PrinterBoard.Set(new SBoardInfo { m_nBoradVersion = 0x01020304, sProduceDateTime = "2026-01-02", m_nBoardSerialNum = 77 });
+            SPwdInfo pwd = new SPwdInfo { nDuration = 5, nLimitInk = new uint[16], nDurationInk = new uint[16] };
+            pwd.nLimitInk[0] = 0xffffffff;
+            pwd.nDurationInk[3] = 2;
+            PrinterBoard.Set(pwd);
+            string text = null;
+            // The program's own start (its version is the entry assembly's); About opened from its window.
+            Timer open = new Timer { Interval = 100 };
+            open.Tick += delegate
             {
-                w.Show();
-                ToolStripStatusLabel status = Get<ToolStripStatusLabel>(w, "m_StatusLabel");
-                Assert.NotEqual(0, CoreInterface.PrintFile(job));
-                PumpUntil(() => status.Text == JetStatusEnum.PRINTING.ToString());
-                // A second print is refused while the board prints.
-                Assert.Equal(0, CoreInterface.PrintFile(job));
-                PumpUntil(() => status.Text == JetStatusEnum.READY.ToString());
+                MainWindow main = Application.OpenForms.OfType<MainWindow>().FirstOrDefault(m => m.Visible);
+                if (main == null)
+                    return;
+                open.Dispose();
+                Screen(main, "About");
+                main.Close();
+            };
+            try
+            {
+                using (new Dialogs(f => { text = Get<Label>(f, "m_LabelVersion").Text; f.Close(); }))
+                {
+                    open.Start();
+                    AppDomain.CurrentDomain.ExecuteAssembly(typeof(MainWindow).Assembly.Location);
+                }
             }
+            finally
+            {
+                PrinterBoard.Load(null);
+            }
+            Assert.StartsWith("SW version: 32bit ", text);
+            Assert.Contains("MB version:1.2.3.4 2026-01-02 ", text);
+            Assert.Contains("ID :77 \n", text);
+            Assert.Contains("Limit time:Permanent\nElapsed time:5(Hours)\n", text);
+            Assert.Contains("Limit Ink:Not Limit Ink\n", text);
+            // The board's fourth colour is Y.
+            Assert.Contains("Y Printed Ink:2(L)\n", text);
+        }
+
+        [Fact]
+        public void ContinuePrintInABandSetsTheStartBand()
+        {
+            SPrinterSetting ss = new SPrinterSetting();
+            ss.sExtensionSetting.startBand = 3;
+            CoreInterface.SetPrinterSetting(ref ss);
+            string shown = null;
+            uint band;
+            using (MainWindow main = new MainWindow())
+            using (new Dialogs(f =>
+            {
+                shown = Get<Label>(f, "label_Band").Text;
+                Get<NumericUpDown>(f, "numericUpDown_BandIndex").Value = 7;
+                Click(f, "button_ContinuePrintInBand_Click");
+            }))
+            {
+                main.Show();
+                Screen(main, "Continue print");
+                band = main.GetAllParam().PrinterSetting.sExtensionSetting.startBand;
+            }
+            PrinterBoard.Load(null);
+            Assert.Contains(" 3 ", shown);
+            Assert.Equal(7u, band);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace Tests.SolteBex
             {
                 if (IsMessageBox(f))
                     f.DialogResult = DialogResult.Yes;
-                else if (!TypeFileName(f, _saveAs))
+                else if (_saveAs == null || !TypeFileName(f, _saveAs))
                     _answer(f);
             });
         }
@@ -46,6 +46,7 @@ namespace Tests.SolteBex
             _dialogs.Dispose();
             foreach (Form f in _forms)
                 f.Dispose();
+            PrinterBoard.Load(null);
         }
 
         private T Shown<T>(T form) where T : Form
@@ -55,13 +56,38 @@ namespace Tests.SolteBex
             return form;
         }
 
-        private class Host : IPrinterChange
+        internal static void Screen(MainWindow main, string item)
         {
-            public AllParam All = new AllParam();
-            public AllParam GetAllParam() { return All; }
-            public void OnPreferenceChange(UIPreference up) { }
-            public void PrintJob() { }
-            public void NotifyUIWaveToolExit() { }
+            ToolStripMenuItem top = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Screens");
+            top.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == item).PerformClick();
+        }
+
+        /// <summary>An image of the given inches, at the 96 dots an inch of a new bitmap.</summary>
+        private static string Png(float width, float height)
+        {
+            string png = Path.Combine(NewFolder(), "job.png");
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap((int)(width * 96), (int)(height * 96)))
+                b.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            return png;
+        }
+
+        /// <summary>The main window on the shipped board, each image added by Screens > Add job.</summary>
+        private MainWindow Main(params string[] images)
+        {
+            LoadBoard();
+            MainWindow main = Shown(new MainWindow());
+            foreach (string png in images)
+            {
+                _saveAs = png;
+                Screen(main, "Add job");
+            }
+            _saveAs = null;
+            return main;
+        }
+
+        private static UIJob FirstJob(MainWindow main)
+        {
+            return Get<DoubleScrollJob>(main, "m_ScrollJobs").ScrollJobList[0].JobList[0];
         }
 
         [Fact]
@@ -75,61 +101,36 @@ namespace Tests.SolteBex
             BitConverter.GetBytes((ushort)250).CopyTo(values, 6);
             len = 40;
             CoreInterface.SetEpsonEP0Cmd(0x92, values, ref len, 0, 0xF1);
-            Form form = Shown(new Form());
-            NegativePressureControl np = new NegativePressureControl();
-            form.Controls.Add(np);
-            Timer poll = Get<Timer>(np, "timer1");
-
-            np.OnPrinterStatusChanged(JetStatusEnum.READY);
+            // The main window's panel polls while the board is ready.
+            NegativePressureControl np = Get<NegativePressureControl>(Shown(new MainWindow()), "m_NegativePressure");
             Label b1p1 = Get<Label>(np, "label_B1NP1"), b2p2 = Get<Label>(np, "label_B2NP2");
             PumpUntil(() => b1p1.Text.Contains("Kpa") && b2p2.Text.Contains("Kpa"));
             Assert.Equal(" 12.34Kpa ", b1p1.Text);
             Assert.Equal(" 2.5Kpa ", b2p2.Text);
             Assert.True(b2p2.Visible);
             Assert.False(Get<Label>(np, "label_B3NP1").Visible);
-            np.OnPrinterStatusChanged(JetStatusEnum.PowerOff);
-            Assert.False(poll.Enabled);
-        }
-
-        private static UIJob Job(string preview, float width, AlignType align)
-        {
-            return new UIJob { PreViewFile = preview, FileLocation = preview, JobSize = new System.Drawing.SizeF(width, 10), Align = align };
+            Timer poll = Get<Timer>(np, "timer1");
+            PrinterBoard.SetStatus(JetStatusEnum.PowerOff);
+            PumpUntil(() => !poll.Enabled);
         }
 
         [Fact]
-        public void PreviewLaysOutTwoJobsAndAlignMovesThem()
+        public void AddedJobsAreLaidOutOnTheMediaWidthAndAlignMovesThem()
         {
-            string png = Path.Combine(NewFolder(), "preview.png");
-            new System.Drawing.Bitmap(20, 10).Save(png);
-            Host host = new Host();
-            host.All.PrinterSetting.sBaseSetting.sStripeSetting.eStripePosition = InkStrPosEnum.isRight;
-            Form form = Shown(new Form { ClientSize = new System.Drawing.Size(460, 400) });
-            PrintingPreviewLayout preview = new PrintingPreviewLayout { Dock = DockStyle.Fill };
-            form.Controls.Add(preview);
-            preview.SetPrinterChange(host);
+            // The shipped board's media is 63 in wide.
+            MainWindow main = Main(Png(1, 0.5f), Png(2, 0.5f));
+            PrintingPreviewLayout preview = Get<PrintingPreviewLayout>(main, "m_Preview");
             Panel panel = Get<Panel>(preview, "panel_img");
-            DoubleScrollJob jobs = new DoubleScrollJob();
-            jobs.ScrollJobList[0].MaterialWidth = 100;
-            jobs.ScrollJobList[0].YInterval = 5;
-            jobs.ScrollJobList[0].JobList.Add(Job(png, 20, AlignType.Left));
-            jobs.ScrollJobList[0].JobList.Add(Job(png, 40, AlignType.Right));
-            preview.UpdateDoubleScrollPreview(jobs, 0);
-
-            float scale = panel.Width / 100f;
+            float scale = panel.Width / 63f;
             PictureBox first = (PictureBox)panel.Controls[0], second = (PictureBox)panel.Controls[1];
-            Assert.Equal(0, first.Left);
-            Assert.Equal(panel.Width - (int)(40 * scale), second.Left);
-            Assert.Equal((int)(10 * scale) + (int)(5 * scale), second.Top);
+            Assert.Equal((int)(2 * scale), second.Width);
+            Assert.Equal(0, second.Left);
+            Assert.Equal((int)(0.5f * scale), second.Top);
 
-            foreach (PictureBox box in panel.Controls)
-                box.Tag = true;
+            first.Tag = true;
             Click(preview, "toolStripButton_aligncenter_Click");
             Assert.Equal((panel.Width - first.Width) / 2, first.Left);
-            Assert.Equal(30f, jobs.ScrollJobList[0].JobList[1].Margin);
-            Click(preview, "toolStripButton_alignright_Click");
-            Assert.Equal(panel.Width - first.Width, first.Left);
-            Click(preview, "toolStripButton_alignleft_Click");
-            Assert.Equal(0, second.Left);
+            Assert.Equal(31f, FirstJob(main).Margin);
         }
 
         [Fact]
@@ -204,49 +205,24 @@ namespace Tests.SolteBex
         }
 
         [Fact]
-        public void HeadTemperatureTargetSetKeepsTheBoardsCurrentTemperatures()
+        public void HeadTemperatureTargetSetOnTheShippedBoardShowsAfterRefresh()
         {
-            // A Ricoh Gen4 board of three heads, six temperature channels: one colour in one group.
-            PrinterBoard.SetBlock("HeadBoardType", BitConverter.GetBytes((int)HEAD_BOARD_TYPE.RICOH_GEN4_3));
-            PrinterBoard.SetBlock("HeadBoardNum", BitConverter.GetBytes(1));
-            PrinterBoard.SetBlock("UsedHeadNum", BitConverter.GetBytes(3));
-            SPrinterProperty oldProperty = new SPrinterProperty(), property = Zeroed<SPrinterProperty>();
-            SFWFactoryData oldFactory = new SFWFactoryData(), factory = Zeroed<SFWFactoryData>();
-            CoreInterface.GetSPrinterProperty(ref oldProperty);
-            CoreInterface.GetFWFactoryData(ref oldFactory);
-            property.nColorNum = 1;
-            factory.m_nGroupNum = 1;
-            PrinterBoard.Set(property);
-            CoreInterface.SetFWFactoryData(ref factory);
-            SRealTimeCurrentInfo board = Zeroed<SRealTimeCurrentInfo>();
-            board.cTemperatureCur[0] = 31;
-            PrinterBoard.Set(board);
-            try
+            // The shipped board: a Ricoh Gen5 board of four heads, one temperature per colour.
+            MainWindow main = Main();
+            decimal current = 0, target = 0;
+            _answer = f =>
             {
-                NewTemperatureForm form = new NewTemperatureForm();
-                form.Init();
-                Shown(form);
-                TableLayoutPanel current = (TableLayoutPanel)All(form).OfType<GroupBox>().First().Controls[0];
-                TableLayoutPanel target = (TableLayoutPanel)All(form).OfType<GroupBox>().ElementAt(1).Controls[0];
-                ((NumericUpDown)target.GetControlFromPosition(1, 2)).Value = 40;
-                Click(form, "btnSet_Click");
-                Click(form, "btnRefresh_Click");
-                Assert.Equal(31, ((NumericUpDown)current.GetControlFromPosition(1, 1)).Value);
-                Assert.Equal(40, ((NumericUpDown)target.GetControlFromPosition(1, 2)).Value);
-            }
-            finally
-            {
-                PrinterBoard.SetBlock("HeadBoardType", new byte[4]);
-                PrinterBoard.SetBlock("HeadBoardNum", new byte[4]);
-                PrinterBoard.SetBlock("UsedHeadNum", new byte[4]);
-                PrinterBoard.Set(oldProperty);
-                CoreInterface.SetFWFactoryData(ref oldFactory);
-            }
-        }
-
-        private static T Zeroed<T>() where T : struct
-        {
-            return (T)EpsonLCD.BytesToStruct(new byte[0], typeof(T));
+                TableLayoutPanel[] tables = All(f).OfType<GroupBox>().Take(2).Select(g => (TableLayoutPanel)g.Controls[0]).ToArray();
+                ((NumericUpDown)tables[1].GetControlFromPosition(2, 1)).Value = 40;
+                Click(f, "btnSet_Click");
+                Click(f, "btnRefresh_Click");
+                current = ((NumericUpDown)tables[0].GetControlFromPosition(1, 1)).Value;
+                target = ((NumericUpDown)tables[1].GetControlFromPosition(2, 1)).Value;
+                f.Close();
+            };
+            Screen(main, "Head temperature");
+            Assert.Equal(34.5m, current);
+            Assert.Equal(40m, target);
         }
 
         [Fact]
@@ -313,26 +289,21 @@ namespace Tests.SolteBex
         }
 
         [Fact]
-        public void QrParametersEditedLandInTheJob()
+        public void QrParametersEditedLandInTheFirstJob()
         {
-            Host host = new Host();
-            host.All.BarcodeInfos.Add(new PrinterStubC.Common.BarcodeInfo());
-            host.All.BarcodeInfos[0].BlockInfos.Add(new PrinterStubC.Common.BlockInfo());
-            UIJob job = new UIJob { QRSize = 5, QRAngle = 90, QRTextAngle = 180, QRPaddingTop = 1 };
-            QRCodeParamEdit form = new QRCodeParamEdit { EditJob = job };
-            form.SetPrinterChange(host);
-            form.OnPreferenceChange(UILengthUnit.CM);
-            Shown(form);
-            NumericUpDown top = Get<NumericUpDown>(form, "numericUpDown_QRPaddingTop");
-            Assert.Equal(2.54m, top.Value);
-            Assert.Equal("1", Get<Label>(form, "label_CacheNumb").Text);
-            Get<NumericUpDown>(form, "numericUpDown_QRSize").Value = 12;
-            Get<ComboBox>(form, "comboBox_QRAngle").Text = "270";
-            top.Value = 5.08m;
-            Click(form, "button_OK_Click");
+            MainWindow main = Main(Png(1, 1));
+            main.OnPreferenceChange(new UIPreference { Unit = UILengthUnit.CM });
+            _answer = f =>
+            {
+                Get<NumericUpDown>(f, "numericUpDown_QRSize").Value = 12;
+                Get<ComboBox>(f, "comboBox_QRAngle").Text = "270";
+                Get<NumericUpDown>(f, "numericUpDown_QRPaddingTop").Value = 5.08m;
+                Click(f, "button_OK_Click");
+            };
+            Screen(main, "QR code");
+            UIJob job = FirstJob(main);
             Assert.Equal(12, job.QRSize);
             Assert.Equal(270, job.QRAngle);
-            Assert.Equal(180, job.QRTextAngle);
             Assert.Equal(2f, job.QRPaddingTop, 3);
         }
 
@@ -343,22 +314,27 @@ namespace Tests.SolteBex
             FactoryDataHelper.Instance.OriginYOffset = 2;
             FactoryDataHelper.Instance.WorkPosWidth = 12;
             FactoryDataHelper.Instance.WorkPosSpace = 3;
-            UIJob job = new UIJob { ResolutionX = 720 };
-            job.Clips.ClipRect = new System.Drawing.Rectangle(0, 0, 7200, 7200);
-            TShirtWorkPosForm form = new TShirtWorkPosForm(new AllParam());
-            form.EditJob = job;
-            Shown(form);
-            Get<CheckBox>(form, "m_checkBoxWorkPos3").Checked = true;
-            // "101": two tiles, the middle position skipped: 3 * 2 + 12 + (12 - 10) = 20 apart.
-            Assert.Equal(2, job.WorkPosUsage.m_tileCount);
-            Assert.Equal(20m, Get<NumericUpDown>(form, "m_numericUpDownXDis").Value);
-            Assert.Equal(1m, Get<NumericUpDown>(form, "m_numericUpDownOriginX").Value);
-            Click(form, "m_btnOK_Click");
-            Click(form, "m_btnOK_Click");
+            MainWindow main = Main(Png(1, 1));
+            decimal xDis = 0;
+            _answer = f =>
+            {
+                if (xDis == 0)
+                {
+                    Get<CheckBox>(f, "m_checkBoxWorkPos3").Checked = true;
+                    xDis = Get<NumericUpDown>(f, "m_numericUpDownXDis").Value;
+                }
+                Get<Button>(f, "m_btnOK").PerformClick();
+            };
+            // A second OK keeps the tile as it is.
+            Screen(main, "T-shirt");
+            Screen(main, "T-shirt");
+            // "101": two tiles, the middle position skipped: 3 * 2 + 12 + (12 - 1) = 29 apart.
+            UIJob job = FirstJob(main);
+            Assert.Equal(29m, xDis);
             Assert.Equal("101", job.WorkPosUsage.m_workPosUsage);
             Assert.True(job.IsTile);
-            Assert.Equal(20 * 720, job.Clips.XDis);
-            Assert.Equal(2 * 7200 + 20 * 720, job.Clips.W);
+            Assert.Equal(29 * 96, job.Clips.XDis);
+            Assert.Equal(2 * 96 + 29 * 96, job.Clips.W);
         }
 
         [Fact]

@@ -144,7 +144,7 @@ namespace Tests.SolteBexTcpIp
     public class MainWindowServerTests
     {
         [Fact]
-        public void TcpPrintRequestPrintsTheFirstJobIntoHistory()
+        public void TcpPrintRequestPrintsTheFirstJobShowingItAndIntoHistory()
         {
             string old = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Ui.NewFolder();
@@ -169,7 +169,11 @@ namespace Tests.SolteBexTcpIp
                     byte[] reply = new byte[64];
                     Assert.Equal("FENRORA:10,TAIL", Encoding.ASCII.GetString(reply, 0, stream.Read(reply, 0, reply.Length)));
                 }
+                // The main window shows the print, then ready again, and keeps it in the history.
+                System.Windows.Forms.ToolStripStatusLabel status = Ui.Get<System.Windows.Forms.ToolStripStatusLabel>(w, "m_StatusLabel");
+                Ui.PumpUntil(() => status.Text == JetStatusEnum.PRINTING.ToString());
                 Ui.PumpUntil(() => File.Exists(History.FileName));
+                Assert.Equal(JetStatusEnum.READY.ToString(), status.Text);
                 Assert.Contains("," + png + ",False,", File.ReadAllLines(History.FileName)[1]);
             }
             finally
@@ -177,6 +181,45 @@ namespace Tests.SolteBexTcpIp
                 w.Close();
                 PrinterBoard.Load(null);
                 Environment.CurrentDirectory = old;
+            }
+        }
+
+        [Fact]
+        public void MarkServerAsksTheConnectedCameraForTheMark()
+        {
+            Ui.LoadBoard();
+            SPrinterSetting ss = new SPrinterSetting();
+            CoreInterface.GetPrinterSetting(ref ss);
+            ss.sBaseSetting.bUsedMark = 1;
+            CoreInterface.SetPrinterSetting(ref ss);
+            MainWindow w = new MainWindow();
+            try
+            {
+                Ui.WithDialogs(w.Show);
+                object mark = Ui.Get<object>(w, "m_TcpIPMark");
+                using (TcpClient camera = new TcpClient("127.0.0.1", 9002))
+                {
+                    Ui.PumpUntil(() => (bool)mark.GetType().GetMethod("CheckCamera").Invoke(mark, null));
+                    string asked = null;
+                    Thread answer = new Thread(() =>
+                    {
+                        NetworkStream stream = camera.GetStream();
+                        byte[] request = new byte[64];
+                        asked = Encoding.ASCII.GetString(request, 0, stream.Read(request, 0, request.Length));
+                        byte[] reply = Encoding.ASCII.GetBytes("FENRORA:3 12.5,8");
+                        stream.Write(reply, 0, reply.Length);
+                    });
+                    answer.Start();
+                    object[] xy = { 0f, 0f };
+                    Assert.True((bool)mark.GetType().GetMethod("CheckMark").Invoke(mark, xy));
+                    Assert.Equal("FENRORA:1,TAIL", asked);
+                    Assert.Equal(new object[] { 12.5f, 8f }, xy);
+                }
+            }
+            finally
+            {
+                w.Close();
+                PrinterBoard.Load(null);
             }
         }
     }
