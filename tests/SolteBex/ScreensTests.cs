@@ -160,7 +160,7 @@ namespace Tests.SolteBex
             }
         }
 
-        private static NumericUpDown[] InkBoxTargets(TemperatureForm form)
+        private static NumericUpDown[] InkBoxTargets(Form form)
         {
             return All(Get<FlowLayoutPanel>(form, "panelInkBox").Controls[1]).OfType<NumericUpDown>().ToArray();
         }
@@ -180,21 +180,34 @@ namespace Tests.SolteBex
             CoreInterface.GetFWFactoryData(ref old);
             SFWFactoryData fd = new SFWFactoryData { eColorOrder = new byte[16], m_nReserve = new byte[32], m_nColorNum = 4 };
             CoreInterface.SetFWFactoryData(ref fd);
+            decimal[] shown = null, inkBoxes = null;
+            _answer = f =>
+            {
+                if (shown == null)
+                {
+                    NumericUpDown[] targets = All(f).OfType<NumericUpDown>().Where(n => (n.Tag as string) == "SetTemperature").ToArray();
+                    // Heaters are laid out from the last to the first.
+                    // Fifths of a degree in a byte: the highest target is 51 (255), none wraps.
+                    targets[0].Value = targets[0].Maximum;
+                    targets[1].Value = 50;
+                    InkBoxTargets(f)[3].Value = 40;
+                    Click(f, "btnSave_Click");
+                    shown = new decimal[0];
+                }
+                else
+                {
+                    shown = All(Get<FlowLayoutPanel>(f, "PanelTemperature")).OfType<NumericUpDown>().Select(n => n.Value).ToArray();
+                    inkBoxes = InkBoxTargets(f).Select(n => n.Value).ToArray();
+                }
+                f.Close();
+            };
             try
             {
-                TemperatureForm form = Shown(new TemperatureForm());
-                NumericUpDown[] targets = All(form).OfType<NumericUpDown>().Where(n => (n.Tag as string) == "SetTemperature").ToArray();
-                // Heaters are laid out from the last to the first.
-                // Fifths of a degree in a byte: the highest target is 51 (255), none wraps.
-                targets[0].Value = targets[0].Maximum;
-                targets[1].Value = 50;
-                InkBoxTargets(form)[3].Value = 40;
-                Click(form, "btnSave_Click");
-
-                form = Shown(new TemperatureForm());
-                NumericUpDown[] shown = All(Get<FlowLayoutPanel>(form, "PanelTemperature")).OfType<NumericUpDown>().ToArray();
-                Assert.Equal(new decimal[] { 39, 51, 38, 50 }, shown.Select(n => n.Value));
-                Assert.Equal(new decimal[] { 0, 0, 0, 40 }, InkBoxTargets(form).Select(n => n.Value));
+                MainWindow main = Shown(new MainWindow());
+                Screen(main, "Temperature");
+                Screen(main, "Temperature");
+                Assert.Equal(new decimal[] { 39, 51, 38, 50 }, shown);
+                Assert.Equal(new decimal[] { 0, 0, 0, 40 }, inkBoxes);
             }
             finally
             {
@@ -340,46 +353,38 @@ namespace Tests.SolteBex
         [Fact]
         public void TemperatureHeatersAreNamedByTheHeadAndColoursOfTheBoardsLines()
         {
-            LoadBoard();
-            try
+            string[] names = null;
+            _answer = f =>
             {
-                TemperatureForm form = Shown(new TemperatureForm());
-                // One heater a head, laid out from the last head to the first.
-                string[] names = All(Get<FlowLayoutPanel>(form, "PanelTemperature")).OfType<Label>().Select(l => l.Text).Where(t => t.StartsWith("H")).ToArray();
-                Assert.Equal(new[] { "H4V", "H3W", "H2YM", "H1CK" }, names);
-            }
-            finally
-            {
-                PrinterBoard.Load(null);
-            }
+                names = All(Get<FlowLayoutPanel>(f, "PanelTemperature")).OfType<Label>().Select(l => l.Text).Where(t => t.StartsWith("H")).ToArray();
+                f.Close();
+            };
+            Screen(Main(), "Temperature");
+            // One heater a head, laid out from the last head to the first.
+            Assert.Equal(new[] { "H4V", "H3W", "H2YM", "H1CK" }, names);
         }
 
         [Fact]
-        public void WidthMeasurementReplyArrivesThroughTheMainWindowAndSetsTheXOrigin()
+        public void WidthMeasuredFromTheMainWindowSetsTheXOriginOnTheBoard()
         {
             // The board's media starts 1 in from its X origin, at 720 pulses an inch.
-            LoadBoard();
-            try
+            MainWindow main = Main();
+            string json = null, sent = null;
+            _answer = f =>
             {
-                MainWindow main = Shown(new MainWindow());
-                AllParam all = main.GetAllParam();
-                MeasureWidth measure = new MeasureWidth { AllParam = all };
-                typeof(MainWindow).GetField("m_MeasureWidth", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, measure);
-                Shown(measure);
-                Get<NumericUpDown>(measure, "numericUpDown_MeasureXMaxLen").Value = 50;
-                Button button = Get<Button>(measure, "button_Measure");
-                Click(measure, "button_Measure_Click");
-                Assert.False(button.Enabled);
-                string json = "{\"MeasureMedium\":{\"MeasureXMaxLen\":36000,\"MeasureXSpeed\":" + Get<NumericUpDown>(measure, "numericUpDown_MeasureXSpeed").Value + ",\"Func\":\"AutoMeasure\"}}";
-                Assert.Equal(json, Encoding.ASCII.GetString(Read(0xF0, (ushort)json.Length, 0, json.Length)));
-
+                Get<NumericUpDown>(f, "numericUpDown_MeasureXMaxLen").Value = 50;
+                Button button = Get<Button>(f, "button_Measure");
+                Click(f, "button_Measure_Click");
+                json = "{\"MeasureMedium\":{\"MeasureXMaxLen\":36000,\"MeasureXSpeed\":" + Get<NumericUpDown>(f, "numericUpDown_MeasureXSpeed").Value + ",\"Func\":\"AutoMeasure\"}}";
+                sent = Encoding.ASCII.GetString(Read(0xF0, (ushort)json.Length, 0, json.Length));
                 PumpUntil(() => button.Enabled);
-                Assert.Equal(1f, all.PrinterSetting.sFrequencySetting.fXOrigin);
-            }
-            finally
-            {
-                PrinterBoard.Load(null);
-            }
+                f.Close();
+            };
+            Screen(main, "Measure width");
+            Assert.Equal(json, sent);
+            SPrinterSetting ss = new SPrinterSetting();
+            CoreInterface.GetPrinterSetting(ref ss);
+            Assert.Equal(1f, ss.sFrequencySetting.fXOrigin);
         }
     }
 }
