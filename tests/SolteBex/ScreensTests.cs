@@ -19,8 +19,9 @@ using static Tests.Ui;
 namespace Tests.SolteBex
 {
     /// <summary>
-    /// The 007/011 screens on the board stand-in. Every modal dialog is answered from a timer on
-    /// the UI thread: message boxes Yes, file dialogs with SaveAs, other dialogs by Answer.
+    /// The 007/011 screens, opened from the main window on the board stand-in. Every modal dialog
+    /// is answered from a timer on the UI thread: message boxes Yes, file dialogs with _saveAs,
+    /// other dialogs by _answer.
     /// </summary>
     [Collection("SolteBex")]
     public class ScreensTests : IDisposable
@@ -243,13 +244,17 @@ namespace Tests.SolteBex
         {
             LogWriter.WriteLog(new[] { "s2 log line" }, true);
             string uilog = "log-" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt";
-            LogForm form = Shown(new LogForm());
-            ListBox list = Get<ListBox>(form, "listBox_UiLog");
-            list.SelectedItem = uilog;
-            Assert.Contains("s2 log line", Get<RichTextBox>(form, "richTextBox_UiLog").Text);
-
+            string shown = null;
             _saveAs = Path.Combine(NewFolder(), "logs.zip");
-            Click(form, "toolStripButton_Export_Click");
+            _answer = f =>
+            {
+                Get<ListBox>(f, "listBox_UiLog").SelectedItem = uilog;
+                shown = Get<RichTextBox>(f, "richTextBox_UiLog").Text;
+                Click(f, "toolStripButton_Export_Click");
+                f.Close();
+            };
+            Screen(Shown(new MainWindow()), "Log");
+            Assert.Contains("s2 log line", shown);
             using (ZipFile zip = new ZipFile(_saveAs))
             {
                 ZipEntry entry = zip.Cast<ZipEntry>().Single(z => z.Name.EndsWith(uilog));
@@ -267,36 +272,49 @@ namespace Tests.SolteBex
             // The shipped layouts, in the program's folder.
             string layouts = Path.Combine(Application.StartupPath, "LayoutSettingList.xml");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LayoutSettingList.xml"), layouts, true);
+            string export = Path.Combine(NewFolder(), "modes.xml");
+            MultiLayerMode mode = null;
             _answer = f =>
             {
                 if (f is CommonEditForm)
+                {
                     ((CommonEditForm)f).Input = "Mode A";
-                f.DialogResult = DialogResult.OK;
+                    f.DialogResult = DialogResult.OK;
+                    return;
+                }
+                if (!(f is JobConfigModes))
+                {
+                    // The export dialog.
+                    f.GetType().GetField("fileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, export);
+                    Click(f, "btnOK_Click");
+                    return;
+                }
+                if (mode == null)
+                {
+                    Click(f, "m_buttonAddMode_Click");
+                    Get<CheckBox>(f, "cbxSpotColorEnable").Checked = true;
+                    Click(f, "m_buttonSave_Click");
+                    mode = new MultiLayerMode();
+                }
+                else
+                {
+                    mode = ((JobConfigModes)f).Modes.Items.Single();
+                    Click(f, "m_buttonExport_Click");
+                }
+                f.Close();
             };
-            JobConfigModes form = Shown(new JobConfigModes(new SPrinterProperty()));
-            Click(form, "m_buttonAddMode_Click");
-            Get<CheckBox>(form, "cbxSpotColorEnable").Checked = true;
-            Click(form, "m_buttonSave_Click");
-            form.Close();
-
-            JobConfigModes again = Shown(new JobConfigModes(new SPrinterProperty()));
-            MultiLayerMode mode = again.Modes.Items.Single();
+            MainWindow main = Shown(new MainWindow());
+            Screen(main, "Job modes");
+            // Opened again: the mode saved is read back.
+            Screen(main, "Job modes");
             Assert.Equal("Mode A", mode.Name);
             Assert.True(mode.EnableSpotColor);
             Assert.Equal("Default", mode.LayoutSettingClass.Name);
 
-            string export = Path.Combine(NewFolder(), "modes.xml");
-            _answer = f =>
-            {
-                f.GetType().GetField("fileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, export);
-                Click(f, "btnOK_Click");
-            };
-            Click(again, "m_buttonExport_Click");
             System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
             doc.Load(export);
             MultiLayerModes exported = (MultiLayerModes)global::EpsonControlLibrary.PubFunc.SystemConvertFromXml(doc.InnerXml, typeof(MultiLayerModes));
             Assert.Equal("Mode A", exported.Items.Single().Name);
-            again.Close();
             File.Delete(file);
             File.Delete(layouts);
         }
