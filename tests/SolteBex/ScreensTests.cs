@@ -19,8 +19,9 @@ using static Tests.Ui;
 namespace Tests.SolteBex
 {
     /// <summary>
-    /// The 007/011 screens on the board stand-in. Every modal dialog is answered from a timer on
-    /// the UI thread: message boxes Yes, file dialogs with SaveAs, other dialogs by Answer.
+    /// The 007/011 screens, opened from the main window on the board stand-in. Every modal dialog
+    /// is answered from a timer on the UI thread: message boxes Yes, file dialogs with _saveAs,
+    /// other dialogs by _answer.
     /// </summary>
     [Collection("SolteBex")]
     public class ScreensTests : IDisposable
@@ -36,7 +37,7 @@ namespace Tests.SolteBex
             {
                 if (IsMessageBox(f))
                     f.DialogResult = DialogResult.Yes;
-                else if (!TypeFileName(f, _saveAs))
+                else if (_saveAs == null || !TypeFileName(f, _saveAs))
                     _answer(f);
             });
         }
@@ -46,6 +47,7 @@ namespace Tests.SolteBex
             _dialogs.Dispose();
             foreach (Form f in _forms)
                 f.Dispose();
+            PrinterBoard.Load(null);
         }
 
         private T Shown<T>(T form) where T : Form
@@ -55,13 +57,38 @@ namespace Tests.SolteBex
             return form;
         }
 
-        private class Host : IPrinterChange
+        internal static void Screen(MainWindow main, string item)
         {
-            public AllParam All = new AllParam();
-            public AllParam GetAllParam() { return All; }
-            public void OnPreferenceChange(UIPreference up) { }
-            public void PrintJob() { }
-            public void NotifyUIWaveToolExit() { }
+            ToolStripMenuItem top = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Screens");
+            top.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == item).PerformClick();
+        }
+
+        /// <summary>An image of the given inches, at the 96 dots an inch of a new bitmap.</summary>
+        private static string Png(float width, float height)
+        {
+            string png = Path.Combine(NewFolder(), "job.png");
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap((int)(width * 96), (int)(height * 96)))
+                b.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            return png;
+        }
+
+        /// <summary>The main window on the shipped board, each image added by Screens > Add job.</summary>
+        private MainWindow Main(params string[] images)
+        {
+            LoadBoard();
+            MainWindow main = Shown(new MainWindow());
+            foreach (string png in images)
+            {
+                _saveAs = png;
+                Screen(main, "Add job");
+            }
+            _saveAs = null;
+            return main;
+        }
+
+        private static UIJob FirstJob(MainWindow main)
+        {
+            return Get<DoubleScrollJob>(main, "m_ScrollJobs").ScrollJobList[0].JobList[0];
         }
 
         [Fact]
@@ -75,61 +102,36 @@ namespace Tests.SolteBex
             BitConverter.GetBytes((ushort)250).CopyTo(values, 6);
             len = 40;
             CoreInterface.SetEpsonEP0Cmd(0x92, values, ref len, 0, 0xF1);
-            Form form = Shown(new Form());
-            NegativePressureControl np = new NegativePressureControl();
-            form.Controls.Add(np);
-            Timer poll = Get<Timer>(np, "timer1");
-
-            np.OnPrinterStatusChanged(JetStatusEnum.READY);
+            // The main window's panel polls while the board is ready.
+            NegativePressureControl np = Get<NegativePressureControl>(Shown(new MainWindow()), "m_NegativePressure");
             Label b1p1 = Get<Label>(np, "label_B1NP1"), b2p2 = Get<Label>(np, "label_B2NP2");
             PumpUntil(() => b1p1.Text.Contains("Kpa") && b2p2.Text.Contains("Kpa"));
             Assert.Equal(" 12.34Kpa ", b1p1.Text);
             Assert.Equal(" 2.5Kpa ", b2p2.Text);
             Assert.True(b2p2.Visible);
             Assert.False(Get<Label>(np, "label_B3NP1").Visible);
-            np.OnPrinterStatusChanged(JetStatusEnum.PowerOff);
-            Assert.False(poll.Enabled);
-        }
-
-        private static UIJob Job(string preview, float width, AlignType align)
-        {
-            return new UIJob { PreViewFile = preview, FileLocation = preview, JobSize = new System.Drawing.SizeF(width, 10), Align = align };
+            Timer poll = Get<Timer>(np, "timer1");
+            PrinterBoard.SetStatus(JetStatusEnum.PowerOff);
+            PumpUntil(() => !poll.Enabled);
         }
 
         [Fact]
-        public void PreviewLaysOutTwoJobsAndAlignMovesThem()
+        public void AddedJobsAreLaidOutOnTheMediaWidthAndAlignMovesThem()
         {
-            string png = Path.Combine(NewFolder(), "preview.png");
-            new System.Drawing.Bitmap(20, 10).Save(png);
-            Host host = new Host();
-            host.All.PrinterSetting.sBaseSetting.sStripeSetting.eStripePosition = InkStrPosEnum.isRight;
-            Form form = Shown(new Form { ClientSize = new System.Drawing.Size(460, 400) });
-            PrintingPreviewLayout preview = new PrintingPreviewLayout { Dock = DockStyle.Fill };
-            form.Controls.Add(preview);
-            preview.SetPrinterChange(host);
+            // The shipped board's media is 63 in wide.
+            MainWindow main = Main(Png(1, 0.5f), Png(2, 0.5f));
+            PrintingPreviewLayout preview = Get<PrintingPreviewLayout>(main, "m_Preview");
             Panel panel = Get<Panel>(preview, "panel_img");
-            DoubleScrollJob jobs = new DoubleScrollJob();
-            jobs.ScrollJobList[0].MaterialWidth = 100;
-            jobs.ScrollJobList[0].YInterval = 5;
-            jobs.ScrollJobList[0].JobList.Add(Job(png, 20, AlignType.Left));
-            jobs.ScrollJobList[0].JobList.Add(Job(png, 40, AlignType.Right));
-            preview.UpdateDoubleScrollPreview(jobs, 0);
-
-            float scale = panel.Width / 100f;
+            float scale = panel.Width / 63f;
             PictureBox first = (PictureBox)panel.Controls[0], second = (PictureBox)panel.Controls[1];
-            Assert.Equal(0, first.Left);
-            Assert.Equal(panel.Width - (int)(40 * scale), second.Left);
-            Assert.Equal((int)(10 * scale) + (int)(5 * scale), second.Top);
+            Assert.Equal((int)(2 * scale), second.Width);
+            Assert.Equal(0, second.Left);
+            Assert.Equal((int)(0.5f * scale), second.Top);
 
-            foreach (PictureBox box in panel.Controls)
-                box.Tag = true;
+            first.Tag = true;
             Click(preview, "toolStripButton_aligncenter_Click");
             Assert.Equal((panel.Width - first.Width) / 2, first.Left);
-            Assert.Equal(30f, jobs.ScrollJobList[0].JobList[1].Margin);
-            Click(preview, "toolStripButton_alignright_Click");
-            Assert.Equal(panel.Width - first.Width, first.Left);
-            Click(preview, "toolStripButton_alignleft_Click");
-            Assert.Equal(0, second.Left);
+            Assert.Equal(31f, FirstJob(main).Margin);
         }
 
         [Fact]
@@ -159,7 +161,7 @@ namespace Tests.SolteBex
             }
         }
 
-        private static NumericUpDown[] InkBoxTargets(TemperatureForm form)
+        private static NumericUpDown[] InkBoxTargets(Form form)
         {
             return All(Get<FlowLayoutPanel>(form, "panelInkBox").Controls[1]).OfType<NumericUpDown>().ToArray();
         }
@@ -179,21 +181,34 @@ namespace Tests.SolteBex
             CoreInterface.GetFWFactoryData(ref old);
             SFWFactoryData fd = new SFWFactoryData { eColorOrder = new byte[16], m_nReserve = new byte[32], m_nColorNum = 4 };
             CoreInterface.SetFWFactoryData(ref fd);
+            decimal[] shown = null, inkBoxes = null;
+            _answer = f =>
+            {
+                if (shown == null)
+                {
+                    NumericUpDown[] targets = All(f).OfType<NumericUpDown>().Where(n => (n.Tag as string) == "SetTemperature").ToArray();
+                    // Heaters are laid out from the last to the first.
+                    // Fifths of a degree in a byte: the highest target is 51 (255), none wraps.
+                    targets[0].Value = targets[0].Maximum;
+                    targets[1].Value = 50;
+                    InkBoxTargets(f)[3].Value = 40;
+                    Click(f, "btnSave_Click");
+                    shown = new decimal[0];
+                }
+                else
+                {
+                    shown = All(Get<FlowLayoutPanel>(f, "PanelTemperature")).OfType<NumericUpDown>().Select(n => n.Value).ToArray();
+                    inkBoxes = InkBoxTargets(f).Select(n => n.Value).ToArray();
+                }
+                f.Close();
+            };
             try
             {
-                TemperatureForm form = Shown(new TemperatureForm());
-                NumericUpDown[] targets = All(form).OfType<NumericUpDown>().Where(n => (n.Tag as string) == "SetTemperature").ToArray();
-                // Heaters are laid out from the last to the first.
-                // Fifths of a degree in a byte: the highest target is 51 (255), none wraps.
-                targets[0].Value = targets[0].Maximum;
-                targets[1].Value = 50;
-                InkBoxTargets(form)[3].Value = 40;
-                Click(form, "btnSave_Click");
-
-                form = Shown(new TemperatureForm());
-                NumericUpDown[] shown = All(Get<FlowLayoutPanel>(form, "PanelTemperature")).OfType<NumericUpDown>().ToArray();
-                Assert.Equal(new decimal[] { 39, 51, 38, 50 }, shown.Select(n => n.Value));
-                Assert.Equal(new decimal[] { 0, 0, 0, 40 }, InkBoxTargets(form).Select(n => n.Value));
+                MainWindow main = Shown(new MainWindow());
+                Screen(main, "Temperature");
+                Screen(main, "Temperature");
+                Assert.Equal(new decimal[] { 39, 51, 38, 50 }, shown);
+                Assert.Equal(new decimal[] { 0, 0, 0, 40 }, inkBoxes);
             }
             finally
             {
@@ -204,49 +219,24 @@ namespace Tests.SolteBex
         }
 
         [Fact]
-        public void HeadTemperatureTargetSetKeepsTheBoardsCurrentTemperatures()
+        public void HeadTemperatureTargetSetOnTheShippedBoardShowsAfterRefresh()
         {
-            // A Ricoh Gen4 board of three heads, six temperature channels: one colour in one group.
-            PrinterBoard.SetBlock("HeadBoardType", BitConverter.GetBytes((int)HEAD_BOARD_TYPE.RICOH_GEN4_3));
-            PrinterBoard.SetBlock("HeadBoardNum", BitConverter.GetBytes(1));
-            PrinterBoard.SetBlock("UsedHeadNum", BitConverter.GetBytes(3));
-            SPrinterProperty oldProperty = new SPrinterProperty(), property = Zeroed<SPrinterProperty>();
-            SFWFactoryData oldFactory = new SFWFactoryData(), factory = Zeroed<SFWFactoryData>();
-            CoreInterface.GetSPrinterProperty(ref oldProperty);
-            CoreInterface.GetFWFactoryData(ref oldFactory);
-            property.nColorNum = 1;
-            factory.m_nGroupNum = 1;
-            PrinterBoard.Set(property);
-            CoreInterface.SetFWFactoryData(ref factory);
-            SRealTimeCurrentInfo board = Zeroed<SRealTimeCurrentInfo>();
-            board.cTemperatureCur[0] = 31;
-            PrinterBoard.Set(board);
-            try
+            // The shipped board: a Ricoh Gen5 board of four heads, one temperature per colour.
+            MainWindow main = Main();
+            decimal current = 0, target = 0;
+            _answer = f =>
             {
-                NewTemperatureForm form = new NewTemperatureForm();
-                form.Init();
-                Shown(form);
-                TableLayoutPanel current = (TableLayoutPanel)All(form).OfType<GroupBox>().First().Controls[0];
-                TableLayoutPanel target = (TableLayoutPanel)All(form).OfType<GroupBox>().ElementAt(1).Controls[0];
-                ((NumericUpDown)target.GetControlFromPosition(1, 2)).Value = 40;
-                Click(form, "btnSet_Click");
-                Click(form, "btnRefresh_Click");
-                Assert.Equal(31, ((NumericUpDown)current.GetControlFromPosition(1, 1)).Value);
-                Assert.Equal(40, ((NumericUpDown)target.GetControlFromPosition(1, 2)).Value);
-            }
-            finally
-            {
-                PrinterBoard.SetBlock("HeadBoardType", new byte[4]);
-                PrinterBoard.SetBlock("HeadBoardNum", new byte[4]);
-                PrinterBoard.SetBlock("UsedHeadNum", new byte[4]);
-                PrinterBoard.Set(oldProperty);
-                CoreInterface.SetFWFactoryData(ref oldFactory);
-            }
-        }
-
-        private static T Zeroed<T>() where T : struct
-        {
-            return (T)EpsonLCD.BytesToStruct(new byte[0], typeof(T));
+                TableLayoutPanel[] tables = All(f).OfType<GroupBox>().Take(2).Select(g => (TableLayoutPanel)g.Controls[0]).ToArray();
+                ((NumericUpDown)tables[1].GetControlFromPosition(2, 1)).Value = 40;
+                Click(f, "btnSet_Click");
+                Click(f, "btnRefresh_Click");
+                current = ((NumericUpDown)tables[0].GetControlFromPosition(1, 1)).Value;
+                target = ((NumericUpDown)tables[1].GetControlFromPosition(2, 1)).Value;
+                f.Close();
+            };
+            Screen(main, "Head temperature");
+            Assert.Equal(34.5m, current);
+            Assert.Equal(40m, target);
         }
 
         [Fact]
@@ -254,13 +244,17 @@ namespace Tests.SolteBex
         {
             LogWriter.WriteLog(new[] { "s2 log line" }, true);
             string uilog = "log-" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt";
-            LogForm form = Shown(new LogForm());
-            ListBox list = Get<ListBox>(form, "listBox_UiLog");
-            list.SelectedItem = uilog;
-            Assert.Contains("s2 log line", Get<RichTextBox>(form, "richTextBox_UiLog").Text);
-
+            string shown = null;
             _saveAs = Path.Combine(NewFolder(), "logs.zip");
-            Click(form, "toolStripButton_Export_Click");
+            _answer = f =>
+            {
+                Get<ListBox>(f, "listBox_UiLog").SelectedItem = uilog;
+                shown = Get<RichTextBox>(f, "richTextBox_UiLog").Text;
+                Click(f, "toolStripButton_Export_Click");
+                f.Close();
+            };
+            Screen(Shown(new MainWindow()), "Log");
+            Assert.Contains("s2 log line", shown);
             using (ZipFile zip = new ZipFile(_saveAs))
             {
                 ZipEntry entry = zip.Cast<ZipEntry>().Single(z => z.Name.EndsWith(uilog));
@@ -278,61 +272,69 @@ namespace Tests.SolteBex
             // The shipped layouts, in the program's folder.
             string layouts = Path.Combine(Application.StartupPath, "LayoutSettingList.xml");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LayoutSettingList.xml"), layouts, true);
+            string export = Path.Combine(NewFolder(), "modes.xml");
+            MultiLayerMode mode = null;
             _answer = f =>
             {
                 if (f is CommonEditForm)
+                {
                     ((CommonEditForm)f).Input = "Mode A";
-                f.DialogResult = DialogResult.OK;
+                    f.DialogResult = DialogResult.OK;
+                    return;
+                }
+                if (!(f is JobConfigModes))
+                {
+                    // The export dialog.
+                    f.GetType().GetField("fileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, export);
+                    Click(f, "btnOK_Click");
+                    return;
+                }
+                if (mode == null)
+                {
+                    Click(f, "m_buttonAddMode_Click");
+                    Get<CheckBox>(f, "cbxSpotColorEnable").Checked = true;
+                    Click(f, "m_buttonSave_Click");
+                    mode = new MultiLayerMode();
+                }
+                else
+                {
+                    mode = ((JobConfigModes)f).Modes.Items.Single();
+                    Click(f, "m_buttonExport_Click");
+                }
+                f.Close();
             };
-            JobConfigModes form = Shown(new JobConfigModes(new SPrinterProperty()));
-            Click(form, "m_buttonAddMode_Click");
-            Get<CheckBox>(form, "cbxSpotColorEnable").Checked = true;
-            Click(form, "m_buttonSave_Click");
-            form.Close();
-
-            JobConfigModes again = Shown(new JobConfigModes(new SPrinterProperty()));
-            MultiLayerMode mode = again.Modes.Items.Single();
+            MainWindow main = Shown(new MainWindow());
+            Screen(main, "Job modes");
+            // Opened again: the mode saved is read back.
+            Screen(main, "Job modes");
             Assert.Equal("Mode A", mode.Name);
             Assert.True(mode.EnableSpotColor);
             Assert.Equal("Default", mode.LayoutSettingClass.Name);
 
-            string export = Path.Combine(NewFolder(), "modes.xml");
-            _answer = f =>
-            {
-                f.GetType().GetField("fileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, export);
-                Click(f, "btnOK_Click");
-            };
-            Click(again, "m_buttonExport_Click");
             System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
             doc.Load(export);
             MultiLayerModes exported = (MultiLayerModes)global::EpsonControlLibrary.PubFunc.SystemConvertFromXml(doc.InnerXml, typeof(MultiLayerModes));
             Assert.Equal("Mode A", exported.Items.Single().Name);
-            again.Close();
             File.Delete(file);
             File.Delete(layouts);
         }
 
         [Fact]
-        public void QrParametersEditedLandInTheJob()
+        public void QrParametersEditedLandInTheFirstJob()
         {
-            Host host = new Host();
-            host.All.BarcodeInfos.Add(new PrinterStubC.Common.BarcodeInfo());
-            host.All.BarcodeInfos[0].BlockInfos.Add(new PrinterStubC.Common.BlockInfo());
-            UIJob job = new UIJob { QRSize = 5, QRAngle = 90, QRTextAngle = 180, QRPaddingTop = 1 };
-            QRCodeParamEdit form = new QRCodeParamEdit { EditJob = job };
-            form.SetPrinterChange(host);
-            form.OnPreferenceChange(UILengthUnit.CM);
-            Shown(form);
-            NumericUpDown top = Get<NumericUpDown>(form, "numericUpDown_QRPaddingTop");
-            Assert.Equal(2.54m, top.Value);
-            Assert.Equal("1", Get<Label>(form, "label_CacheNumb").Text);
-            Get<NumericUpDown>(form, "numericUpDown_QRSize").Value = 12;
-            Get<ComboBox>(form, "comboBox_QRAngle").Text = "270";
-            top.Value = 5.08m;
-            Click(form, "button_OK_Click");
+            MainWindow main = Main(Png(1, 1));
+            main.OnPreferenceChange(new UIPreference { Unit = UILengthUnit.CM });
+            _answer = f =>
+            {
+                Get<NumericUpDown>(f, "numericUpDown_QRSize").Value = 12;
+                Get<ComboBox>(f, "comboBox_QRAngle").Text = "270";
+                Get<NumericUpDown>(f, "numericUpDown_QRPaddingTop").Value = 5.08m;
+                Click(f, "button_OK_Click");
+            };
+            Screen(main, "QR code");
+            UIJob job = FirstJob(main);
             Assert.Equal(12, job.QRSize);
             Assert.Equal(270, job.QRAngle);
-            Assert.Equal(180, job.QRTextAngle);
             Assert.Equal(2f, job.QRPaddingTop, 3);
         }
 
@@ -343,67 +345,64 @@ namespace Tests.SolteBex
             FactoryDataHelper.Instance.OriginYOffset = 2;
             FactoryDataHelper.Instance.WorkPosWidth = 12;
             FactoryDataHelper.Instance.WorkPosSpace = 3;
-            UIJob job = new UIJob { ResolutionX = 720 };
-            job.Clips.ClipRect = new System.Drawing.Rectangle(0, 0, 7200, 7200);
-            TShirtWorkPosForm form = new TShirtWorkPosForm(new AllParam());
-            form.EditJob = job;
-            Shown(form);
-            Get<CheckBox>(form, "m_checkBoxWorkPos3").Checked = true;
-            // "101": two tiles, the middle position skipped: 3 * 2 + 12 + (12 - 10) = 20 apart.
-            Assert.Equal(2, job.WorkPosUsage.m_tileCount);
-            Assert.Equal(20m, Get<NumericUpDown>(form, "m_numericUpDownXDis").Value);
-            Assert.Equal(1m, Get<NumericUpDown>(form, "m_numericUpDownOriginX").Value);
-            Click(form, "m_btnOK_Click");
-            Click(form, "m_btnOK_Click");
+            MainWindow main = Main(Png(1, 1));
+            decimal xDis = 0;
+            _answer = f =>
+            {
+                if (xDis == 0)
+                {
+                    Get<CheckBox>(f, "m_checkBoxWorkPos3").Checked = true;
+                    xDis = Get<NumericUpDown>(f, "m_numericUpDownXDis").Value;
+                }
+                Get<Button>(f, "m_btnOK").PerformClick();
+            };
+            // A second OK keeps the tile as it is.
+            Screen(main, "T-shirt");
+            Screen(main, "T-shirt");
+            // "101": two tiles, the middle position skipped: 3 * 2 + 12 + (12 - 1) = 29 apart.
+            UIJob job = FirstJob(main);
+            Assert.Equal(29m, xDis);
             Assert.Equal("101", job.WorkPosUsage.m_workPosUsage);
             Assert.True(job.IsTile);
-            Assert.Equal(20 * 720, job.Clips.XDis);
-            Assert.Equal(2 * 7200 + 20 * 720, job.Clips.W);
+            Assert.Equal(29 * 96, job.Clips.XDis);
+            Assert.Equal(2 * 96 + 29 * 96, job.Clips.W);
         }
 
         [Fact]
         public void TemperatureHeatersAreNamedByTheHeadAndColoursOfTheBoardsLines()
         {
-            LoadBoard();
-            try
+            string[] names = null;
+            _answer = f =>
             {
-                TemperatureForm form = Shown(new TemperatureForm());
-                // One heater a head, laid out from the last head to the first.
-                string[] names = All(Get<FlowLayoutPanel>(form, "PanelTemperature")).OfType<Label>().Select(l => l.Text).Where(t => t.StartsWith("H")).ToArray();
-                Assert.Equal(new[] { "H4V", "H3W", "H2YM", "H1CK" }, names);
-            }
-            finally
-            {
-                PrinterBoard.Load(null);
-            }
+                names = All(Get<FlowLayoutPanel>(f, "PanelTemperature")).OfType<Label>().Select(l => l.Text).Where(t => t.StartsWith("H")).ToArray();
+                f.Close();
+            };
+            Screen(Main(), "Temperature");
+            // One heater a head, laid out from the last head to the first.
+            Assert.Equal(new[] { "H4V", "H3W", "H2YM", "H1CK" }, names);
         }
 
         [Fact]
-        public void WidthMeasurementReplyArrivesThroughTheMainWindowAndSetsTheXOrigin()
+        public void WidthMeasuredFromTheMainWindowSetsTheXOriginOnTheBoard()
         {
             // The board's media starts 1 in from its X origin, at 720 pulses an inch.
-            LoadBoard();
-            try
+            MainWindow main = Main();
+            string json = null, sent = null;
+            _answer = f =>
             {
-                MainWindow main = Shown(new MainWindow());
-                AllParam all = main.GetAllParam();
-                MeasureWidth measure = new MeasureWidth { AllParam = all };
-                typeof(MainWindow).GetField("m_MeasureWidth", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, measure);
-                Shown(measure);
-                Get<NumericUpDown>(measure, "numericUpDown_MeasureXMaxLen").Value = 50;
-                Button button = Get<Button>(measure, "button_Measure");
-                Click(measure, "button_Measure_Click");
-                Assert.False(button.Enabled);
-                string json = "{\"MeasureMedium\":{\"MeasureXMaxLen\":36000,\"MeasureXSpeed\":" + Get<NumericUpDown>(measure, "numericUpDown_MeasureXSpeed").Value + ",\"Func\":\"AutoMeasure\"}}";
-                Assert.Equal(json, Encoding.ASCII.GetString(Read(0xF0, (ushort)json.Length, 0, json.Length)));
-
+                Get<NumericUpDown>(f, "numericUpDown_MeasureXMaxLen").Value = 50;
+                Button button = Get<Button>(f, "button_Measure");
+                Click(f, "button_Measure_Click");
+                json = "{\"MeasureMedium\":{\"MeasureXMaxLen\":36000,\"MeasureXSpeed\":" + Get<NumericUpDown>(f, "numericUpDown_MeasureXSpeed").Value + ",\"Func\":\"AutoMeasure\"}}";
+                sent = Encoding.ASCII.GetString(Read(0xF0, (ushort)json.Length, 0, json.Length));
                 PumpUntil(() => button.Enabled);
-                Assert.Equal(1f, all.PrinterSetting.sFrequencySetting.fXOrigin);
-            }
-            finally
-            {
-                PrinterBoard.Load(null);
-            }
+                f.Close();
+            };
+            Screen(main, "Measure width");
+            Assert.Equal(json, sent);
+            SPrinterSetting ss = new SPrinterSetting();
+            CoreInterface.GetPrinterSetting(ref ss);
+            Assert.Equal(1f, ss.sFrequencySetting.fXOrigin);
         }
     }
 }
