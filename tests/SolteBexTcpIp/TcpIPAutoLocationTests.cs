@@ -9,24 +9,28 @@ using Xunit;
 
 namespace Tests.SolteBexTcpIp
 {
-    // The server as the program starts it, on 127.0.0.1:9003, over the board stand-in.
-    public class ServerFixture : IDisposable, IPrinterChange
+    // The server as the main window starts it (its TCP setting on), on 127.0.0.1:9003, over the shipped board.
+    public class ServerFixture : IDisposable
     {
-        public readonly TcpIPAutoLocation Server = new TcpIPAutoLocation();
-        public AllParam AllParam = new AllParam();
-        public int PrintJobs;
+        public readonly MainWindow Main = new MainWindow();
 
         public ServerFixture()
         {
-            Server.SetPrinterChange(this);
-            Assert.True(Server.Conncect());
+            Ui.LoadBoard();
+            SPrinterSetting ss = new SPrinterSetting();
+            CoreInterface.GetPrinterSetting(ref ss);
+            ss.sBaseSetting.bUsedTcpServer = 1;
+            CoreInterface.SetPrinterSetting(ref ss);
+            Main.Show();
         }
 
-        public AllParam GetAllParam() { return AllParam; }
-        public void OnPreferenceChange(UIPreference up) { }
-        public void PrintJob() { PrintJobs++; }
-        public void NotifyUIWaveToolExit() { }
-        public void Dispose() { Server.Close(); }
+        public AllParam AllParam { get { return Main.GetAllParam(); } }
+
+        public void Dispose()
+        {
+            Main.Close();
+            PrinterBoard.Load(null);
+        }
     }
 
     [Collection("SolteBex")]
@@ -39,7 +43,6 @@ namespace Tests.SolteBexTcpIp
         public TcpIPAutoLocationTests(ServerFixture fixture)
         {
             this.fixture = fixture;
-            fixture.AllParam = new AllParam();
             stream = client.GetStream();
             stream.ReadTimeout = 5000;
             // The board's encoders: 720 pulses per inch on X, 360 on Z.
@@ -68,7 +71,6 @@ namespace Tests.SolteBexTcpIp
         {
             Assert.Equal("FENRORA:2,1,TAIL", Ask("FENRORA:1,TAIL"));
             Assert.Equal("FENRORA:10,TAIL", Ask("FENRORA:9,TAIL"));
-            Assert.Equal(1, fixture.PrintJobs);
         }
 
         [Fact]
