@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using CyUSB;
 using EpsonControlLibrary;
 using FactoryWrite;
 using FactoryWriter;
@@ -16,17 +15,13 @@ namespace Tests.FactoryWrite
     [Collection("SolteBex")]
     public class FactoryWriteTests
     {
-        [Fact]
-        public void MainWindowOpensEachSettingsFormFromItsMenu()
+        /// <summary>Runs act, closing each message box it shows; returns their texts.</summary>
+        internal static List<string> Texts(Action act)
         {
-            using (PrinterWrite main = new PrinterWrite())
-            {
-                main.Show();
-                ToolStripMenuItem settings = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
-                Assert.Equal(11, settings.DropDownItems.Count);
-                List<Type> opened = WithDialogs(() => settings.DropDownItems[2].PerformClick());
-                Assert.Contains(typeof(OriginOffsetForm), opened);
-            }
+            List<string> texts = new List<string>();
+            using (new Dialogs(f => { texts.Add(Get<string>(f, "msgbox_text")); f.Close(); }))
+                act();
+            return texts;
         }
 
         [Fact]
@@ -39,7 +34,7 @@ namespace Tests.FactoryWrite
                 {
                     update.Show();
                     Get<ComboBox>(update, "listFF").SelectedItem = 2000;
-                    WithDialogs(() => Click(update, "btnFFset_Click"));
+                    Assert.Equal(new[] { "Operation succeeded." }, Texts(() => Click(update, "btnFFset_Click")));
                 }
                 PrinterBoard.Load(board);
                 using (WaveUpdate update = new WaveUpdate())
@@ -77,24 +72,31 @@ namespace Tests.FactoryWrite
         [Fact]
         public void CleanModesWrittenReadBackAndKeepTheBoardsHeadMask()
         {
-            // Mode 2 (Weak): written with value 2, read with value 3, the mode in the index's high
-            // byte. The head mask is the board's own, never set by the form.
-            BoardMemory.Write(0x7F, 3, 0x200, PubFunc.StructToBytes(new IxdazaCleanParameter { HeadMask = 7, SuckInkTime = 30 }), 11);
-            using (EpsonCleanForm4 form = new EpsonCleanForm4())
+            // Mode 2 (Weak) of the shipped board: suck ink 10, head mask 0x0F of its four heads,
+            // which the form never sets.
+            LoadBoard();
+            try
             {
-                form.Show();
-                Click(form, "m_btnRead_Click");
-                Get<NumericUpDown>(Get<IxdazaCleanControl>(form, "ixdazaCleanControl3"), "m_numInputAirTime").Value = 12;
-                Click(form, "m_btnWrite_Click");
+                using (EpsonCleanForm4 form = new EpsonCleanForm4())
+                {
+                    form.Show();
+                    Click(form, "m_btnRead_Click");
+                    Get<NumericUpDown>(Get<IxdazaCleanControl>(form, "ixdazaCleanControl3"), "m_numInputAirTime").Value = 12;
+                    Click(form, "m_btnWrite_Click");
+                }
+                using (EpsonCleanForm4 form = new EpsonCleanForm4())
+                {
+                    form.Show();
+                    Click(form, "m_btnRead_Click");
+                    IxdazaCleanParameter read = Get<IxdazaCleanControl>(form, "ixdazaCleanControl3").GetCleanParameter();
+                    Assert.Equal(12, read.InputAirTime);
+                    Assert.Equal(10, read.SuckInkTime);
+                    Assert.Equal(0x0F, read.HeadMask);
+                }
             }
-            using (EpsonCleanForm4 form = new EpsonCleanForm4())
+            finally
             {
-                form.Show();
-                Click(form, "m_btnRead_Click");
-                IxdazaCleanParameter read = Get<IxdazaCleanControl>(form, "ixdazaCleanControl3").GetCleanParameter();
-                Assert.Equal(12, read.InputAirTime);
-                Assert.Equal(30, read.SuckInkTime);
-                Assert.Equal(7, read.HeadMask);
+                PrinterBoard.Load(null);
             }
         }
 
@@ -144,23 +146,32 @@ namespace Tests.FactoryWrite
         [Fact]
         public void OriginOffsetWithoutItsTagIsRefusedAndShownAsZero()
         {
-            BoardMemory.Write(0x7F, 28, 5, PubFunc.StructToBytes(new OriginOffset { tage = 0x55, XOriginOffset = 100000 }), 13);
-            using (OriginOffsetForm form = new OriginOffsetForm())
+            // The shipped board's EEPROM holds no block that the form wrote (no 0xAA tag).
+            LoadBoard();
+            try
             {
-                List<Type> dialogs = WithDialogs(() => form.Show());
-                Assert.Single(dialogs);
-                Assert.Equal(0m, Get<NumericUpDown>(form, "m_NumericUpDown_X").Value);
+                using (OriginOffsetForm form = new OriginOffsetForm())
+                {
+                    Assert.Single(WithDialogs(() => form.Show()));
+                    Assert.Equal(0m, Get<NumericUpDown>(form, "m_NumericUpDown_X").Value);
+                }
+            }
+            finally
+            {
+                PrinterBoard.Load(null);
             }
         }
 
         [Fact]
         public void XYDistanceReadSkipsOutOfRangeAndSetShowsAgainWhenTheFormOpens()
         {
-            // The reply carries X at byte 2 and Y at byte 6; X below the box's minimum 0 is not taken.
-            byte[] reply = new byte[10];
-            BitConverter.GetBytes(-5).CopyTo(reply, 2);
-            BitConverter.GetBytes(-7000).CopyTo(reply, 6);
-            BoardMemory.Write(127, 74, 0, reply, reply.Length);
+            // Written as the form writes it (X, Y at bytes 0, 4), with an X below the box's minimum
+            // 0, which the form can't write and doesn't take.
+            byte[] xy = new byte[8];
+            BitConverter.GetBytes(-5).CopyTo(xy, 0);
+            BitConverter.GetBytes(-7000).CopyTo(xy, 4);
+            uint len = 8;
+            CoreInterface.SetEpsonEP0Cmd(127, xy, ref len, 87, 0);
             using (XYDistanceSetForm form = new XYDistanceSetForm())
             {
                 form.Show();

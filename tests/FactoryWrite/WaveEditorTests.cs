@@ -16,7 +16,7 @@ namespace Tests.FactoryWrite
     public class WaveEditorTests : IDisposable
     {
         private readonly PrinterWrite _main;
-        private readonly VoltageLog _host = new VoltageLog();
+        private readonly BoardLog _host = new BoardLog();
 
         /// <summary>The board set up, then the main window shown, as each test starts.</summary>
         public WaveEditorTests()
@@ -153,18 +153,29 @@ namespace Tests.FactoryWrite
             Assert.True(File.Exists(Path.Combine(dir, CommonInfoName("newWaveFileName"))));
         }
 
-        /// <summary>The editor's host form, noting each new voltage change (new end voltage of phase 1) on the board.</summary>
-        private sealed class VoltageLog : Form
+        /// <summary>The editor's host form, noting each new value Probe reads on the board as a message arrives.</summary>
+        private sealed class BoardLog : Form
         {
             public readonly List<float> Sent = new List<float>();
+            public Func<float?> Probe;
 
             protected override void WndProc(ref Message m)
             {
                 base.WndProc(ref m);
-                byte[] change = PrinterBoard.GetBlock("Amplitude");
-                if (change.Length > 5 && (Sent.Count == 0 || Sent[Sent.Count - 1] != BitConverter.ToSingle(change, 2)))
-                    Sent.Add(BitConverter.ToSingle(change, 2));
+                float? value = Probe?.Invoke();
+                if (value != null && (Sent.Count == 0 || Sent[Sent.Count - 1] != value))
+                    Sent.Add(value.Value);
             }
+        }
+
+        /// <summary>Runs a sweep of three steps of the given size; each steps on the board's TempState 3, then 1.</summary>
+        private void Sweep(UserControl8 editor, decimal step)
+        {
+            Get<NumericUpDown>(editor, "numCount").Value = 3;
+            Get<NumericUpDown>(editor, "numValue").Value = step;
+            Button auto = Get<Button>(editor, "btnAuto");
+            auto.PerformClick();
+            PumpUntil(() => auto.Enabled);
         }
 
         [Fact]
@@ -172,14 +183,35 @@ namespace Tests.FactoryWrite
         {
             PrinterBoard.SetBlock("Amplitude", new byte[0]);
             UserControl8 editor = OpenEditor();
+            // The new end voltage of phase 1 in each voltage change sent.
+            _host.Probe = () => { byte[] change = PrinterBoard.GetBlock("Amplitude"); return change.Length > 5 ? BitConverter.ToSingle(change, 2) : (float?)null; };
             Get<RadioButton>(editor, "rBtnVoltage").Checked = true;
-            Get<NumericUpDown>(editor, "numCount").Value = 3;
-            Get<NumericUpDown>(editor, "numValue").Value = 0.5m;
-            Button auto = Get<Button>(editor, "btnAuto");
-            auto.PerformClick();
-            PumpUntil(() => auto.Enabled);
+            Sweep(editor, 0.5m);
             // 19.5, 20 and 20.5 V around the wave's 20 V; phase 1 ends at 50 %.
             Assert.Equal(new[] { 9.75f, 10f, 10.25f }, _host.Sent);
+        }
+
+        [Fact]
+        public void TimeSweepWritesEachStepsWaveToTheBoard()
+        {
+            UserControl8 editor = OpenEditor();
+            // Phase 1's cycles in the wave on the board (12 a µs).
+            _host.Probe = () => BitConverter.ToUInt16(PrinterBoard.GetBlock("WaveData0102"), 56);
+            Get<ComboBox>(editor, "cbxWave").SelectedIndex = 0;
+            Sweep(editor, 0.5m);
+            // 2, 2.5 and 3 µs around phase 1's 2.5 µs.
+            Assert.Equal(new[] { 24f, 30f, 36f }, _host.Sent);
+        }
+
+        [Fact]
+        public void FireFrequencyLimitSavedToTheBoard()
+        {
+            UserControl8 editor = OpenEditor();
+            Get<CheckBox>(editor, "cbxIFSEnable").Checked = true;
+            Get<NumericUpDown>(editor, "numIFS").Value = 30000;
+            Assert.Equal(new[] { "Fire frequency limit saved." }, FactoryWriteTests.Texts(() => Click(editor, "btnIFSSave_Click")));
+            // Length, pipe command 0x7C, enable flag, the limit as an int.
+            Assert.Equal(new byte[] { 7, 0x7C, 1, 0x30, 0x75, 0, 0 }, PrinterBoard.GetBlock("Pipe124"));
         }
 
         private static string CommonInfoName(string field)

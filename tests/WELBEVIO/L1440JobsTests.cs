@@ -246,5 +246,28 @@ namespace Tests.WELBEVIO
             Click(form1, "button_DownloadAll_Click");
             PumpUntil(() => _messages.Contains("下载波形到头板3上的所有喷头成功！"));
         }
+
+        [Fact]
+        public void FireFrequencyLimitSavedToTheBoard()
+        {
+            Form1 form1 = Open(ApplicationType.Yan1_L1440, null);
+            Get<CheckBox>(form1, "checkBox_IFSEnableL1440").Checked = true;
+            Get<NumericUpDown>(form1, "numericUpDown_IFSL1440").Value = 30000;
+            Click(form1, "button_IFSSaveL1440_Click");
+            Assert.Equal(new[] { "Wave_IFSave Successful!" }, _messages);
+            // Length, pipe command 0x7C, enable flag, the limit as an int.
+            Assert.Equal(new byte[] { 7, 0x7C, 1, 0x30, 0x75, 0, 0 }, PrinterBoard.GetBlock("Pipe124"));
+        }
+
+        [Fact]
+        public void DotCheckSendsTheChosenDpiToTheBoard()
+        {
+            Form1 form1 = Open(ApplicationType.Yan1_L1440, null);
+            Get<ComboBox>(form1, "m_ComboBox_DPI").SelectedIndex = 2;
+            Click(form1, "button_DokCheckClick");
+            // EP0 0x7F index 3: command 0x15, VSD 1, dot check 3, the DPI entry (1-based).
+            Assert.Equal(new byte[] { 0x15, 1, 3, 3, 0, 0, 0, 1, 0 }, Read(0x7F, 3, 0, 9));
+            Assert.Empty(_messages);
+        }
     }
 }
