@@ -168,11 +168,11 @@ namespace Tests.FactoryWrite
             }
         }
 
-        /// <summary>Runs a sweep of three steps of the given size; each steps on the board's TempState 3, then 1.</summary>
-        private void Sweep(UserControl8 editor, decimal step)
+        /// <summary>Runs a sweep of three steps of 0.5; each steps on the board's TempState 3, then 1.</summary>
+        private static void Sweep(UserControl8 editor)
         {
             Get<NumericUpDown>(editor, "numCount").Value = 3;
-            Get<NumericUpDown>(editor, "numValue").Value = step;
+            Get<NumericUpDown>(editor, "numValue").Value = 0.5m;
             Button auto = Get<Button>(editor, "btnAuto");
             auto.PerformClick();
             PumpUntil(() => auto.Enabled);
@@ -186,7 +186,7 @@ namespace Tests.FactoryWrite
             // The new end voltage of phase 1 in each voltage change sent.
             _host.Probe = () => { byte[] change = PrinterBoard.GetBlock("Amplitude"); return change.Length > 5 ? BitConverter.ToSingle(change, 2) : (float?)null; };
             Get<RadioButton>(editor, "rBtnVoltage").Checked = true;
-            Sweep(editor, 0.5m);
+            Sweep(editor);
             // 19.5, 20 and 20.5 V around the wave's 20 V; phase 1 ends at 50 %.
             Assert.Equal(new[] { 9.75f, 10f, 10.25f }, _host.Sent);
         }
@@ -198,7 +198,7 @@ namespace Tests.FactoryWrite
             // Phase 1's cycles in the wave on the board (12 a µs).
             _host.Probe = () => BitConverter.ToUInt16(PrinterBoard.GetBlock("WaveData0102"), 56);
             Get<ComboBox>(editor, "cbxWave").SelectedIndex = 0;
-            Sweep(editor, 0.5m);
+            Sweep(editor);
             // 2, 2.5 and 3 µs around phase 1's 2.5 µs.
             Assert.Equal(new[] { 24f, 30f, 36f }, _host.Sent);
         }
