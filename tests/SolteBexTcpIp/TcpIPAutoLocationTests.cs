@@ -12,16 +12,23 @@ namespace Tests.SolteBexTcpIp
     // The server as the main window starts it (its TCP setting on), on 127.0.0.1:9003, over the shipped board.
     public class ServerFixture : IDisposable
     {
-        public readonly MainWindow Main = new MainWindow();
+        public readonly MainWindow Main = MainWindowOnShippedBoard(1, 0);
 
         public ServerFixture()
+        {
+            Main.Show();
+        }
+
+        /// <summary>A main window over a temp copy of the shipped board, with the TCP server and mark switches set.</summary>
+        public static MainWindow MainWindowOnShippedBoard(byte tcpServer, byte mark)
         {
             Ui.LoadBoard();
             SPrinterSetting ss = new SPrinterSetting();
             CoreInterface.GetPrinterSetting(ref ss);
-            ss.sBaseSetting.bUsedTcpServer = 1;
+            ss.sBaseSetting.bUsedTcpServer = tcpServer;
+            ss.sBaseSetting.bUsedMark = mark;
             CoreInterface.SetPrinterSetting(ref ss);
-            Main.Show();
+            return new MainWindow();
         }
 
         public AllParam AllParam { get { return Main.GetAllParam(); } }
@@ -152,12 +159,7 @@ namespace Tests.SolteBexTcpIp
             Environment.CurrentDirectory = Ui.NewFolder();
             string png = Path.GetFullPath("preview.png");
             new System.Drawing.Bitmap(20, 10).Save(png);
-            Ui.LoadBoard();
-            SPrinterSetting ss = new SPrinterSetting();
-            CoreInterface.GetPrinterSetting(ref ss);
-            ss.sBaseSetting.bUsedTcpServer = 1;
-            CoreInterface.SetPrinterSetting(ref ss);
-            MainWindow w = new MainWindow();
+            MainWindow w = ServerFixture.MainWindowOnShippedBoard(1, 0);
             try
             {
                 // the file dialog takes the image; a message box (e.g. the port taken) is closed
@@ -189,12 +191,7 @@ namespace Tests.SolteBexTcpIp
         [Fact]
         public void MarkServerAsksTheConnectedCameraForTheMark()
         {
-            Ui.LoadBoard();
-            SPrinterSetting ss = new SPrinterSetting();
-            CoreInterface.GetPrinterSetting(ref ss);
-            ss.sBaseSetting.bUsedMark = 1;
-            CoreInterface.SetPrinterSetting(ref ss);
-            MainWindow w = new MainWindow();
+            MainWindow w = ServerFixture.MainWindowOnShippedBoard(0, 1);
             try
             {
                 Ui.WithDialogs(w.Show);
