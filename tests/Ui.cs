@@ -7,6 +7,9 @@ using System.Windows.Forms;
 using CyUSB;
 using SolteBex;
 using Xunit;
+using Xunit.Sdk;
+
+[assembly: Tests.FinalizeAfterTest]
 
 namespace Tests
 {
@@ -16,6 +19,21 @@ namespace Tests
     /// </summary>
     [CollectionDefinition("SolteBex", DisableParallelization = true)]
     public class SolteBexCollection { }
+
+    /// <summary>
+    /// Mono's libgdiplus deletes a font's family on the finalizer thread, and that can meet fonts
+    /// being made on the UI thread ("free(): invalid pointer" in GdipDeleteFontFamily ends the
+    /// test run). What a test leaves is finalized after it, while nothing draws.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Assembly)]
+    public sealed class FinalizeAfterTestAttribute : BeforeAfterTestAttribute
+    {
+        public override void After(MethodInfo methodUnderTest)
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+    }
 
     /// <summary>What the tests share: private members by name, the UI thread pumped, board memory read, dialogs answered.</summary>
     internal static class Ui

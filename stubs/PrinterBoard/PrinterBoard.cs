@@ -246,26 +246,43 @@ namespace SolteBex
         /// <summary>
         /// Posts a kernel message (each registered message id, wParam = kind, lParam = payload) to
         /// every open top-level window; it is handled by the window's WndProc on the UI thread.
+        /// Posting may come from any thread, while the UI thread opens and closes windows: a window
+        /// gone meanwhile gets nothing, as a message posted to a destroyed window.
         /// </summary>
         public static void PostKernelMessage(CoreMsgEnum kind, int payload)
         {
             MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-            List<Form> forms = new List<Form>();
-            foreach (Form f in Application.OpenForms)
-                if (f.TopLevel && f.IsHandleCreated)
-                    forms.Add(f);
+            List<Form> forms = null;
+            while (forms == null)
+            {
+                try
+                {
+                    forms = Application.OpenForms.Cast<Form>().Where(f => f.TopLevel && f.IsHandleCreated).ToList();
+                }
+                catch (InvalidOperationException)
+                {
+                    // a window opened or closed while the list was read
+                }
+            }
             foreach (Form f in forms)
                 foreach (uint msg in SystemCall.RegisteredMessages)
                 {
                     Form form = f;
                     uint id = msg;
-                    form.BeginInvoke(new Action(() =>
+                    try
                     {
-                        if (form.IsDisposed)
-                            return;
-                        Message m = Message.Create(form.Handle, (int)id, new IntPtr((int)kind), new IntPtr(payload));
-                        wndProc.Invoke(form, new object[] { m });
-                    }));
+                        form.BeginInvoke(new Action(() =>
+                        {
+                            if (form.IsDisposed)
+                                return;
+                            Message m = Message.Create(form.Handle, (int)id, new IntPtr((int)kind), new IntPtr(payload));
+                            wndProc.Invoke(form, new object[] { m });
+                        }));
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // the window's handle is gone
+                    }
                 }
         }
 
