@@ -21,9 +21,10 @@ namespace Tests
     public class SolteBexCollection { }
 
     /// <summary>
-    /// Mono's libgdiplus deletes a font's family on the finalizer thread, and that can meet fonts
-    /// being made on the UI thread ("free(): invalid pointer" in GdipDeleteFontFamily ends the
-    /// test run). What a test leaves is finalized after it, while nothing draws.
+    /// Mono's libgdiplus deletes fonts and regions on the finalizer thread, and doing so while the
+    /// UI thread works has corrupted the heap ("free(): invalid pointer" in GdipDeleteFontFamily
+    /// and GdipDeleteRegion ends the test run). What a test leaves is finalized after it, while
+    /// nothing draws.
     /// </summary>
     [AttributeUsage(AttributeTargets.Assembly)]
     public sealed class FinalizeAfterTestAttribute : BeforeAfterTestAttribute
