@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using CyUSB;
 using SolteBex;
+using SolteBex.Preview;
 using Xunit;
 using Xunit.Sdk;
 
@@ -94,6 +95,20 @@ namespace Tests
             return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
         }
 
+        /// <summary>
+        /// A job's files in a new folder, as Add job takes them: a print file of the given inches at
+        /// 720 dots an inch (its header), then a preview image.
+        /// </summary>
+        public static string[] JobFiles(float width, float height)
+        {
+            string folder = NewFolder(), prt = Path.Combine(folder, "job.prt"), png = Path.Combine(folder, "job.png");
+            Clip_SPrtImageInfo header = new Clip_SPrtImageInfo { nImageWidth = (int)(width * 720), nImageHeight = (int)(height * 720), nImageResolutionX = 720, nImageResolutionY = 720, nReserve = new byte[31] };
+            File.WriteAllBytes(prt, EpsonLCD.StructToBytes(header));
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(20, 10))
+                b.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            return new[] { prt, png };
+        }
+
         public static bool IsMessageBox(Form f)
         {
             return f.GetType().DeclaringType == typeof(MessageBox);
@@ -111,12 +126,13 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs act while each modal dialog it opens is closed, or, given file, a file dialog takes
-        /// it. Returns the dialogs' types.
+        /// Runs act while each modal dialog it opens is closed, or, given files, each file dialog
+        /// takes the next of them. Returns the dialogs' types.
         /// </summary>
-        public static List<Type> WithDialogs(Action act, string file = null)
+        public static List<Type> WithDialogs(Action act, params string[] files)
         {
-            using (Dialogs dialogs = new Dialogs(f => { if (file == null || !TypeFileName(f, file)) f.Close(); }))
+            Queue<string> next = new Queue<string>(files);
+            using (Dialogs dialogs = new Dialogs(f => { if (next.Count == 0 || !TypeFileName(f, next.Peek())) f.Close(); else next.Dequeue(); }))
             {
                 act();
                 return dialogs.Seen.ConvertAll(f => f.GetType());

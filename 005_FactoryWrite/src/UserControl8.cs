@@ -202,6 +202,8 @@ namespace FactoryWrite
             // The label can be at most 54 ASCII bytes; anything longer makes Array.Copy throw.
             destinationArray[9] = (byte) buffer2.Length;
             Array.Copy(buffer2, 0, destinationArray, 10, buffer2.Length);
+            uint len = (uint) destinationArray.Length;
+            CoreInterface.SetEpsonEP0Cmd(0x7F, destinationArray, ref len, 3, 0);
             if (Math.Round(currValue, 1) > maxValue)
             {
                 IsAutoWave = false;
@@ -1215,6 +1217,8 @@ namespace FactoryWrite
             destinationArray[6] = 0;
             destinationArray[7] = 1;
             destinationArray[8] = 0;
+            uint len = (uint) destinationArray.Length;
+            CoreInterface.SetEpsonEP0Cmd(0x7F, destinationArray, ref len, 3, 0);
             this.ControlsEnable(true);
         }
 

@@ -131,9 +131,10 @@ namespace EpsonControlLibrary
 
     internal static class Utility
     {
+        /// <summary>The ADP table's getters cast to short: its default boxes widen to the short range only.</summary>
         public static void SetNumricMaxAndMin(Control parent)
         {
-            PubFunc.SetNumricMaxAndMin(parent, false);
+            PubFunc.SetNumricMaxAndMin(parent, false, short.MaxValue);
         }
     }
 }

@@ -165,20 +165,27 @@ namespace EpsonControlLibrary
 
         /// <summary>
         /// Widens every NumericUpDown under parent whose range the designer left at its default
-        /// (0 to 100) to the short range that board values fit; bNegative also opens it below zero.
+        /// (0 to 100) to the uint range of the board values its callers hold (MotionTool's curve);
+        /// bNegative also opens it below zero.
         /// </summary>
         public static void SetNumricMaxAndMin(Control parent, bool bNegative)
+        {
+            SetNumricMaxAndMin(parent, bNegative, uint.MaxValue);
+        }
+
+        /// <summary>The same up to maximum (and down to -maximum with bNegative).</summary>
+        public static void SetNumricMaxAndMin(Control parent, bool bNegative, decimal maximum)
         {
             foreach (Control ctrl in parent.Controls)
             {
                 NumericUpDown num = ctrl as NumericUpDown;
                 if (num != null && num.Maximum == 100 && num.Minimum == 0)
                 {
-                    num.Maximum = short.MaxValue;
+                    num.Maximum = maximum;
                     if (bNegative)
-                        num.Minimum = short.MinValue;
+                        num.Minimum = -maximum;
                 }
-                SetNumricMaxAndMin(ctrl, bNegative);
+                SetNumricMaxAndMin(ctrl, bNegative, maximum);
             }
         }
 

@@ -76,7 +76,7 @@ namespace SolteBex
             AddScreen("Screens", "Temperature", (s, e) => new TemperatureForm().ShowDialog(this));
             AddScreen("Screens", "Head temperature", (s, e) => { if (NewTemperatureForm.IsSupport()) { NewTemperatureForm f = new NewTemperatureForm(); f.Init(); if (!f.IsDisposed) f.ShowDialog(this); } });
             AddScreen("Screens", "Measure width", (s, e) => { m_MeasureWidth = new MeasureWidth(); m_MeasureWidth.AllParam = m_allParam; m_MeasureWidth.ShowDialog(this); m_MeasureWidth.OnGetAllParam(ref m_allParam); CoreInterface.SetPrinterSetting(ref m_allParam.PrinterSetting); m_MeasureWidth = null; });
-            AddScreen("Screens", "Continue print", (s, e) => new ContinuePrintForm(m_allParam).ShowDialog(this));
+            AddScreen("Screens", "Continue print", (s, e) => { if (new ContinuePrintForm(m_allParam).ShowDialog(this) == DialogResult.OK) { CoreInterface.SetPrinterSetting(ref m_allParam.PrinterSetting); PrintJob(); } });
             AddScreen("Screens", "Log", (s, e) => new LogForm().ShowDialog(this));
             AddScreen("Screens", "About", (s, e) => new AboutForm().ShowDialog(this));
             this.Controls.Add(this.m_StatusStrip);
@@ -220,19 +220,22 @@ namespace SolteBex
             }
         }
 
-        /// <summary>Adds a job for a preview image (its size from the image's resolution) to head 0's strip.</summary>
+        /// <summary>
+        /// Adds a job to head 0's strip: a print file (its size and resolution from the file's
+        /// header), then its preview image.
+        /// </summary>
         private void AddJob()
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            if (dialog.ShowDialog(this) != DialogResult.OK)
+            OpenFileDialog print = new OpenFileDialog { Title = "Print file", Filter = "Print files (*.prt)|*.prt|All files (*.*)|*.*" };
+            OpenFileDialog preview = new OpenFileDialog { Title = "Preview image" };
+            if (print.ShowDialog(this) != DialogResult.OK || preview.ShowDialog(this) != DialogResult.OK)
                 return;
-            UIJob job = new UIJob { FileLocation = dialog.FileName, PreViewFile = dialog.FileName, TilePreViewFile = dialog.FileName };
-            using (Image image = Image.FromFile(dialog.FileName))
-            {
-                job.Clips.ClipRect = new Rectangle(0, 0, image.Width, image.Height);
-                job.JobSize = new SizeF(image.Width / image.HorizontalResolution, image.Height / image.VerticalResolution);
-                job.ResolutionX = (int)image.HorizontalResolution;
-            }
+            PrtAnalysisHelper prt = new PrtAnalysisHelper();
+            prt.Load(print.FileName);
+            UIJob job = new UIJob { FileLocation = print.FileName, PreViewFile = preview.FileName, TilePreViewFile = preview.FileName };
+            job.Clips.ClipRect = new Rectangle(0, 0, prt.ImageWidth, prt.ImageHeight);
+            job.JobSize = new SizeF(prt.ImageWidthInch, prt.ImageHeightInch);
+            job.ResolutionX = prt.ImageResolutionX;
             m_ScrollJobs.ScrollJobList[0].JobList.Add(job);
             m_ScrollJobs.ScrollJobList[0].MaterialWidth = m_allParam.EpsonAllParam.sUSB_RPT_Media_Info.MediaWidth;
             m_Preview.UpdateDoubleScrollPreview(m_ScrollJobs, 0);

@@ -18,6 +18,8 @@ namespace SolteBex
             m_Info = (Clip_SPrtImageInfo)EpsonLCD.BytesToStruct(header, typeof(Clip_SPrtImageInfo));
         }
 
+        public int ImageWidth { get { return m_Info.nImageWidth; } }
+        public int ImageHeight { get { return m_Info.nImageHeight; } }
         public int ImageResolutionX { get { return m_Info.nImageResolutionX; } }
         public int ImageResolutionY { get { return m_Info.nImageResolutionY; } }
         public float ImageWidthInch { get { return m_Info.nImageWidth / (float)m_Info.nImageResolutionX; } }

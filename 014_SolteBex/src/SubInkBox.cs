@@ -138,6 +138,15 @@ namespace SolteBex
             }
         }
 
+        /// <summary>The highest target the board's byte holds: 255 over the factor.</summary>
+        public float MaxTargetTemper
+        {
+            get
+            {
+                return byte.MaxValue / m_correct;
+            }
+        }
+
         public List<string> TemperNames
         {
             get

@@ -52,6 +52,7 @@ namespace CyUSB
         {
             (0x7F, -1, 0x21, 0, 0),     // channel values, their count in the value (first: any count)
             (0x7F, 2, -1, 3, 0),        // clean mode parameters, mode << 8 in the index
+            (0x7F, 3, 0, 0x15, 0),      // a pattern print command (0x15 ...), kept apart from clean mode 0
             (0x7F, 36, -1, 28, 0),      // parameter block at an address (origin offset, speeds)
             (0x7F, 87, 0, 74, 2),       // XY distance
             (0x7F, 0x46, 0, 0x38, 2),   // printing spray

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using FactoryWrite;
 using FactoryWriter;
 using SolteBex;
+using SolteBex.Setting;
 using Xunit;
 using static Tests.Ui;
 
@@ -189,6 +190,11 @@ namespace Tests.FactoryWrite
             Sweep(editor);
             // 19.5, 20 and 20.5 V around the wave's 20 V; phase 1 ends at 50 %.
             Assert.Equal(new[] { 9.75f, 10f, 10.25f }, _host.Sent);
+            // Each step prints with its label (print command 0x15, sweep print 2); the last one's
+            // standard voltage is 20.5.
+            byte[] print = Read(0x7F, 0x15, 0, 64);
+            Assert.Equal(2, print[2]);
+            Assert.StartsWith("(V)20.5 ", Encoding.ASCII.GetString(print, 10, print[9]));
         }
 
         [Fact]
@@ -212,6 +218,33 @@ namespace Tests.FactoryWrite
             Assert.Equal(new[] { "Fire frequency limit saved." }, FactoryWriteTests.Texts(() => Click(editor, "btnIFSSave_Click")));
             // Length, pipe command 0x7C, enable flag, the limit as an int.
             Assert.Equal(new byte[] { 7, 0x7C, 1, 0x30, 0x75, 0, 0 }, PrinterBoard.GetBlock("Pipe124"));
+        }
+
+        [Fact]
+        public void DotCheckSendsItsPrintCommandAndLeavesCleanMode0AsTheCleanPageReadsIt()
+        {
+            LoadBoard();
+            try
+            {
+                UserControl8 editor = OpenEditor();
+                Click(editor, "m_Button_DotCheck_Click");
+                // EP0 0x7F index 3: command 0x15, VSD 1, dot check 3, the DPI entry (1-based),
+                // kept by the board as its last print command.
+                Assert.Equal(new byte[] { 0x15, 1, 3, 2, 0, 0, 0, 1, 0 }, Read(0x7F, 0x15, 0, 9));
+                using (EpsonCleanForm4 form = new EpsonCleanForm4())
+                {
+                    form.Show();
+                    Click(form, "m_btnRead_Click");
+                    // The shipped board's mode 0: head mask 0x0F, suck ink 30.
+                    IxdazaCleanParameter mode0 = Get<IxdazaCleanControl>(form, "ixdazaCleanControl1").GetCleanParameter();
+                    Assert.Equal(0x0F, mode0.HeadMask);
+                    Assert.Equal(30, mode0.SuckInkTime);
+                }
+            }
+            finally
+            {
+                PrinterBoard.Load(null);
+            }
         }
 
         private static string CommonInfoName(string field)

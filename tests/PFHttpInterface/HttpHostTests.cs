@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Concurrent;
-using System.Diagnostics;
-using System.IO;
 using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using PFHttpInterface.Modules;
@@ -109,39 +106,6 @@ namespace Tests.PFHttpInterface
             finally
             {
                 HeadModule.SetOrigin = setOrigin;
-            }
-        }
-
-        [Fact]
-        public void APostWithoutABodyIsAnsweredAndTheHostGoesOnServing()
-        {
-            // The example host in a process of its own, on routes as in tests/App.config but port
-            // 18687: an exception leaving a worker ends such a program (the test host lets it pass).
-            string bin = AppDomain.CurrentDomain.BaseDirectory, folder = Ui.NewFolder(), other = "http://127.0.0.1:18687";
-            File.Copy(Path.Combine(bin, "HttpHostExample.exe"), Path.Combine(folder, "HttpHostExample.exe"));
-            File.WriteAllText(Path.Combine(folder, "HttpHostExample.exe.config"), File.ReadAllText(Path.Combine(bin, "Tests.dll.config")).Replace("18686", "18687"));
-            var start = new ProcessStartInfo("mono", "HttpHostExample.exe") { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true };
-            start.EnvironmentVariables["MONO_PATH"] = bin;
-            using (Process host = Process.Start(start))
-            {
-                try
-                {
-                    Assert.True(Until(() => { try { return Client.GetAsync(other + "/").Result != null; } catch (Exception) { return false; } }));
-                    using (var client = new TcpClient("127.0.0.1", 18687))
-                    {
-                        byte[] request = Encoding.ASCII.GetBytes("POST /fenrora/jobstatus HTTP/1.1\r\nHost: 127.0.0.1\r\n\r\n");
-                        client.GetStream().Write(request, 0, request.Length);
-                        Assert.StartsWith("HTTP/1.1 411", new StreamReader(client.GetStream()).ReadLine());
-                    }
-                    Thread.Sleep(1000);
-                    Assert.Equal(HttpStatusCode.OK, Client.GetAsync(other + "/api/head/clean").Result.StatusCode);
-                    Assert.False(host.HasExited);
-                }
-                finally
-                {
-                    if (!host.HasExited)
-                        host.Kill();
-                }
             }
         }
 

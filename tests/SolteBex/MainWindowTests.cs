@@ -80,28 +80,34 @@ namespace Tests.SolteBex
         }
 
         [Fact]
-        public void ContinuePrintInABandSetsTheStartBand()
+        public void ContinuePrintInABandHandsTheBandToTheBoardAndPrintsTheJob()
         {
+            LoadBoard();
             SPrinterSetting ss = new SPrinterSetting();
+            CoreInterface.GetPrinterSetting(ref ss);
             ss.sExtensionSetting.startBand = 3;
             CoreInterface.SetPrinterSetting(ref ss);
             string shown = null;
-            uint band;
+            JetStatusEnum status;
             using (MainWindow main = new MainWindow())
-            using (new Dialogs(f =>
-            {
-                shown = Get<Label>(f, "label_Band").Text;
-                Get<NumericUpDown>(f, "numericUpDown_BandIndex").Value = 7;
-                Click(f, "button_ContinuePrintInBand_Click");
-            }))
             {
                 main.Show();
-                Screen(main, "Continue print");
-                band = main.GetAllParam().PrinterSetting.sExtensionSetting.startBand;
+                WithDialogs(() => Screen(main, "Add job"), JobFiles(1, 1));
+                using (new Dialogs(f =>
+                {
+                    shown = Get<Label>(f, "label_Band").Text;
+                    Get<NumericUpDown>(f, "numericUpDown_BandIndex").Value = 7;
+                    Click(f, "button_ContinuePrintInBand_Click");
+                }))
+                    Screen(main, "Continue print");
+                status = PrinterBoard.Status;
+                CoreInterface.GetPrinterSetting(ref ss);
+                PumpUntil(() => PrinterBoard.Status == JetStatusEnum.READY);
             }
             PrinterBoard.Load(null);
             Assert.Contains(" 3 ", shown);
-            Assert.Equal(7u, band);
+            Assert.Equal(7u, ss.sExtensionSetting.startBand);
+            Assert.Equal(JetStatusEnum.PRINTING, status);
         }
     }
 }

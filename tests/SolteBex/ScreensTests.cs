@@ -20,14 +20,15 @@ namespace Tests.SolteBex
 {
     /// <summary>
     /// The 007/011 screens, opened from the main window on the board stand-in. Every modal dialog
-    /// is answered from a timer on the UI thread: message boxes Yes, file dialogs with _saveAs,
+    /// is answered from a timer on the UI thread: message boxes Yes, file dialogs with the next of
+    /// _files,
     /// other dialogs by _answer.
     /// </summary>
     [Collection("SolteBex")]
     public class ScreensTests : IDisposable
     {
         private readonly List<Form> _forms = new List<Form>();
-        private string _saveAs;
+        private readonly Queue<string> _files = new Queue<string>();
         private Action<Form> _answer = f => f.DialogResult = DialogResult.OK;
         private readonly Dialogs _dialogs;
 
@@ -37,8 +38,10 @@ namespace Tests.SolteBex
             {
                 if (IsMessageBox(f))
                     f.DialogResult = DialogResult.Yes;
-                else if (_saveAs == null || !TypeFileName(f, _saveAs))
+                else if (_files.Count == 0 || !TypeFileName(f, _files.Peek()))
                     _answer(f);
+                else
+                    _files.Dequeue();
             });
         }
 
@@ -63,26 +66,16 @@ namespace Tests.SolteBex
             top.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == item).PerformClick();
         }
 
-        /// <summary>An image of the given inches, at the 96 dots an inch of a new bitmap.</summary>
-        private static string Png(float width, float height)
-        {
-            string png = Path.Combine(NewFolder(), "job.png");
-            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap((int)(width * 96), (int)(height * 96)))
-                b.Save(png, System.Drawing.Imaging.ImageFormat.Png);
-            return png;
-        }
-
-        /// <summary>The main window on the shipped board, each image added by Screens > Add job.</summary>
-        private MainWindow Main(params string[] images)
+        /// <summary>The main window on the shipped board, each job's files added by Screens > Add job.</summary>
+        private MainWindow Main(params string[][] jobs)
         {
             LoadBoard();
             MainWindow main = Shown(new MainWindow());
-            foreach (string png in images)
+            foreach (string[] files in jobs)
             {
-                _saveAs = png;
+                Array.ForEach(files, _files.Enqueue);
                 Screen(main, "Add job");
             }
-            _saveAs = null;
             return main;
         }
 
@@ -119,7 +112,7 @@ namespace Tests.SolteBex
         public void AddedJobsAreLaidOutOnTheMediaWidthAndAlignMovesThem()
         {
             // The shipped board's media is 63 in wide.
-            MainWindow main = Main(Png(1, 0.5f), Png(2, 0.5f));
+            MainWindow main = Main(JobFiles(1, 0.5f), JobFiles(2, 0.5f));
             PrintingPreviewLayout preview = Get<PrintingPreviewLayout>(main, "m_Preview");
             Panel panel = Get<Panel>(preview, "panel_img");
             float scale = panel.Width / 63f;
@@ -188,10 +181,11 @@ namespace Tests.SolteBex
                 {
                     NumericUpDown[] targets = All(f).OfType<NumericUpDown>().Where(n => (n.Tag as string) == "SetTemperature").ToArray();
                     // Heaters are laid out from the last to the first.
-                    // Fifths of a degree in a byte: the highest target is 51 (255), none wraps.
+                    // Fifths of a degree in a byte: the highest target is 51 (255), none wraps,
+                    // for heaters and sub ink boxes alike.
                     targets[0].Value = targets[0].Maximum;
                     targets[1].Value = 50;
-                    InkBoxTargets(f)[3].Value = 40;
+                    InkBoxTargets(f)[3].Value = InkBoxTargets(f)[3].Maximum;
                     Click(f, "btnSave_Click");
                     shown = new decimal[0];
                 }
@@ -208,7 +202,7 @@ namespace Tests.SolteBex
                 Screen(main, "Temperature");
                 Screen(main, "Temperature");
                 Assert.Equal(new decimal[] { 39, 51, 38, 50 }, shown);
-                Assert.Equal(new decimal[] { 0, 0, 0, 40 }, inkBoxes);
+                Assert.Equal(new decimal[] { 0, 0, 0, 51 }, inkBoxes);
             }
             finally
             {
@@ -245,7 +239,8 @@ namespace Tests.SolteBex
             LogWriter.WriteLog(new[] { "s2 log line" }, true);
             string uilog = "log-" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt";
             string shown = null;
-            _saveAs = Path.Combine(NewFolder(), "logs.zip");
+            string export = Path.Combine(NewFolder(), "logs.zip");
+            _files.Enqueue(export);
             _answer = f =>
             {
                 Get<ListBox>(f, "listBox_UiLog").SelectedItem = uilog;
@@ -255,7 +250,7 @@ namespace Tests.SolteBex
             };
             Screen(Shown(new MainWindow()), "Log");
             Assert.Contains("s2 log line", shown);
-            using (ZipFile zip = new ZipFile(_saveAs))
+            using (ZipFile zip = new ZipFile(export))
             {
                 ZipEntry entry = zip.Cast<ZipEntry>().Single(z => z.Name.EndsWith(uilog));
                 Assert.Contains("s2 log line", new StreamReader(zip.GetInputStream(entry)).ReadToEnd());
@@ -322,7 +317,7 @@ namespace Tests.SolteBex
         [Fact]
         public void QrParametersEditedLandInTheFirstJob()
         {
-            MainWindow main = Main(Png(1, 1));
+            MainWindow main = Main(JobFiles(1, 1));
             main.OnPreferenceChange(new UIPreference { Unit = UILengthUnit.CM });
             _answer = f =>
             {
@@ -345,7 +340,7 @@ namespace Tests.SolteBex
             FactoryDataHelper.Instance.OriginYOffset = 2;
             FactoryDataHelper.Instance.WorkPosWidth = 12;
             FactoryDataHelper.Instance.WorkPosSpace = 3;
-            MainWindow main = Main(Png(1, 1));
+            MainWindow main = Main(JobFiles(1, 1));
             decimal xDis = 0;
             _answer = f =>
             {
@@ -364,8 +359,8 @@ namespace Tests.SolteBex
             Assert.Equal(29m, xDis);
             Assert.Equal("101", job.WorkPosUsage.m_workPosUsage);
             Assert.True(job.IsTile);
-            Assert.Equal(29 * 96, job.Clips.XDis);
-            Assert.Equal(2 * 96 + 29 * 96, job.Clips.W);
+            Assert.Equal(29 * 720, job.Clips.XDis);
+            Assert.Equal(2 * 720 + 29 * 720, job.Clips.W);
         }
 
         [Fact]

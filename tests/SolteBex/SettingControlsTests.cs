@@ -228,18 +228,20 @@ namespace Tests.SolteBex
         }
 
         [Fact]
-        public void MotionToolSetsAndGetsTheCurveOfTheChosenAxisAndTheRatio()
+        public void MotionToolGetsAndSetsBackABoardCurveAboveTheShortRangeAndTheRatio()
         {
+            // The board's X curve "8:HighSpeed_1": Acctype 0, then the start frequency 50000.
+            BoardMemory.Write(126, 9, 0x108, BitConverter.GetBytes(50000L << 32), 8);
             MotionTool c = Open<MotionTool>(m_Main, "Tools", "Motion tool");
             Find<ComboBox>(c, "comboBoxXorY1").SelectedIndex = 0;
             Find<ComboBox>(c, "comboBoxX1").SelectedIndex = 8;
-            Find<NumericUpDown>(c, "numericUpDownEndFreq").Value = 4000;
+            Find<Button>(c, "buttonGetCurveInfo").PerformClick();
+            Assert.Equal(50000, Find<NumericUpDown>(c, "numericUpDownstartFreq").Value);
+            Find<NumericUpDown>(c, "numericUpDownEndFreq").Value = 40000;
             Find<Button>(c, "buttonSetCurveInfo").PerformClick();
             byte[] curve = Read(126, 9, 0x108, 40);
-            Assert.Equal(4000u, BitConverter.ToUInt32(curve, 8));
-            Find<NumericUpDown>(c, "numericUpDownEndFreq").Value = 1;
-            Find<Button>(c, "buttonGetCurveInfo").PerformClick();
-            Assert.Equal(4000, Find<NumericUpDown>(c, "numericUpDownEndFreq").Value);
+            Assert.Equal(50000u, BitConverter.ToUInt32(curve, 4));
+            Assert.Equal(40000u, BitConverter.ToUInt32(curve, 8));
             Find<NumericUpDown>(c, "numericUpDowntransmisstionratio").Value = 1.25m;
             Find<Button>(c, "btnSetTranRatio").PerformClick();
             Assert.Equal(1.25f, BitConverter.ToSingle(Read(126, 6, 0, 4), 0));

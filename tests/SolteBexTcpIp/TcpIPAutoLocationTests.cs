@@ -157,13 +157,13 @@ namespace Tests.SolteBexTcpIp
         {
             string old = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Ui.NewFolder();
-            string png = Path.GetFullPath("preview.png");
-            new System.Drawing.Bitmap(20, 10).Save(png);
+            // A print file of 10 x 2 in and its preview image.
+            string[] job = Ui.JobFiles(10, 2);
             MainWindow w = ServerFixture.MainWindowOnShippedBoard(1, 0);
             try
             {
-                // the file dialog takes the image; a message box (e.g. the port taken) is closed
-                Ui.WithDialogs(() => { w.Show(); Ui.Call(w, "AddJob"); }, png);
+                // the file dialogs take the job's files; a message box (e.g. the port taken) is closed
+                Ui.WithDialogs(() => { w.Show(); Ui.Call(w, "AddJob"); }, job);
                 using (TcpClient client = new TcpClient("127.0.0.1", 9003))
                 {
                     NetworkStream stream = client.GetStream();
@@ -178,7 +178,7 @@ namespace Tests.SolteBexTcpIp
                 Ui.PumpUntil(() => status.Text == JetStatusEnum.PRINTING.ToString());
                 Ui.PumpUntil(() => File.Exists(History.FileName));
                 Assert.Equal(JetStatusEnum.READY.ToString(), status.Text);
-                Assert.Contains("," + png + ",False,", File.ReadAllLines(History.FileName)[1]);
+                Assert.EndsWith("," + job[0] + ",False,10,2", File.ReadAllLines(History.FileName)[1]);
             }
             finally
             {

@@ -265,8 +265,9 @@ namespace Tests.WELBEVIO
             Form1 form1 = Open(ApplicationType.Yan1_L1440, null);
             Get<ComboBox>(form1, "m_ComboBox_DPI").SelectedIndex = 2;
             Click(form1, "button_DokCheckClick");
-            // EP0 0x7F index 3: command 0x15, VSD 1, dot check 3, the DPI entry (1-based).
-            Assert.Equal(new byte[] { 0x15, 1, 3, 3, 0, 0, 0, 1, 0 }, Read(0x7F, 3, 0, 9));
+            // EP0 0x7F index 3: command 0x15, VSD 1, dot check 3, the DPI entry (1-based), kept
+            // by the board as its last print command.
+            Assert.Equal(new byte[] { 0x15, 1, 3, 3, 0, 0, 0, 1, 0 }, Read(0x7F, 0x15, 0, 9));
             Assert.Empty(_messages);
         }
     }

@@ -764,6 +764,8 @@ namespace SolteBex.Setting
                 numeric.Width = 60;
                 numeric.DecimalPlaces = 1;
                 numeric.ValueChanged += Number_ValueChanged;
+                // The board keeps the target times the box's factor in a byte.
+                numeric.Maximum = Math.Min(numeric.Maximum, (decimal)m_Box.MaxTargetTemper);
                 UIPreference.SetValueAndClampWithMinMax(numeric, m_SubInkBoxTargetTemps[i]);
                 tableLayoutPanel.Controls.Add(numeric, i + 1, 1);
             }
