@@ -236,12 +236,7 @@ namespace FactoryWrite
                     this.m_WaveData.NewWaveDatas[this.indexN].m_dVoltage_Cycle = Math.Round(this.currValue, 2);
                 }
                 // Built once the step's value is in, so the voltage change sent is this step's.
-                WaveDataEx item = new WaveDataEx(this.m_WaveData);
-                AmplitudeHeadParameter amp = new AmplitudeHeadParameter(Convert.ToInt32((int) 0));
-                item.AddAmplitude(amp);
-                AmplitudeVoltageChange change = new AmplitudeVoltageChange(this.m_OriginalWaveSnips, this.m_WaveData.WaveDatas);
-                item.AddAmplitude(change);
-                this.m_Waves.Add(item);
+                this.AddWave();
                 // The label always lists the standard voltage and the times of phases 1 to 4 of
                 // the selected wave, whichever value is being swept.
                 this.currStr = "(V)" + this.m_WaveData.NewWaveDatas[0].m_StandardVoltage.ToString() + " (W)" + (this.waveIdx + 1).ToString() + " (1)" + this.m_WaveData.NewWaveDatas[this.waveIdx * this.m_WavePhase_Number].m_dVoltage_Cycle.ToString() + " (2)" + this.m_WaveData.NewWaveDatas[(this.waveIdx * this.m_WavePhase_Number) + 1].m_dVoltage_Cycle.ToString() + " (3)" + this.m_WaveData.NewWaveDatas[(this.waveIdx * this.m_WavePhase_Number) + 2].m_dVoltage_Cycle.ToString() + " (4)" + this.m_WaveData.NewWaveDatas[(this.waveIdx * this.m_WavePhase_Number) + 3].m_dVoltage_Cycle.ToString() + " ";
@@ -250,6 +245,20 @@ namespace FactoryWrite
                 this.currValue += this.step;
                 this.m_Button_Update_Click(null, null);
             }
+        }
+
+        /// <summary>
+        /// m_Waves gets the wave as it stands: the head-parameter amplitude, then the voltage
+        /// change, the order they are sent in.
+        /// </summary>
+        private void AddWave()
+        {
+            WaveDataEx item = new WaveDataEx(this.m_WaveData);
+            AmplitudeHeadParameter amp = new AmplitudeHeadParameter(Convert.ToInt32((int) 0));
+            item.AddAmplitude(amp);
+            AmplitudeVoltageChange change = new AmplitudeVoltageChange(this.m_OriginalWaveSnips, this.m_WaveData.WaveDatas);
+            item.AddAmplitude(change);
+            this.m_Waves.Add(item);
         }
 
         /// <summary>
@@ -1238,12 +1247,7 @@ namespace FactoryWrite
             }
             else
             {
-                WaveDataEx item = new WaveDataEx(this.m_WaveData);
-                AmplitudeHeadParameter amp = new AmplitudeHeadParameter(Convert.ToInt32((int) 0));
-                item.AddAmplitude(amp);
-                AmplitudeVoltageChange change = new AmplitudeVoltageChange(this.m_OriginalWaveSnips, this.m_WaveData.WaveDatas);
-                item.AddAmplitude(change);
-                this.m_Waves.Add(item);
+                this.AddWave();
                 this.ControlsEnable(true);
                 this.m_Button_Update.Enabled = true;
             }
