@@ -69,6 +69,17 @@ namespace Tests.FactoryWrite
             Assert.Equal(500, info.ASF);
         }
 
+        /// <summary>A clean mode (the page's control of that name) as a new clean-mode page reads it from the board.</summary>
+        internal static IxdazaCleanParameter ReadCleanMode(string control)
+        {
+            using (EpsonCleanForm4 form = new EpsonCleanForm4())
+            {
+                form.Show();
+                Click(form, "m_btnRead_Click");
+                return Get<IxdazaCleanControl>(form, control).GetCleanParameter();
+            }
+        }
+
         [Fact]
         public void CleanModesWrittenReadBackAndKeepTheBoardsHeadMask()
         {
@@ -84,15 +95,10 @@ namespace Tests.FactoryWrite
                     Get<NumericUpDown>(Get<IxdazaCleanControl>(form, "ixdazaCleanControl3"), "m_numInputAirTime").Value = 12;
                     Click(form, "m_btnWrite_Click");
                 }
-                using (EpsonCleanForm4 form = new EpsonCleanForm4())
-                {
-                    form.Show();
-                    Click(form, "m_btnRead_Click");
-                    IxdazaCleanParameter read = Get<IxdazaCleanControl>(form, "ixdazaCleanControl3").GetCleanParameter();
-                    Assert.Equal(12, read.InputAirTime);
-                    Assert.Equal(10, read.SuckInkTime);
-                    Assert.Equal(0x0F, read.HeadMask);
-                }
+                IxdazaCleanParameter read = ReadCleanMode("ixdazaCleanControl3");
+                Assert.Equal(12, read.InputAirTime);
+                Assert.Equal(10, read.SuckInkTime);
+                Assert.Equal(0x0F, read.HeadMask);
             }
             finally
             {

@@ -231,15 +231,10 @@ namespace Tests.FactoryWrite
                 // EP0 0x7F index 3: command 0x15, VSD 1, dot check 3, the DPI entry (1-based),
                 // kept by the board as its last print command.
                 Assert.Equal(new byte[] { 0x15, 1, 3, 2, 0, 0, 0, 1, 0 }, Read(0x7F, 0x15, 0, 9));
-                using (EpsonCleanForm4 form = new EpsonCleanForm4())
-                {
-                    form.Show();
-                    Click(form, "m_btnRead_Click");
-                    // The shipped board's mode 0: head mask 0x0F, suck ink 30.
-                    IxdazaCleanParameter mode0 = Get<IxdazaCleanControl>(form, "ixdazaCleanControl1").GetCleanParameter();
-                    Assert.Equal(0x0F, mode0.HeadMask);
-                    Assert.Equal(30, mode0.SuckInkTime);
-                }
+                // The shipped board's mode 0: head mask 0x0F, suck ink 30.
+                IxdazaCleanParameter mode0 = FactoryWriteTests.ReadCleanMode("ixdazaCleanControl1");
+                Assert.Equal(0x0F, mode0.HeadMask);
+                Assert.Equal(30, mode0.SuckInkTime);
             }
             finally
             {

@@ -134,9 +134,8 @@ namespace Tests.SolteBex
             Environment.CurrentDirectory = NewFolder();
             try
             {
-                Clip_SPrtImageInfo header = new Clip_SPrtImageInfo { nImageWidth = 7200, nImageHeight = 1440, nImageResolutionX = 720, nImageResolutionY = 720, nReserve = new byte[31] };
-                File.WriteAllBytes("job.prt", EpsonLCD.StructToBytes(header));
-                UIJob job = new UIJob { FileLocation = "job.prt" };
+                string prt = JobFiles(10, 2)[0];
+                UIJob job = new UIJob { FileLocation = prt };
                 new History(job).Save();
                 job.IsClip = job.IsTile = true;
                 job.Clips.ClipRect = new System.Drawing.Rectangle(0, 0, 1440, 720);
@@ -145,8 +144,8 @@ namespace Tests.SolteBex
                 string[] rows = File.ReadAllLines(History.FileName);
                 Assert.Equal(3, rows.Length);
                 Assert.StartsWith("Start,End,Cost,FileName", rows[0]);
-                Assert.EndsWith(",job.prt,False,10,2", rows[1]);
-                Assert.EndsWith(",job.prt,True,6,1", rows[2]);
+                Assert.EndsWith("," + prt + ",False,10,2", rows[1]);
+                Assert.EndsWith("," + prt + ",True,6,1", rows[2]);
             }
             finally
             {
