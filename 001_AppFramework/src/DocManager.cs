@@ -33,10 +33,13 @@ namespace AppFramework
                 DialogResult dr = MessageBox.Show(str,SolteBex.ResString.GetProductName(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (DialogResult.Yes == dr)
                 {
-                    // Answering Yes saves, and the result is whatever SaveDocument returns; New is
-                    // not called on this path, so the current content stays even when the save
-                    // succeeds.
+                    // Answering Yes saves, and a new document is started only when the save
+                    // succeeds; otherwise the current content stays.
                     bResult = SaveDocument();
+                    if (bResult)
+                    {
+                        m_Doc.New();
+                    }
                 }
                 else
                 {
@@ -63,9 +66,12 @@ namespace AppFramework
                 DialogResult dr = MessageBox.Show(str,SolteBex.ResString.GetProductName(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (DialogResult.Yes == dr)
                 {
-                    // The save result is ignored here, so the open dialog still appears even if
-                    // the save dialog was cancelled and the changes were not written.
-                    SaveDocument();
+                    // If the save dialog is cancelled the changes were not written, so the open
+                    // is abandoned.
+                    if (!SaveDocument())
+                    {
+                        return bResult;
+                    }
                 }
             }
             OpenFileDialog dlg = new OpenFileDialog();
@@ -87,14 +93,17 @@ namespace AppFramework
                 DialogResult dr = MessageBox.Show(str,SolteBex.ResString.GetProductName(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (DialogResult.Yes == dr)
                 {
-                    // As in the other overload, the file is opened whether or not this save
+                    // As in the other overload, the file is opened only if this save
                     // succeeded.
-                    SaveDocument();
+                    if (!SaveDocument())
+                    {
+                        return bResult;
+                    }
                 }
             }
             m_Doc.Open(FileName);
-            // This overload always reports success, because it shows no dialog that could be
-            // cancelled.
+            // Past the save prompt, this overload reports success, because it shows no dialog
+            // that could be cancelled.
             bResult = true;
             return bResult;
         }
@@ -157,9 +166,8 @@ namespace AppFramework
                 DialogResult dr = MessageBox.Show(str, SolteBex.ResString.GetProductName(),MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (dr == DialogResult.Yes)
                 {
-                    // Closing goes ahead even if the save dialog is cancelled.
-                    SaveDocument();
-                    bResult = true;
+                    // Closing goes ahead only if the save succeeds.
+                    bResult = SaveDocument();
                 }
                 else if (dr == DialogResult.No)
                 {

@@ -68,6 +68,18 @@ namespace Tests.AppFramework
         }
 
         [Fact]
+        public void NewOnAModifiedDocumentStartsOverOnlyAfterTheSaveGoesThrough()
+        {
+            var doc = new TextDocument { Text = "abc", Modified = true };
+            var manager = new DocManager(doc);
+            Assert.False(Answering(manager.NewDocument, DialogResult.Yes, DialogResult.Cancel));
+            Assert.Equal("abc", doc.Text);
+            Assert.True(Answering(manager.NewDocument, DialogResult.Yes, path));
+            Assert.Equal("abc", File.ReadAllText(path));
+            Assert.Equal("", doc.Text);
+        }
+
+        [Fact]
         public void CloseGoesAheadOnYesOrNoAndSavesOnlyOnYes()
         {
             var doc = new TextDocument { Text = "abc", FilePath = path };
