@@ -193,6 +193,7 @@ namespace WELBEVIO
                                     waveformFileEpsonS2840.SectionHead.Size += appendSize;
 
                                 }
+                                IsChanged = true;
 
                             }
                             else
@@ -364,6 +365,7 @@ namespace WELBEVIO
                                     waveformFileEpsonL1440.SectionHead.Size += appendSize;
 
                                 }
+                                IsChanged = true;
 
                             }
                             else
