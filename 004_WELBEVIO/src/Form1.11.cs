@@ -69,11 +69,11 @@ namespace WELBEVIO
                                                 // 1.50: start becomes 150, end becomes 350, and the
                                                 // offset is 50.
                                                 case 1:
-                                                    // The cast truncates toward zero, so a cell of 1.239
-                                                    // becomes 123. A float product that lands just under
-                                                    // a whole number loses one hundredth.
-                                                    offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.StartT);
-                                                    waveSegVar.StartT = (ushort)(float.Parse(cellValue) * 100);
+                                                    // The value is rounded to the nearest hundredth, so a
+                                                    // cell of 1.239 becomes 124. A float product that lands
+                                                    // just under a whole number keeps its intended value.
+                                                    offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.StartT);
+                                                    waveSegVar.StartT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                     waveSegVar.EndT = (ushort)(waveSegVar.EndT + offset);
                                                     break;
                                                 // An end-time edit changes only this segment's
