@@ -579,10 +579,12 @@ namespace WELBEVIO
 
 													WaveSeg waveform1lastWS1 = tWfChgdCurve.ChgdData[0].WaveSegs.Last();
 													WaveSeg waveform2lastWS1 = tWfChgdCurve.ChgdData[1].WaveSegs.Last();
+													WaveSeg waveform3lastWS1 = tWfChgdCurve.ChgdData[2].WaveSegs.Last();
+													WaveSeg waveform4lastWS1 = tWfChgdCurve.ChgdData[3].WaveSegs.Last();
 													SigTiming nst1 = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 6).SigTimings[0];
-													// Only the first two channels of the selected curve
+													// All four channels of the selected curve
 													// enter this result.
-													float maxSS1 = (float)(Math.Max(waveform1lastWS1.EndT, waveform2lastWS1.EndT) + nst1.Time) / 100;
+													float maxSS1 = (float)(Math.Max(Math.Max(Math.Max(waveform1lastWS1.EndT, waveform2lastWS1.EndT), waveform3lastWS1.EndT), waveform4lastWS1.EndT) + nst1.Time) / 100;
 
 													label_MaxFrequencyL1440.Text = (Math.Floor(1 / maxSS1 * 1000 * 0.9)).ToString(CultureInfo.InvariantCulture) + "(Hz)";
 												}
