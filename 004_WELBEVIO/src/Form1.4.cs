@@ -405,7 +405,7 @@ namespace WELBEVIO
             {
                 // Grid row r maps to the segment drawn from point r+1 to point r+2, following the
                 // point layout built in ReDrawChart.
-                if (selectedLineIndex >= 0 && (selectedLineIndex + 1) <= series.Points.Count) // 选中行
+                if (selectedLineIndex >= 0 && (selectedLineIndex + 2) < series.Points.Count) // 选中行
                 {
                     Series seriesBefore = new Series
                     {
