@@ -8,6 +8,24 @@ namespace WELBEVIO
     public partial class Form1 : Form
     {
         /// <summary>
+        /// True when the edited CH Begin cell holds a number. Otherwise the user is told, the
+        /// table and chart of that group are drawn again from the waveform, and false is returned.
+        /// </summary>
+        private bool CHBeginIsNumber(DataGridView grid, DataGridViewCellEventArgs e, int group)
+        {
+            object cellValue = grid[e.ColumnIndex, e.RowIndex].Value;
+            decimal parsedValue;
+            if (cellValue != null && decimal.TryParse(cellValue.ToString(), out parsedValue))
+            {
+                return true;
+            }
+            MessageBox.Show($"修改失败：填写的CHBegin的值{cellValue}不是有效数字。");
+            DataGridViewDataChangeL1440(group);
+            ReDrawChartL1440(group);
+            return false;
+        }
+
+        /// <summary>
         /// Handles an edit in the CH Begin grid. The row picks a begin/end timing pair, and the
         /// cell holds the new start in microseconds. A start is accepted only if it lies inside a
         /// flat segment; the pulse is then moved and keeps its length. The table and chart refresh
@@ -18,6 +36,11 @@ namespace WELBEVIO
             // Nothing runs, not even the refresh, until _clearUIValueDone is true.
             if (_clearUIValueDone == true)
             {
+                if ((appType == AppType.L1440 || appType == AppType.S2840)
+                    && !CHBeginIsNumber(dataGridView_L1440_CH_Begin1, e, 1))
+                {
+                    return;
+                }
                 switch(appType)
                 {
                     case AppType.L1440:
@@ -37,8 +60,7 @@ namespace WELBEVIO
                                     // 1000 and EndT 3000 accept values above 10 us and below 30
                                     // us. Any one matching segment is enough. If no segment has
                                     // Coeffindex 0 and DrvVolt 0, every value is rejected.
-                                    // Text that is not a number throws here, before anything is
-                                    // changed.
+                                    // Text that is not a number was turned away above.
                                     if (Range.Exists(s => Convert.ToDecimal(RangeValue) > ((decimal)s.StartT / 100)
                                         && (Convert.ToDecimal(RangeValue) < ((decimal)s.EndT / 100))))
                                     {
