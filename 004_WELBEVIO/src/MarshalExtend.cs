@@ -61,7 +61,7 @@ namespace WELBEVIO
             IntPtr FromPtr = Marshal.AllocHGlobal(Length);
             try
             {
-                Marshal.StructureToPtr(obj, FromPtr, true);
+                Marshal.StructureToPtr(obj, FromPtr, false);
                 Marshal.Copy(FromPtr, buffer, 0, Length);
 
                 return buffer;
