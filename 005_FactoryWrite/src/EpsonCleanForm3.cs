@@ -105,9 +105,9 @@ namespace FactoryWrite
 
                 doc.Save(strPath);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                MessageBox.Show("Export failed: " + ex.Message);
             }
         }
 
@@ -135,15 +135,19 @@ namespace FactoryWrite
             try
             {
                 // Only direct children of the root named IxdazaCleanParameter are used, matched to
-                // panels by position. The catch discards any error without a message. With fewer
-                // than four such nodes, panels before the gap are already updated, so a short file
-                // leaves a mix of old and imported values.
+                // panels by position. The catch reports any error in a message. A file with fewer
+                // than four such nodes is rejected before any panel is updated.
                 doc.Load(strPath);
                 // 配置文件通用根结点
                 XmlElement root = doc.DocumentElement;
 
                 // 加载数据
                 XmlNodeList nlList = root.SelectNodes("IxdazaCleanParameter");
+                if (nlList.Count < 4)
+                {
+                    MessageBox.Show("Import failed: the file does not contain four parameter sets.");
+                    return;
+                }
                 // 设置数据到相关控件
                 ixdazaCleanControl1.Import(nlList[0]);
                 // Index order must stay in step with the export order.
@@ -152,8 +156,9 @@ namespace FactoryWrite
                 ixdazaCleanControl4.Import(nlList[3]);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("Import failed: " + ex.Message);
             }
         }
 
