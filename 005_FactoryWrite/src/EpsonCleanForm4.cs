@@ -232,15 +232,18 @@ namespace FactoryWrite
 
                 // Nodes are matched to modes by position. The root element's name is not checked.
                 System.Xml.XmlNodeList nodes = xRoot.SelectNodes("IxdazaCleanParameter");
+                // A file with fewer than four nodes is rejected before any control is changed.
+                if (nodes.Count < 4)
+                    throw new XmlException("The file does not contain four clean parameter sets.");
                 for (int i = 0; i < 4; i++)
                 {
-                    // If the file has fewer than four nodes, nodes[i] is null. Any exception is
-                    // swallowed, and controls imported before the failure keep their new values.
+                    // Any exception is reported to the user.
                     m_cleanControls[i].Import(nodes[i]);
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                MessageBox.Show("Import failed: " + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -276,8 +279,9 @@ namespace FactoryWrite
                 xRoot.InnerXml = str;
                 xDoc.Save(filename);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                MessageBox.Show("Export failed: " + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
