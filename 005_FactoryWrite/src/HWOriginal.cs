@@ -46,7 +46,7 @@ namespace FactoryWrite
 
             // Converts millimetres back to inches, e.g. 50.8 mm is sent as 2.0.
             float value = (float)m_NumericUpDown_X.Value / 25.4f;
-            pByte = BitConverter.GetBytes(value);
+            Array.Copy(BitConverter.GetBytes(value), pByte, 4);
 
             if (CoreInterface.SetEpsonEP0Cmd(0x7F, pByte, ref dwBytes, 0x58, 0) == 0)
             {
