@@ -41,7 +41,7 @@ namespace FactoryWrite
         {
             if (status == JetStatusEnum.Ready)
             {
-                if (userControl81.IsReady && !isReady)
+                if (userControl81.IsReady)
                 {
                     this.btnUpdate.Enabled = true;
                 }
@@ -146,6 +146,10 @@ namespace FactoryWrite
 
         private void btnFFset_Click(object sender, EventArgs e)
         {
+            if (listFF.SelectedIndex < 0)
+            {
+                return;
+            }
             if (listFF.SelectedIndex == 0)
             {
                 fwData.m_nReserve1 = 0;
