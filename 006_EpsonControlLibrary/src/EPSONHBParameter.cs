@@ -70,10 +70,13 @@ namespace EpsonControlLibrary
                         // 18 = 2 + 8 + 8 adjust tables (indexes 3 to 5), and 17 = 1 + 8 + 8 output
                         // tables (indexes 6 to 8).
                         return System.Runtime.InteropServices.Marshal.SizeOf(typeof(ADParamTable)) + System.Runtime.InteropServices.Marshal.SizeOf(typeof(ResStandardTable)) + System.Runtime.InteropServices.Marshal.SizeOf(typeof(ResAdjustTable)) * 18 + System.Runtime.InteropServices.Marshal.SizeOf(typeof(VolOutAdjustTable)) * 17;
-                    case eheadBoardType.HB_TYPE_RIOCH_G4_8H:
                     case eheadBoardType.HB_TYPE_RIOCH_G4_8H_V2:
                     case eheadBoardType.HB_TYPE_RIOCH_G4_8H_GH220:
-                        // All three Gen4 8H variants share this size. 25 = 1 + 8 + 8 + 8 adjust
+                        // The V2 and GH220 boards end after 49 adjust tables, 19 compact tables
+                        // and 16 full output tables, matching index 8 for these boards.
+                        return System.Runtime.InteropServices.Marshal.SizeOf(typeof(ADParamTable_ricoh_gen4_8H)) + System.Runtime.InteropServices.Marshal.SizeOf(typeof(ResStandardTable_ricoh_gen4_8H)) + System.Runtime.InteropServices.Marshal.SizeOf(typeof(ResAdjustTable_ricoh_gen4_8H)) * 49 + System.Runtime.InteropServices.Marshal.SizeOf(typeof(VolOutAdjustTable_COMPACT_ricoh_gen4_8H)) * 19 + System.Runtime.InteropServices.Marshal.SizeOf(typeof(VolOutAdjustTable_ricoh_gen4_8H)) * 16;
+                    case eheadBoardType.HB_TYPE_RIOCH_G4_8H:
+                        // Size for the base Gen4 8H board. 25 = 1 + 8 + 8 + 8 adjust
                         // tables, 11 = 3 + 8 compact tables, and 8 full output tables, matching
                         // indexes 3 to 8 for HB_TYPE_RIOCH_G4_8H.
                         return System.Runtime.InteropServices.Marshal.SizeOf(typeof(ADParamTable_ricoh_gen4_8H)) + System.Runtime.InteropServices.Marshal.SizeOf(typeof(ResStandardTable_ricoh_gen4_8H)) + System.Runtime.InteropServices.Marshal.SizeOf(typeof(ResAdjustTable_ricoh_gen4_8H)) * 25 + System.Runtime.InteropServices.Marshal.SizeOf(typeof(VolOutAdjustTable_COMPACT_ricoh_gen4_8H)) * 11 + System.Runtime.InteropServices.Marshal.SizeOf(typeof(VolOutAdjustTable_ricoh_gen4_8H)) * 8 ;
