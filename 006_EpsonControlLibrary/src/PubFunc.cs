@@ -262,9 +262,9 @@ namespace EpsonControlLibrary
             int nSize = Marshal.SizeOf(struvtObj);
             byte[] bytes = new byte[nSize];
             IntPtr structPtr = Marshal.AllocHGlobal(nSize);
-            // The true argument releases any old content of the block; here the block was just
+            // The false argument skips releasing old content of the block; here the block was just
             // allocated and holds none yet.
-            Marshal.StructureToPtr(struvtObj, structPtr, true);
+            Marshal.StructureToPtr(struvtObj, structPtr, false);
             Marshal.Copy(structPtr, bytes, 0, nSize);
             Marshal.FreeHGlobal(structPtr);
             return bytes;
@@ -279,7 +279,7 @@ namespace EpsonControlLibrary
             int len = 0;
             // Every 4-byte field type, float and int, scalar or array, maps to a length of 4
             // bytes.
-            if (fieldinfo.FieldType == typeof(float) || fieldinfo.FieldType == typeof(int) || fieldinfo.FieldType == typeof(int) || fieldinfo.FieldType == typeof(float[]))
+            if (fieldinfo.FieldType == typeof(float) || fieldinfo.FieldType == typeof(int) || fieldinfo.FieldType == typeof(int[]) || fieldinfo.FieldType == typeof(float[]))
             {
                 len = sizeof(float);
             }
