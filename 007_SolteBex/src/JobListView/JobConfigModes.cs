@@ -382,6 +382,7 @@ namespace SolteBex.JobListView
                         m.GreyColor2Mask = mode.GreyColor2Mask;
 
                         m.LayoutSettingClass = mode.LayoutSettingClass;
+                        m.OverPrint = mode.OverPrint;
 
                         m_LayerSettings.Items.Add(m);
 
@@ -412,6 +413,8 @@ namespace SolteBex.JobListView
                 string fn = openFileDialog.FileName;
                 if (System.IO.File.Exists(fn))
                 {
+                    try
+                    {
                     XmlDocument doc = new XmlDocument();
                     doc.Load(fn);
 
@@ -434,6 +437,11 @@ namespace SolteBex.JobListView
                     }
 
                     Bind();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("Failed to import the config:" + ex.Message);
+                    }
                 }
             }
         }
