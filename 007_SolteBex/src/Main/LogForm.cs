@@ -33,8 +33,8 @@ namespace SolteBex.Main
             numericUpDown_PackageSize.Value = packageSize;
 
             listBox_UiLog.Items.Clear();
-            // GetFiles throws if the Logs folder does not exist.
-            var uifiles = Directory.GetFiles(uilogdirectory, "log-*-*-*.txt");
+            // A missing Logs folder, as on a fresh install, lists no files.
+            var uifiles = Directory.Exists(uilogdirectory) ? Directory.GetFiles(uilogdirectory, "log-*-*-*.txt") : new string[0];
             foreach (var file in uifiles)
             {
                 listBox_UiLog.Items.Add(Path.GetFileName(file));
@@ -114,6 +114,8 @@ namespace SolteBex.Main
 
         private void worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            if (IsDisposed)
+                return;
             toolStripProgressBar1.Value = e.ProgressPercentage;
             toolStripStatusLabel_Percent.Text = e.ProgressPercentage.ToString() + "%";
             richTextBox_FwLog.AppendText(e.UserState.ToString());
@@ -121,6 +123,8 @@ namespace SolteBex.Main
 
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (IsDisposed)
+                return;
             toolStrip1.Enabled = true;
             groupBox_FwLogControl.Enabled = true;
         }
@@ -220,7 +224,7 @@ namespace SolteBex.Main
             {
                 Directory.CreateDirectory(path);
 
-                var uifiles = Directory.GetFiles(uilogdirectory, "log-*-*-*.txt");
+                var uifiles = Directory.Exists(uilogdirectory) ? Directory.GetFiles(uilogdirectory, "log-*-*-*.txt") : new string[0];
                 foreach (var file in uifiles)
                 {
                     File.Copy(file, Path.Combine(path, Path.GetFileName(file)), true);
