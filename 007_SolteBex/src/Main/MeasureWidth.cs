@@ -151,7 +151,7 @@ namespace SolteBex.Main
 
                 // This runs even when the reply could not be read, so the controls are always
                 // re-enabled.
-                this.BeginInvoke(new Action(() =>
+                Thread waitThread = new Thread(() =>
                 {
                     JetStatusEnum status;
                     do
@@ -159,18 +159,35 @@ namespace SolteBex.Main
                         System.Threading.Thread.Sleep(1000);
                         status = CoreInterface.GetBoardStatus();
                     }
-                    while (status != JetStatusEnum.Complete);
+                    while (status != JetStatusEnum.Complete && !this.IsDisposed);
 
-                    // Return to X origin is sent only after the board reports Complete.
-                    if (checkBox_BackOriginX.Checked)
+                    if (this.IsDisposed)
                     {
-                        CoreInterface.SendJetCommand((Byte)JetCommondEnum.BAK_XS, 0);
+                        return;
                     }
 
-                    MessageBox.Show("测宽完成！");
-                    EnableControl(true);
+                    try
+                    {
+                        this.BeginInvoke(new Action(() =>
+                        {
+                            // Return to X origin is sent only after the board reports Complete.
+                            if (checkBox_BackOriginX.Checked)
+                            {
+                                CoreInterface.SendJetCommand((Byte)JetCommondEnum.BAK_XS, 0);
+                            }
 
-                }));
+                            MessageBox.Show("测宽完成！");
+                            EnableControl(true);
+
+                        }));
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The form was closed while waiting; there is nothing left to update.
+                    }
+                });
+                waitThread.IsBackground = true;
+                waitThread.Start();
             }
         }
     }
