@@ -636,9 +636,9 @@ namespace SolteBex.Setting
                 int groupNum = GetHeadParameterGroupNum(channellist.Count);
 
                 int gindex = 0;
-                // Integer division: 20 channels in 2 groups gives 10 per group. A remainder is not
-                // placed in any group.
-                int eachGroupChannelCount = channellist.Count / groupNum;
+                // Rounded up: 20 channels in 2 groups gives 10 per group, 35 in 3 gives 12, and the
+                // last group holds the remainder.
+                int eachGroupChannelCount = (channellist.Count + groupNum - 1) / groupNum;
                 // Each group takes two rows, one for channel names and one for ratio values.
                 int eachGroupRows = 2;
 
@@ -679,7 +679,7 @@ namespace SolteBex.Setting
 
 
                         Model.ChannelInfo cInfo = null;
-                        if (nameIndex >= 0 && nameIndex <= channellist.Count)
+                        if (nameIndex >= 0 && nameIndex < channellist.Count)
                         {
                             cInfo = channellist[nameIndex];
 
@@ -766,7 +766,7 @@ namespace SolteBex.Setting
             int gindex = 0;
             int nameIndex = 0;
 
-            int eachGroupChannelCount = channellist.Count / groupNum;
+            int eachGroupChannelCount = (channellist.Count + groupNum - 1) / groupNum;
 
             do
             {
@@ -776,6 +776,8 @@ namespace SolteBex.Setting
                 for (int c = 0; c < eachGroupChannelCount; c++)
                 {
                     nameIndex = c + gindex * eachGroupChannelCount;
+                    if (nameIndex >= channellist.Count)
+                        break;
                     // This relies on the grid built by GetRatioBoxGroup having the same channel
                     // count and grouping.
                     NumericUpDown numberUpDown = (NumericUpDown)headParameterPanel.GetControlFromPosition(c + 1, row);
