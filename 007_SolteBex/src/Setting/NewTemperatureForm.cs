@@ -241,9 +241,9 @@ namespace SolteBex.Setting
                         //添加油墨混色比
                         if (Misc.IsRemoveLCD)
                         {
-                            // The head parameter group is looked up in row 4. Its inner panel must
+                            // The head parameter group is the one built the first time. Its inner panel must
                             // have one value cell per channel in row 1.
-                            TableLayoutPanel headParameterPanel = (TableLayoutPanel)m_TablePanel.GetControlFromPosition(0, 4).Controls[0];
+                            TableLayoutPanel headParameterPanel = (TableLayoutPanel)m_WaveformRatioGroup.Controls[0];
                             UpdateHeadParameterPanel(headParameterPanel);
                         }
                     }
@@ -469,8 +469,8 @@ namespace SolteBex.Setting
         {
             Infos = new Dictionary<HEAD_BOARD_TYPE, HeadBordInfo>()
             {
-                {HEAD_BOARD_TYPE.HEAD_BOARD_8H_G3,new HeadBordInfo{ m_HeadNum = 3, m_GetTempChannelNum = 6, m_HeatTempChannelNum = 6 }},
-                {HEAD_BOARD_TYPE.HEAD_BOARD_3H_G4,new HeadBordInfo{ m_HeadNum = 8, m_GetTempChannelNum = 16, m_HeatTempChannelNum = 8 }},
+                {HEAD_BOARD_TYPE.HEAD_BOARD_8H_G3,new HeadBordInfo{ m_HeadNum = 8, m_GetTempChannelNum = 16, m_HeatTempChannelNum = 8 }},
+                {HEAD_BOARD_TYPE.HEAD_BOARD_3H_G4,new HeadBordInfo{ m_HeadNum = 3, m_GetTempChannelNum = 6, m_HeatTempChannelNum = 6 }},
                 {HEAD_BOARD_TYPE.HEAD_BOARD_8H_G4,new HeadBordInfo{ m_HeadNum = 8, m_GetTempChannelNum = 16, m_HeatTempChannelNum = 16 }},
                 {HEAD_BOARD_TYPE.HEAD_BOARD_SQ_WTC8,new HeadBordInfo{ m_HeadNum = 8, m_GetTempChannelNum = 16, m_HeatTempChannelNum = 16 }},
                 {HEAD_BOARD_TYPE.HEAD_BOARD_3H_G5,new HeadBordInfo{ m_HeadNum = 3, m_GetTempChannelNum = 3, m_HeatTempChannelNum = 3 }},
@@ -594,10 +594,19 @@ namespace SolteBex.Setting
                     numericNumber.DecimalPlaces = 1;
                     numericNumber.Minimum = -50;
                     numericNumber.Maximum = 50;
-                    // Reads the stored byte as signed, so 254 shows as -2. This keeps the value
+                    // The new channel format shows Valtage. The old one reads the stored byte as
+                    // signed, so 254 shows as -2. This keeps the value
                     // within the -50 to 50 range of the field.
-                    Int32 value = (SByte)channels[i].Value;
-                    UIPreference.SetValueAndClampWithMinMax(numericNumber, value);
+                    if (isNewInterFace)
+                    {
+                        float value = (float)channels[i].Valtage;
+                        UIPreference.SetValueAndClampWithMinMax(numericNumber, value);
+                    }
+                    else
+                    {
+                        Int32 value = (SByte)channels[i].Value;
+                        UIPreference.SetValueAndClampWithMinMax(numericNumber, value);
+                    }
                     numericNumber.ValueChanged += numericUpDown_ValueChanged;
                     numericNumber.Tag = i;
                     numericUpDown_Ratios[i] = numericNumber;
