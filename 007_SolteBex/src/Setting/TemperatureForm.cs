@@ -630,8 +630,8 @@ namespace SolteBex.Setting
                                 curValueArray[i] = curValueArray[i] / 100.0f;
                                 setValueArray[i] = setValueArray[i] / 100.0f;
                             }
-                            // IsSet is false, so only current values are shown for this struct.
-                            Panel layerPanel = BuileLayerPanel(nameArray, curValueArray, setValueArray, 2, false);
+                            // Target fields are shown only on the board that keeps the save button.
+                            Panel layerPanel = BuileLayerPanel(nameArray, curValueArray, setValueArray, 2, HeadType == SolteBex.HEAD_BOARD_TYPE.HEAD_BOARD_TYPE_S_I3200);
                             PanelTemperature.Controls.Add(layerPanel);
                         }
                         else
