@@ -29,9 +29,9 @@ namespace UnZipConfigsAction
             }
             catch (Exception ex)
             {
-                // Any failure shows its message and stack trace to the user, then fails the
+                // Any failure writes its message and stack trace to the installer log, then fails the
                 // installation step.
-                MessageBox.Show(ex.Message + ex.StackTrace);
+                session.Log(ex.Message + ex.StackTrace);
                 return ActionResult.Failure;
             }
         }
