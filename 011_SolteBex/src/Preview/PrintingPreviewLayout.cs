@@ -385,7 +385,9 @@ namespace SolteBex.Preview
                                 int height = (int)(job.JobSize.Height * fiducialWidth);
                                 int margin = (int)(job.Margin * fiducialWidth);
                                 int intervalHeight = (int)(ScrollJob.YInterval * fiducialWidth);
-                                Bitmap bm = new Bitmap(fs);
+                                Bitmap src = new Bitmap(fs);
+                                Bitmap bm = new Bitmap(src);
+                                src.Dispose();
 
                                 bm.RotateFlip(rotateValue);
                                 // Tag holds the selection flag. box_Paint and GetSelectIndex cast
@@ -592,7 +594,9 @@ namespace SolteBex.Preview
                                 int height = (int)(job.JobSize.Height * fiducialWidth);
                                 int margin = (int)(job.Margin * fiducialWidth);
                                 int intervalHeight = (int)(ScrollJob.YInterval * fiducialWidth);
-                                Bitmap bm = new Bitmap(fs);
+                                Bitmap src = new Bitmap(fs);
+                                Bitmap bm = new Bitmap(src);
+                                src.Dispose();
 
                                 bm.RotateFlip(rotateValue);
                                 PictureBox box1 = new PictureBox
@@ -650,6 +654,7 @@ namespace SolteBex.Preview
                 // keeps boxes at their content positions instead of jumping back to the top-left.
                 int left = panel_img.AutoScrollPosition.X;
                 int incremental = panel_img.AutoScrollPosition.Y;
+                int jobCount = ScrollJob.JobList.Count;
                 SPrinterSetting printerSetting = m_iPrinterChange.GetAllParam().PrinterSetting;
 
                 switch (Index)
@@ -959,6 +964,10 @@ namespace SolteBex.Preview
                             }
                         }
                         break;
+                }
+                if (ScrollJob.JobList.Count < jobCount)
+                {
+                    DrawImg();
                 }
             }
             catch (Exception er)
