@@ -23,6 +23,7 @@ namespace SolteBex.Setting
         private List<List<CheckBox>> cbxList = new List<List<CheckBox>>();
         private List<int> headIdxList = new List<int>();
         private List<NozzleLineData> NozzleList = new List<NozzleLineData>();
+        private List<Control> addedControls = new List<Control>();
 
         public CustomCloseNozzle2()
         {
@@ -33,8 +34,13 @@ namespace SolteBex.Setting
         {
             int rowNum = CoreInterface.GetRowNum();
             // The counts are summed across every row, so the lists are cleared first to drop
-            // entries from any earlier call. The labels and check boxes added below are never
-            // removed, so each call adds another set.
+            // entries from any earlier call. The labels and check boxes added by an earlier call
+            // are disposed before new ones are added.
+            foreach (Control c in addedControls)
+            {
+                c.Dispose();
+            }
+            addedControls.Clear();
             headNum = 0;
 
             int lineNum = 0;
@@ -89,6 +95,7 @@ namespace SolteBex.Setting
                 L.AutoSize = true;
                 L.Location = new Point(x, start_y);
                 this.Controls.Add(L);
+                addedControls.Add(L);
             }
             // The "All" column sits two steps past the last channel. This matches the per-head
             // cbxAll placement at line 131.
@@ -99,6 +106,7 @@ namespace SolteBex.Setting
             label.AutoSize = true;
             label.Location = new Point(x, start_y);
             this.Controls.Add(label);
+            addedControls.Add(label);
 
             for (int n = 0; n < headNum; n++)
             {
@@ -111,6 +119,7 @@ namespace SolteBex.Setting
                 L.AutoSize = true;
                 L.Location = new Point(x, start_y);
                 this.Controls.Add(L);
+                addedControls.Add(L);
 
 
                 List<CheckBox> cbx_t = new List<CheckBox>();
@@ -131,6 +140,7 @@ namespace SolteBex.Setting
                     }
                     cbx.Location = new Point(x, start_y);
                     this.Controls.Add(cbx);
+                    addedControls.Add(cbx);
                     cbx_t.Add(cbx);
                 }
                 cbxList.Add(cbx_t);
@@ -146,6 +156,7 @@ namespace SolteBex.Setting
                 cbxAll.CheckedChanged += cbxAll_CheckedChanged;
                 cbxAll.Location = new Point(x, start_y);
                 this.Controls.Add(cbxAll);
+                addedControls.Add(cbxAll);
             }
         }
 
