@@ -279,7 +279,7 @@ namespace Tests.SolteBex
                 if (!(f is JobConfigModes))
                 {
                     // The export dialog.
-                    f.GetType().GetField("fileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, export);
+                    Get<TextBox>(f, "textBox1").Text = export;
                     Click(f, "btnOK_Click");
                     return;
                 }

@@ -88,8 +88,8 @@ namespace SolteBex.Setting
                 string strInnerXml = string.Empty;
                 strInnerXml += PubFunc.SystemConvertToXml(newLayerSettings, typeof(JobModes));
                 xmldoc.InnerXml = strInnerXml;
-                // The file is saved to fileName, which only Browse updates; text typed into
-                // textBox1 is not used.
+                // The file is saved to the path shown in textBox1, whether typed or set by Browse.
+                fileName = this.textBox1.Text;
                 xmldoc.Save(this.fileName);
                 MessageBox.Show("Export print mode successfully!");
                 // The form closes only after a successful save; on any error it stays open so the
