@@ -175,6 +175,12 @@ namespace SolteBex.Setting
         {
             // 48 slots hold three values for each of at most 16 colours.
             if (ss.sExtensionSetting.FeatherInkAdjust == null) ss.sExtensionSetting.FeatherInkAdjust = new float[48];
+            else if (ss.sExtensionSetting.FeatherInkAdjust.Length < colorNum * 3)
+            {
+                float[] resized = new float[48];
+                Array.Copy(ss.sExtensionSetting.FeatherInkAdjust, resized, ss.sExtensionSetting.FeatherInkAdjust.Length);
+                ss.sExtensionSetting.FeatherInkAdjust = resized;
+            }
 
             // Only the first colorNum*3 entries are written; any later entries keep their old
             // values.
