@@ -31,6 +31,8 @@ namespace SolteBex.Setting
 
         List<NumericUpDown> BackwardNumericList = new List<NumericUpDown>();
 
+        List<Control> GeneratedControlList = new List<Control>();
+
         int chCount = 16;
 
         public FireDelaySetting()
@@ -211,6 +213,13 @@ namespace SolteBex.Setting
 
             // Channels 1 to 8 form one row anchored at CH1, and 9 to 16 form another anchored at
             // CH9. With 8 channels the CH9 controls never enter the lists.
+            foreach (Control c in GeneratedControlList)
+            {
+                c.Dispose();
+            }
+            GeneratedControlList.Clear();
+            ForwardNumericList.Clear();
+            BackwardNumericList.Clear();
             for (int i = 1; i <= chCount; i++)
             {
                 if (i == 1)
@@ -254,17 +263,24 @@ namespace SolteBex.Setting
                     ch.Width = spaceX;
                     ch.Location = new Point(leftCH, topCH);
                     this.Controls.Add(ch);
+                    GeneratedControlList.Add(ch);
 
-                    // Generated controls keep the NumericUpDown default range of 0 to 100, not any
-                    // range the resources give CH1 and CH9.
+                    // Generated controls take the range the resources give CH1, not the
+                    // NumericUpDown default range of 0 to 100.
                     NumericUpDown forward = new NumericUpDown();
                     NumericUpDown backward = new NumericUpDown();
+                    forward.Minimum = numericUpDownForward1.Minimum;
+                    forward.Maximum = numericUpDownForward1.Maximum;
+                    backward.Minimum = numericUpDownBackward1.Minimum;
+                    backward.Maximum = numericUpDownBackward1.Maximum;
                     forward.Width = spaceX;
                     backward.Width = spaceX;
                     forward.Location = new Point(leftForward, topForward);
                     backward.Location = new Point(leftBackward, topBackward);
                     this.Controls.Add(forward);
                     this.Controls.Add(backward);
+                    GeneratedControlList.Add(forward);
+                    GeneratedControlList.Add(backward);
 
                     ForwardNumericList.Add(forward);
                     BackwardNumericList.Add(backward);
