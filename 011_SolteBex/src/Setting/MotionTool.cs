@@ -48,6 +48,7 @@ namespace SolteBex.Setting
             // Setting index 0 fires SelectedIndexChanged, which shows the X list and hides the Y
             // list. Both lists share one position, so only one should be visible.
             this.comboBoxXorY1.SelectedIndex = 0;
+            this.comboBoxX1.SelectedIndex = 0;
             this.comboBoxY1.SelectedIndex = 0;
             this.comboBoxAccType.SelectedIndex = 0;
         }
@@ -162,6 +163,7 @@ namespace SolteBex.Setting
             else
             {
                 MessageBox.Show(this, "Index no value");
+                return;
             }
             if (CoreInterface.SetEpsonEP0Cmd((byte)126, ioData, ref WLength, (ushort)9, wValue) == 0)
             {
