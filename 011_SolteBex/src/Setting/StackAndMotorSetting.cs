@@ -660,7 +660,7 @@ namespace SolteBex.Setting
             // 
             resources.ApplyResources(this.numericUpDownScraperPos, "numericUpDownScraperPos");
             this.numericUpDownScraperPos.Maximum = new decimal(new int[] {
-            100000000,
+            65535,
             0,
             0,
             0});
