@@ -270,7 +270,7 @@ namespace SolteBex.Setting
 					RightNumericUpDownList[i].Visible = false;
 					RightNumericUpDownList[i].Value = 10;
 	            }
-	            for (int i = 0; i < nCount; i++)
+	            for (int i = 0; i < nCount && i < 32; i++)
 	            {
 					LeftCheckBoxList[i].Visible = true;
 					RightCheckBoxList[i].Visible = true;
