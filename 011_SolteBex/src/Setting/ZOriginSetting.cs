@@ -181,12 +181,12 @@ namespace SolteBex.Setting
 
         public void OnPreferenceChange(UIPreference up)
         {
-            // The controls are redrawn in the new unit before m_CurrentUnit changes. OnUnitChange
-            // uses the unit passed to it, and the stored values stay in inches.
+            // m_CurrentUnit changes before the controls are redrawn in the new unit, so their
+            // ValueChanged handlers convert with the new unit. The stored values stay in inches.
             if (m_CurrentUnit != up.Unit)
             {
-                OnUnitChange(up.Unit);
                 m_CurrentUnit = up.Unit;
+                OnUnitChange(up.Unit);
                 if (null != m_MeasureForm)
                 {
                     m_MeasureForm.OnPreferenceChange(up);
@@ -282,9 +282,9 @@ namespace SolteBex.Setting
                 return;
             }
 
-            // This compares the raw control value, which is in the current display unit, against
-            // Offset, which the formula in CalculateZOrigin treats as inches.
-            if ((float)m_numericUpDownHead2Media.Value <= FactoryDataHelper.Instance.Offset)
+            // The control value is converted to inches before it is compared against Offset,
+            // which the formula in CalculateZOrigin treats as inches.
+            if (UIPreference.ToInchLength(m_CurrentUnit, (float)m_numericUpDownHead2Media.Value) <= FactoryDataHelper.Instance.Offset)
             {
                 MessageBox.Show("Media to Head cannot <= Offset", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
