@@ -26,8 +26,9 @@ namespace PFHttpInterface
                      }
                  }
              }
-             catch (Exception)
+             catch (Exception ex)
              {
+                 Console.Error.WriteLine(ex);
              }
          };
 
