@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -173,10 +174,10 @@ namespace SolteBex.TcpIp
                             string[] strAry = strX.Split(new char[] { ',' },StringSplitOptions.RemoveEmptyEntries );
                             if (strAry.Length >= 2) //相机查找到目标
                             {
-                                // Convert.ToSingle uses the current culture. Any parse exception
+                                // Convert.ToSingle uses the invariant culture. Any parse exception
                                 // is caught below, and the method then returns false.
-                                x = Convert.ToSingle(strAry[0]);
-                                y = Convert.ToSingle(strAry[1]);
+                                x = Convert.ToSingle(strAry[0], CultureInfo.InvariantCulture);
+                                y = Convert.ToSingle(strAry[1], CultureInfo.InvariantCulture);
                                 reVal = true;
                             }
                         }
