@@ -77,7 +77,7 @@ namespace SolteBex
                     System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(ei.GetType());
                     xs.Serialize(stream, ei);
 
-                    byte[] buffer = stream.GetBuffer();
+                    byte[] buffer = stream.ToArray();
                     char[] cbuff = new char[buffer.Length];
 
                     for (int i = 0; i < buffer.Length; i++)
