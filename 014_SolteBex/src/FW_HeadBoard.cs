@@ -8,7 +8,7 @@ namespace SolteBex
     public struct FW_HeadBoard
     {
         // 使用的名称         32Bytes
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
         public string Name;
 
         // bit0-7   最大MAP板数量    0[0-255]
