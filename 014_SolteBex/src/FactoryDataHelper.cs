@@ -24,8 +24,9 @@ namespace SolteBex
             {
                 if (m_Instance == null)
                 {
-                    m_Instance = new FactoryDataHelper();
-                    m_Instance.Load();
+                    FactoryDataHelper helper = new FactoryDataHelper();
+                    helper.Load();
+                    m_Instance = helper;
                 }
                 return m_Instance;
 
