@@ -24,7 +24,7 @@ namespace SolteBex
         public void HandlePowerOff()
         {
             // Setting the event releases a Start that is waiting, so power loss does not hang it;
-            // the height read is then whatever was last stored.
+            // Start then returns without computing a new Z origin.
             m_powerOff = true;
             m_measureComplete.Set();
         }
@@ -63,6 +63,11 @@ namespace SolteBex
 
             EpsonLCD.MediaMeasureInit(up.fallDistance,up.bProtectHead);
             m_measureComplete.WaitOne();
+            if( m_powerOff )
+            {
+                m_startMeasure = false;
+                return;
+            }
 
             // Media height is the sensor height minus the platform height just reported, in
             // inches.
