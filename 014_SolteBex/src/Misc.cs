@@ -126,7 +126,8 @@ namespace SolteBex
         /// <returns>The <see cref="bool"/>.</returns>
         public static bool IsSmallUV()
         {
-            return ("00B0" == GlobalSetting.Instance.VendorProduct.Substring(0, 4));
+            return (GlobalSetting.Instance.VendorProduct.Length >= 4 &&
+                    "00B0" == GlobalSetting.Instance.VendorProduct.Substring(0, 4));
         }
 
         /// <summary>
