@@ -111,11 +111,11 @@ namespace SolteBex
             EnumLayerType whiteLayerType1 = EnumLayerType.Color;
             EnumLayerType whiteLayerType2 = EnumLayerType.Color;
 
-            // This check ignores SupportWhiteFlatCWRev. With that flag set, it can read the layer
-            // order opposite to GetWhitePrint.
+            // This check reads the layer order as GetWhitePrint does, with SupportWhiteFlatCWRev
+            // swapping it again.
             if (ss.sBaseSetting.nWhiteInkLayer == 2)
             {
-                if (ss.sBaseSetting.bReversePrint == true)
+                if (ss.sBaseSetting.bReversePrint != Misc.SupportWhiteFlatCWRev)
                 {
                     whiteLayerType1 = (EnumLayerType)((ss.sBaseSetting.nLayerColorArray >> 2) & 0x3);
                     whiteLayerType2 = (EnumLayerType)((ss.sBaseSetting.nLayerColorArray) & 0x3);
