@@ -1,5 +1,6 @@
 #region using
 
+using System;
 using System.IO.Ports;
 using System.Text;
 
@@ -13,7 +14,7 @@ namespace PrinterStubC.Common
     public class SerialPortFenrora
     {
         /// <summary>
-        /// Guards only the creation of the single instance. Send and receive are not locked.
+        /// Guards only the creation of the single instance. Send is not locked; the receive buffer has its own lock.
         /// </summary>
         private static readonly object _locker = new object();
 
@@ -34,6 +35,8 @@ namespace PrinterStubC.Common
 
         //用户收发数据的缓存
         private string _data;
+
+        private readonly object _dataLocker = new object();
 
         /// <summary>
         ///     构造函数
@@ -138,7 +141,11 @@ namespace PrinterStubC.Common
             var bytes = new byte[_serialPort.BytesToRead]; //串口缓冲区的字节数   
             _serialPort.Read(bytes, 0, bytes.Length);
             // ASCII decoding turns every byte above 0x7F into '?'.
-            _data += Encoding.ASCII.GetString(bytes);
+            var text = Encoding.ASCII.GetString(bytes);
+            lock (_dataLocker)
+            {
+                _data += text;
+            }
         }
 
         /// <summary>
@@ -157,13 +164,25 @@ namespace PrinterStubC.Common
             // Returns an empty string whenever nothing complete-looking is buffered.
             var data = string.Empty;
 
-            // The buffer is handed over and cleared only when it begins with "VTFP". Anything else
-            // stays and keeps growing, and a partial message that starts with the marker is
+            // The buffer is handed over and cleared only when it begins with "VTFP". Bytes before
+            // the marker are dropped, and a partial message that starts with the marker is
             // returned as is.
-            if (_data.StartsWith(_start))
+            lock (_dataLocker)
             {
-                data = _data;
-                _data = string.Empty;
+                var index = _data.IndexOf(_start, StringComparison.Ordinal);
+                if (index > 0)
+                {
+                    _data = _data.Substring(index);
+                }
+                else if (index < 0 && _data.Length >= _start.Length)
+                {
+                    _data = _data.Substring(_data.Length - _start.Length + 1);
+                }
+                if (_data.StartsWith(_start))
+                {
+                    data = _data;
+                    _data = string.Empty;
+                }
             }
             return data;
         }
