@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -282,7 +283,7 @@ namespace SolteBex.TcpIp
                                 dir=Convert.ToInt32(strAry[0].Trim());
                                 if ((dir > 0) && (dir < 7))
                                 {
-                                    distance = Convert.ToSingle(strAry[1].Trim());
+                                    distance = Convert.ToSingle(strAry[1].Trim(), CultureInfo.InvariantCulture);
                                     if ((dir == 5) || (dir == 6))
                                     {
                                         // Example: with distance 2 and a Z scale of 720 pulses per
@@ -334,8 +335,8 @@ namespace SolteBex.TcpIp
                             try
                             {
                                 UInt16 xPulse = SystemCall.XEncoderDPI;
-                                float xDis=Convert.ToSingle(strAry[0].Trim());//标记的实际X坐标
-                                float yDis=Convert.ToSingle(strAry[1].Trim());//标记的实际Y坐标
+                                float xDis=Convert.ToSingle(strAry[0].Trim(), CultureInfo.InvariantCulture);//标记的实际X坐标
+                                float yDis=Convert.ToSingle(strAry[1].Trim(), CultureInfo.InvariantCulture);//标记的实际Y坐标
                                 float xOffset = UIPreference.ToInchLength(UILengthUnit.Inch, xDis);//标记X坐标(英寸)
                                 float yOffset = UIPreference.ToInchLength(UILengthUnit.Inch, yDis);//标记Y坐标(英寸)
                                 //计算出打印起点
@@ -575,8 +576,8 @@ namespace SolteBex.TcpIp
                         string[] strAry = strX.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                         if (strAry.Length >= 2) //相机查找到目标
                         {
-                            x = Convert.ToSingle(strAry[0]);
-                            y = Convert.ToSingle(strAry[1]);
+                            x = Convert.ToSingle(strAry[0], CultureInfo.InvariantCulture);
+                            y = Convert.ToSingle(strAry[1], CultureInfo.InvariantCulture);
                             reVal = true;
                         }
                     }
