@@ -20,6 +20,10 @@ namespace WELBEVIO
 			// from code does not write back into the waveform data.
 			if (_clearUIValueDone)
 			{
+				if (!CHBeginIsNumber (dataGridView_L1440_CH_Begin4, e, 4))
+				{
+					return;
+				}
 				switch (WfStructVersion)
 				{
 					case WfStructVersionEnum.Old:

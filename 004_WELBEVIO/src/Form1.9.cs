@@ -24,6 +24,11 @@ namespace WELBEVIO
             {
                 return;
             }
+            if ((appType == AppType.L1440 || appType == AppType.S2840)
+                && !CHBeginIsNumber(dataGridView_L1440_CH_Begin2, e, 2))
+            {
+                return;
+            }
 
             // L1440 and S2840 share the same logic and differ only in which waveform object they
             // write. NULL and DX5_XP600_5113 store nothing but still refresh the table and chart
@@ -47,8 +52,8 @@ namespace WELBEVIO
                                 // has a duration of at least 0.1 and no more than the value.
                                 // Duration is Datadt * (Datanum - 1) / 10; for example, Datadt 5
                                 // and Datanum 21 give 5 * 20 / 10 = 10.0. If there are no flat
-                                // segments, every value is rejected. float.Parse throws on text
-                                // that is not a number.
+                                // segments, every value is rejected. Text that is not a number
+                                // was turned away above.
                                 if (wsy0.Exists(w =>
                                     w.Datadt * (w.Datanum - 1) / 10.0 <= float.Parse(value) &&
                                     w.Datadt * (w.Datanum - 1) / 10.0 >= 0.1))
@@ -394,6 +399,10 @@ namespace WELBEVIO
         private void dataGridView_L1440_CH_Begin3_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (!_clearUIValueDone)
+            {
+                return;
+            }
+            if (!CHBeginIsNumber(dataGridView_L1440_CH_Begin3, e, 3))
             {
                 return;
             }
