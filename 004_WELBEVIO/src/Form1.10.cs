@@ -232,16 +232,16 @@ namespace WELBEVIO
 											// overwritten. Editing the start moves the whole
 											// segment, so its length stays the same.
 											case 1:
-												offsetTt = (ushort) ((ushort) (float.Parse (valueStr) * 100f) - waveSeg.StartT);
-												waveSeg.StartT = (ushort) (float.Parse (valueStr) * 100f);
+												offsetTt = (ushort) ((ushort) Math.Round(float.Parse (valueStr) * 100f) - waveSeg.StartT);
+												waveSeg.StartT = (ushort) Math.Round(float.Parse (valueStr) * 100f);
 												waveSeg.EndT = (ushort) (waveSeg.EndT + offsetTt);
 												break;
 											// Editing the end stretches or shrinks only this
 											// segment. Later segments then shift by the same
 											// amount.
 											case 2:
-												offsetTt = (ushort) ((ushort) (float.Parse (valueStr) * 100f) - waveSeg.EndT);
-												waveSeg.EndT = (ushort) (float.Parse (valueStr) * 100f);
+												offsetTt = (ushort) ((ushort) Math.Round(float.Parse (valueStr) * 100f) - waveSeg.EndT);
+												waveSeg.EndT = (ushort) Math.Round(float.Parse (valueStr) * 100f);
 												break;
 										}
 										//后续的时间段全部加这个变量
@@ -297,13 +297,13 @@ namespace WELBEVIO
 												switch (e.ColumnIndex)
 												{
 													case 1:
-														offsetTt = (ushort)((ushort)(float.Parse(valueStr) * 100f) - waveSeg.StartT);
-														waveSeg.StartT = (ushort)(float.Parse(valueStr) * 100f);
+														offsetTt = (ushort)((ushort)Math.Round(float.Parse(valueStr) * 100f) - waveSeg.StartT);
+														waveSeg.StartT = (ushort)Math.Round(float.Parse(valueStr) * 100f);
 														waveSeg.EndT = (ushort)(waveSeg.EndT + offsetTt);
 														break;
 													case 2:
-														offsetTt = (ushort)((ushort)(float.Parse(valueStr) * 100f) - waveSeg.EndT);
-														waveSeg.EndT = (ushort)(float.Parse(valueStr) * 100f);
+														offsetTt = (ushort)((ushort)Math.Round(float.Parse(valueStr) * 100f) - waveSeg.EndT);
+														waveSeg.EndT = (ushort)Math.Round(float.Parse(valueStr) * 100f);
 														break;
 												}
 												//后续的时间段全部加这个变量
@@ -346,13 +346,13 @@ namespace WELBEVIO
 												switch (e.ColumnIndex)
 												{
 													case 1:
-														offsetTt = (ushort)((ushort)(float.Parse(valueStr) * 100f) - waveSeg.StartT);
-														waveSeg.StartT = (ushort)(float.Parse(valueStr) * 100f);
+														offsetTt = (ushort)((ushort)Math.Round(float.Parse(valueStr) * 100f) - waveSeg.StartT);
+														waveSeg.StartT = (ushort)Math.Round(float.Parse(valueStr) * 100f);
 														waveSeg.EndT = (ushort)(waveSeg.EndT + offsetTt);
 														break;
 													case 2:
-														offsetTt = (ushort)((ushort)(float.Parse(valueStr) * 100f) - waveSeg.EndT);
-														waveSeg.EndT = (ushort)(float.Parse(valueStr) * 100f);
+														offsetTt = (ushort)((ushort)Math.Round(float.Parse(valueStr) * 100f) - waveSeg.EndT);
+														waveSeg.EndT = (ushort)Math.Round(float.Parse(valueStr) * 100f);
 														break;
 												}
 												//后续的时间段全部加这个变量
@@ -420,13 +420,13 @@ namespace WELBEVIO
 												// The ushort offset wraps around for earlier times,
 												// so adding it to later segments still moves them
 												// backwards.
-												offsetTt = (ushort) ((ushort) (float.Parse (valueStr) * 100f) - waveSeg.StartT);
-												waveSeg.StartT = (ushort) (float.Parse (valueStr) * 100f);
+												offsetTt = (ushort) ((ushort) Math.Round(float.Parse (valueStr) * 100f) - waveSeg.StartT);
+												waveSeg.StartT = (ushort) Math.Round(float.Parse (valueStr) * 100f);
 												waveSeg.EndT = (ushort) (waveSeg.EndT + offsetTt);
 												break;
 											case 2:
-												offsetTt = (ushort) ((ushort) (float.Parse (valueStr) * 100f) - waveSeg.EndT);
-												waveSeg.EndT = (ushort) (float.Parse (valueStr) * 100f);
+												offsetTt = (ushort) ((ushort) Math.Round(float.Parse (valueStr) * 100f) - waveSeg.EndT);
+												waveSeg.EndT = (ushort) Math.Round(float.Parse (valueStr) * 100f);
 												break;
 										}
 										//后续的时间段全部加这个变量
@@ -473,13 +473,13 @@ namespace WELBEVIO
 												switch (e.ColumnIndex)
 												{
 													case 1:
-														offsetTt = (ushort)((ushort)(float.Parse(valueStr) * 100f) - waveSeg.StartT);
-														waveSeg.StartT = (ushort)(float.Parse(valueStr) * 100f);
+														offsetTt = (ushort)((ushort)Math.Round(float.Parse(valueStr) * 100f) - waveSeg.StartT);
+														waveSeg.StartT = (ushort)Math.Round(float.Parse(valueStr) * 100f);
 														waveSeg.EndT = (ushort)(waveSeg.EndT + offsetTt);
 														break;
 													case 2:
-														offsetTt = (ushort)((ushort)(float.Parse(valueStr) * 100f) - waveSeg.EndT);
-														waveSeg.EndT = (ushort)(float.Parse(valueStr) * 100f);
+														offsetTt = (ushort)((ushort)Math.Round(float.Parse(valueStr) * 100f) - waveSeg.EndT);
+														waveSeg.EndT = (ushort)Math.Round(float.Parse(valueStr) * 100f);
 														break;
 												}
 												//后续的时间段全部加这个变量
@@ -520,13 +520,13 @@ namespace WELBEVIO
 												switch (e.ColumnIndex)
 												{
 													case 1:
-														offsetTt = (ushort)((ushort)(float.Parse(valueStr) * 100f) - waveSeg.StartT);
-														waveSeg.StartT = (ushort)(float.Parse(valueStr) * 100f);
+														offsetTt = (ushort)((ushort)Math.Round(float.Parse(valueStr) * 100f) - waveSeg.StartT);
+														waveSeg.StartT = (ushort)Math.Round(float.Parse(valueStr) * 100f);
 														waveSeg.EndT = (ushort)(waveSeg.EndT + offsetTt);
 														break;
 													case 2:
-														offsetTt = (ushort)((ushort)(float.Parse(valueStr) * 100f) - waveSeg.EndT);
-														waveSeg.EndT = (ushort)(float.Parse(valueStr) * 100f);
+														offsetTt = (ushort)((ushort)Math.Round(float.Parse(valueStr) * 100f) - waveSeg.EndT);
+														waveSeg.EndT = (ushort)Math.Round(float.Parse(valueStr) * 100f);
 														break;
 												}
 												//后续的时间段全部加这个变量

@@ -83,8 +83,8 @@ namespace WELBEVIO
                                                 // is -20 after wrapping, so every later segment
                                                 // moves 20 earlier.
                                                 case 2:
-                                                    offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.EndT);
-                                                    waveSegVar.EndT = (ushort)(float.Parse(cellValue) * 100);
+                                                    offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.EndT);
+                                                    waveSegVar.EndT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                     break;
                                             }
                                             // Every later segment shifts by the same offset, so
@@ -140,13 +140,13 @@ namespace WELBEVIO
                                                     switch (e.ColumnIndex)
                                                     {
                                                         case 1:
-                                                            offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.StartT);
-                                                            waveSegVar.StartT = (ushort)(float.Parse(cellValue) * 100);
+                                                            offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.StartT);
+                                                            waveSegVar.StartT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                             waveSegVar.EndT = (ushort)(waveSegVar.EndT + offset);
                                                             break;
                                                         case 2:
-                                                            offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.EndT);
-                                                            waveSegVar.EndT = (ushort)(float.Parse(cellValue) * 100);
+                                                            offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.EndT);
+                                                            waveSegVar.EndT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                             break;
                                                     }
                                                     for (int i = e.RowIndex + 1; i < _waveformFileEpsonL1440New.SectionData.WfDatas[1].WaveSegs.Count; i++)
@@ -187,13 +187,13 @@ namespace WELBEVIO
                                                     switch (e.ColumnIndex)
                                                     {
                                                         case 1:
-                                                            offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.StartT);
-                                                            waveSegVar.StartT = (ushort)(float.Parse(cellValue) * 100);
+                                                            offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.StartT);
+                                                            waveSegVar.StartT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                             waveSegVar.EndT = (ushort)(waveSegVar.EndT + offset);
                                                             break;
                                                         case 2:
-                                                            offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.EndT);
-                                                            waveSegVar.EndT = (ushort)(float.Parse(cellValue) * 100);
+                                                            offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.EndT);
+                                                            waveSegVar.EndT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                             break;
                                                     }
                                                     // Same shift as for the base waveform: every later
@@ -261,15 +261,15 @@ namespace WELBEVIO
                                                 case 1:
                                                     // Start edit: end moves by the same offset, so the
                                                     // length is kept.
-                                                    offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.StartT);
-                                                    waveSegVar.StartT = (ushort)(float.Parse(cellValue) * 100);
+                                                    offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.StartT);
+                                                    waveSegVar.StartT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                     waveSegVar.EndT = (ushort)(waveSegVar.EndT + offset);
                                                     break;
                                                 case 2:
                                                     // End edit: only the length changes. The later
                                                     // segments absorb the offset.
-                                                    offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.EndT);
-                                                    waveSegVar.EndT = (ushort)(float.Parse(cellValue) * 100);
+                                                    offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.EndT);
+                                                    waveSegVar.EndT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                     break;
                                             }
                                             // Later segments shift by the wrapped offset, so their
@@ -313,13 +313,13 @@ namespace WELBEVIO
                                                     switch (e.ColumnIndex)
                                                     {
                                                         case 1:
-                                                            offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.StartT);
-                                                            waveSegVar.StartT = (ushort)(float.Parse(cellValue) * 100);
+                                                            offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.StartT);
+                                                            waveSegVar.StartT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                             waveSegVar.EndT = (ushort)(waveSegVar.EndT + offset);
                                                             break;
                                                         case 2:
-                                                            offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.EndT);
-                                                            waveSegVar.EndT = (ushort)(float.Parse(cellValue) * 100);
+                                                            offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.EndT);
+                                                            waveSegVar.EndT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                             break;
                                                     }
                                                     for (int i = e.RowIndex + 1; i < _waveformFileEpsonS2840New.SectionData.WfDatas[1].WaveSegs.Count; i++)
@@ -357,13 +357,13 @@ namespace WELBEVIO
                                                     switch (e.ColumnIndex)
                                                     {
                                                         case 1:
-                                                            offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.StartT);
-                                                            waveSegVar.StartT = (ushort)(float.Parse(cellValue) * 100);
+                                                            offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.StartT);
+                                                            waveSegVar.StartT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                             waveSegVar.EndT = (ushort)(waveSegVar.EndT + offset);
                                                             break;
                                                         case 2:
-                                                            offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.EndT);
-                                                            waveSegVar.EndT = (ushort)(float.Parse(cellValue) * 100);
+                                                            offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.EndT);
+                                                            waveSegVar.EndT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                             break;
                                                     }
                                                     for (int i = e.RowIndex + 1; i < chgCurveVar.ChgdData[1].WaveSegs.Count; i++)
@@ -447,15 +447,15 @@ namespace WELBEVIO
                                         case 1:
                                             // Start edit: the end time moves too, so the segment
                                             // keeps its length.
-                                            offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.StartT);
-                                            waveSegVar.StartT = (ushort)(float.Parse(cellValue) * 100);
+                                            offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.StartT);
+                                            waveSegVar.StartT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                             waveSegVar.EndT = (ushort)(waveSegVar.EndT + offset);
                                             break;
                                         case 2:
                                             // End edit: the start time is kept, and the later
                                             // segments shift instead.
-                                            offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.EndT);
-                                            waveSegVar.EndT = (ushort)(float.Parse(cellValue) * 100);
+                                            offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.EndT);
+                                            waveSegVar.EndT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                             break;
                                     }
                                     // Only rows after the edited one move. Earlier rows and the
@@ -500,13 +500,13 @@ namespace WELBEVIO
                                             switch (e.ColumnIndex)
                                             {
                                                 case 1:
-                                                    offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.StartT);
-                                                    waveSegVar.StartT = (ushort)(float.Parse(cellValue) * 100);
+                                                    offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.StartT);
+                                                    waveSegVar.StartT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                     waveSegVar.EndT = (ushort)(waveSegVar.EndT + offset);
                                                     break;
                                                 case 2:
-                                                    offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.EndT);
-                                                    waveSegVar.EndT = (ushort)(float.Parse(cellValue) * 100);
+                                                    offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.EndT);
+                                                    waveSegVar.EndT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                     break;
                                             }
                                             for (int i = e.RowIndex + 1; i < _waveformFileEpsonS2840New.SectionData.WfDatas[2].WaveSegs.Count; i++)
@@ -544,13 +544,13 @@ namespace WELBEVIO
                                             switch (e.ColumnIndex)
                                             {
                                                 case 1:
-                                                    offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.StartT);
-                                                    waveSegVar.StartT = (ushort)(float.Parse(cellValue) * 100);
+                                                    offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.StartT);
+                                                    waveSegVar.StartT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                     waveSegVar.EndT = (ushort)(waveSegVar.EndT + offset);
                                                     break;
                                                 case 2:
-                                                    offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.EndT);
-                                                    waveSegVar.EndT = (ushort)(float.Parse(cellValue) * 100);
+                                                    offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.EndT);
+                                                    waveSegVar.EndT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                     break;
                                             }
                                             for (int i = e.RowIndex + 1; i < chgCurveVar.ChgdData[2].WaveSegs.Count; i++)
@@ -623,15 +623,15 @@ namespace WELBEVIO
                                         case 1:
                                             // Start edit keeps the segment length, because the end
                                             // moves by the same offset.
-                                            offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.StartT);
-                                            waveSegVar.StartT = (ushort)(float.Parse(cellValue) * 100);
+                                            offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.StartT);
+                                            waveSegVar.StartT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                             waveSegVar.EndT = (ushort)(waveSegVar.EndT + offset);
                                             break;
                                         case 2:
                                             // End edit changes this segment's length and moves
                                             // every later segment.
-                                            offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.EndT);
-                                            waveSegVar.EndT = (ushort)(float.Parse(cellValue) * 100);
+                                            offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.EndT);
+                                            waveSegVar.EndT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                             break;
                                     }
                                     // Later segments shift by the same wrapped offset.
@@ -674,13 +674,13 @@ namespace WELBEVIO
                                             switch (e.ColumnIndex)
                                             {
                                                 case 1:
-                                                    offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.StartT);
-                                                    waveSegVar.StartT = (ushort)(float.Parse(cellValue) * 100);
+                                                    offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.StartT);
+                                                    waveSegVar.StartT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                     waveSegVar.EndT = (ushort)(waveSegVar.EndT + offset);
                                                     break;
                                                 case 2:
-                                                    offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.EndT);
-                                                    waveSegVar.EndT = (ushort)(float.Parse(cellValue) * 100);
+                                                    offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.EndT);
+                                                    waveSegVar.EndT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                     break;
                                             }
                                             for (int i = e.RowIndex + 1; i < _waveformFileEpsonS2840New.SectionData.WfDatas[3].WaveSegs.Count; i++)
@@ -718,13 +718,13 @@ namespace WELBEVIO
                                             switch (e.ColumnIndex)
                                             {
                                                 case 1:
-                                                    offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.StartT);
-                                                    waveSegVar.StartT = (ushort)(float.Parse(cellValue) * 100);
+                                                    offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.StartT);
+                                                    waveSegVar.StartT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                     waveSegVar.EndT = (ushort)(waveSegVar.EndT + offset);
                                                     break;
                                                 case 2:
-                                                    offset = (ushort)((ushort)(float.Parse(cellValue) * 100) - waveSegVar.EndT);
-                                                    waveSegVar.EndT = (ushort)(float.Parse(cellValue) * 100);
+                                                    offset = (ushort)((ushort)Math.Round(float.Parse(cellValue) * 100) - waveSegVar.EndT);
+                                                    waveSegVar.EndT = (ushort)Math.Round(float.Parse(cellValue) * 100);
                                                     break;
                                             }
                                             for (int i = e.RowIndex + 1; i < chgCurveVar.ChgdData[3].WaveSegs.Count; i++)
