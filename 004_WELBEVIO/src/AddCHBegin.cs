@@ -97,7 +97,7 @@ namespace WELBEVIO
                     case ApplicationType.Yan1_S1600:
                         {
                             //加CHBegin前一定要确保有能能量平台，没有平台会影响机器运行状况
-                            uint movetime = waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage).SigTimings[0].Time;
+                            uint movetime = waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage).SigTimings[0].Time;
                             // Entered microseconds become ticks of 0.01us, so 12.34us becomes
                             // 1234. The control allows two decimals and up to 10000us, which is
                             // 1000000 ticks.
@@ -121,9 +121,9 @@ namespace WELBEVIO
                                 sigTiming0.Time += movetime;
                                 var haveSigId = false;
                                 //判断是否已存在该CtrlSig，不存在则创建;
-                                for (var i = 0; i < waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Count; i++)
+                                for (var i = 0; i < waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Count; i++)
                                 {
-                                    var ctrlSigTmp = waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing][i];
+                                    var ctrlSigTmp = waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i];
                                     if (ctrlSigTmp.CtlSigHead.SigId != sigId)
                                         continue;
                                     haveSigId = true;
@@ -131,7 +131,7 @@ namespace WELBEVIO
                                 }
                                 if (haveSigId)
                                 {
-                                    var tmp = waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.FindAll(o => o.Level == 1);
+                                    var tmp = waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.FindAll(o => o.Level == 1);
                                     // The add is rejected when an existing level-1 timing of this
                                     // signal lies within 100 ticks (1us) of the new shifted high
                                     // time, with both ends included. For example, a new 1434
@@ -143,26 +143,26 @@ namespace WELBEVIO
                                         MessageBox.Show("添加失败：与已经存在的CHBegin时间相差小于1us！");
                                         return;
                                     }
-                                    waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Add(sigTiming1);
-                                    waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Add(sigTiming0);
+                                    waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Add(sigTiming1);
+                                    waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Add(sigTiming0);
                                     // Sorting keeps the signal's timings in ascending time after
                                     // the pair is appended at the end.
-                                    waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Sort((a, b) => a.Time.CompareTo(b.Time));
+                                    waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Sort((a, b) => a.Time.CompareTo(b.Time));
                                     // The section size grows by the marshalled size of the two
                                     // added SigTiming records. It has to match the bytes the
                                     // section holds, so changing how many timings are added means
                                     // changing this too.
                                     waveformFileEpsonS2840.SectionHead.Size += (uint)Marshal.SizeOf(typeof(SigTiming)) * 2;
-                                    for (var i = 0; i < waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Count; i++)
+                                    for (var i = 0; i < waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Count; i++)
                                     {
-                                        var ctrlSigTmp = waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing][i];
+                                        var ctrlSigTmp = waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i];
                                         if (ctrlSigTmp.CtlSigHead.SigId != sigId)
                                             continue;
                                         // CtlSigSegNum counts this signal's timings and rises by
                                         // the two just added. The changed header is written back
                                         // into the list slot. The count is held in a byte.
                                         ctrlSigTmp.CtlSigHead.CtlSigSegNum = (byte)(ctrlSigTmp.CtlSigHead.CtlSigSegNum + 2);
-                                        waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing][i] = ctrlSigTmp;
+                                        waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i] = ctrlSigTmp;
                                     }
                                 }
                                 else
@@ -181,10 +181,10 @@ namespace WELBEVIO
                                         SigTimings = new List<SigTiming> { sigTiming1, sigTiming0 }
                                     };
 
-                                    waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Add(ctrlSig);
+                                    waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Add(ctrlSig);
                                     // CtrlSigNum tracks how many signals this timing type holds
                                     // and must rise with every signal appended.
-                                    waveformFileEpsonS2840.SectionData.WfJetDataHead.CtrlSigNum[(int)CtrlSigType.Printhead_Primrary_Section_Timing]++;
+                                    waveformFileEpsonS2840.SectionData.WfJetDataHead.CtrlSigNum[(int)CtrlSigType.Printhead_Primary_Section_Timing]++;
                                     uint appendSize = 0;
                                     // A new signal adds one CtrlSigHead plus its two SigTiming
                                     // records to the section size.
@@ -213,7 +213,7 @@ namespace WELBEVIO
                         {
 
                             //加CHBegin前一定要确保有能能量平台，没有平台会影响机器运行状况
-                            uint movetime = waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage).SigTimings[0].Time;
+                            uint movetime = waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage).SigTimings[0].Time;
                             
                             SigTiming sigTiming1 = new SigTiming { Level = 1, Time = (uint)Math.Round(numericUpDown_Level1Time.Value * 100) };
                             SigTiming sigTiming0 = new SigTiming { Level = 0, Time = (uint)Math.Round(numericUpDown_Level0Time.Value * 100) };
@@ -224,9 +224,9 @@ namespace WELBEVIO
                                 sigTiming0.Time += movetime;
                                 var haveSigId = false;
                                 //判断是否已存在该CtrlSig，不存在则创建;
-                                for (var i = 0; i < waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Count; i++)
+                                for (var i = 0; i < waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Count; i++)
                                 {
-                                    var ctrlSigTmp = waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing][i];
+                                    var ctrlSigTmp = waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i];
                                     if (ctrlSigTmp.CtlSigHead.SigId != sigId)
                                         continue;
                                     haveSigId = true;
@@ -234,7 +234,7 @@ namespace WELBEVIO
                                 }
                                 if (haveSigId)
                                 {
-                                    var tmp = waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.FindAll(o => o.Level == 1);
+                                    var tmp = waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.FindAll(o => o.Level == 1);
                                     // The 1us duplicate window is applied to the shifted high
                                     // time, as in the first branch.
                                     var findIndex = tmp.FindIndex(o => o.Time <= sigTiming1.Time + 100 && o.Time >= sigTiming1.Time - 100);
@@ -243,20 +243,20 @@ namespace WELBEVIO
                                         MessageBox.Show("添加失败：与已经存在的CHBegin时间相差小于1us！");
                                         return;
                                     }
-                                    waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Add(sigTiming1);
-                                    waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Add(sigTiming0);
-                                    waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Sort((a, b) => a.Time.CompareTo(b.Time));
+                                    waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Add(sigTiming1);
+                                    waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Add(sigTiming0);
+                                    waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Sort((a, b) => a.Time.CompareTo(b.Time));
                                     waveformFileEpsonS2840New.SectionHead.Size += (uint)Marshal.SizeOf(typeof(SigTiming)) * 2;
                                     // In V2 files WfCurveTableAddrS moves by the same number of
                                     // bytes as the section size, so the two stay in step.
                                     waveformFileEpsonS2840New.SectionData.WfJetDataHead.WfCurveTableAddrS += (uint)Marshal.SizeOf(typeof(SigTiming)) * 2;
-                                    for (var i = 0; i < waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Count; i++)
+                                    for (var i = 0; i < waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Count; i++)
                                     {
-                                        var ctrlSigTmp = waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing][i];
+                                        var ctrlSigTmp = waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i];
                                         if (ctrlSigTmp.CtlSigHead.SigId != sigId)
                                             continue;
                                         ctrlSigTmp.CtlSigHead.CtlSigSegNum = (byte)(ctrlSigTmp.CtlSigHead.CtlSigSegNum + 2);
-                                        waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing][i] = ctrlSigTmp;
+                                        waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i] = ctrlSigTmp;
                                     }
                                 }
                                 else
@@ -272,8 +272,8 @@ namespace WELBEVIO
                                         SigTimings = new List<SigTiming> { sigTiming1, sigTiming0 }
                                     };
 
-                                    waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Add(ctrlSig);
-                                    waveformFileEpsonS2840New.SectionData.WfJetDataHead.CtrlSigNum[(int)CtrlSigType.Printhead_Primrary_Section_Timing]++;
+                                    waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Add(ctrlSig);
+                                    waveformFileEpsonS2840New.SectionData.WfJetDataHead.CtrlSigNum[(int)CtrlSigType.Printhead_Primary_Section_Timing]++;
                                     uint appendSize = 0;
                                     appendSize += (uint)Marshal.SizeOf(typeof(CtrlSigHead));
                                     appendSize += (uint)(Marshal.SizeOf(typeof(SigTiming)) * ctrlSig.SigTimings.Count);
@@ -302,7 +302,7 @@ namespace WELBEVIO
                     case ApplicationType.Yan2_L1440:
                         {
                             //加CHBegin前一定要确保有能能量平台，没有平台会影响机器运行状况
-                            uint movetime = waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage).SigTimings[0].Time;
+                            uint movetime = waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage).SigTimings[0].Time;
                             SigTiming sigTiming1 = new SigTiming { Level = 1, Time = (uint)Math.Round(numericUpDown_Level1Time.Value * 100) };
                             SigTiming sigTiming0 = new SigTiming { Level = 0, Time = (uint)Math.Round(numericUpDown_Level0Time.Value * 100) };
                             var wfDatasWithDrvVolt0 = waveformFileEpsonL1440.SectionData.WfDatas[WfDatasIndex].WaveSegs.FindAll(o => o.DrvVolt == 0);
@@ -314,9 +314,9 @@ namespace WELBEVIO
                                 sigTiming0.Time += movetime;
                                 var haveSigId = false;
                                 //判断是否已存在该CtrlSig，不存在则创建;
-                                for (var i = 0; i < waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Count; i++)
+                                for (var i = 0; i < waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Count; i++)
                                 {
-                                    var ctrlSigTmp = waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing][i];
+                                    var ctrlSigTmp = waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i];
                                     if (ctrlSigTmp.CtlSigHead.SigId != sigId)
                                         continue;
                                     haveSigId = true;
@@ -324,24 +324,24 @@ namespace WELBEVIO
                                 }
                                 if (haveSigId)
                                 {
-                                    var tmp = waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.FindAll(o => o.Level == 1);
+                                    var tmp = waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.FindAll(o => o.Level == 1);
                                     var findIndex = tmp.FindIndex(o => o.Time <= sigTiming1.Time + 100 && o.Time >= sigTiming1.Time - 100);
                                     if (findIndex >= 0)
                                     {
                                         MessageBox.Show("添加失败：与已经存在的CHBegin时间相差小于1！");
                                         return;
                                     }
-                                    waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Add(sigTiming1);
-                                    waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Add(sigTiming0);
-                                    waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Sort((a, b) => a.Time.CompareTo(b.Time));
+                                    waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Add(sigTiming1);
+                                    waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Add(sigTiming0);
+                                    waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Sort((a, b) => a.Time.CompareTo(b.Time));
                                     waveformFileEpsonL1440.SectionHead.Size += (uint)Marshal.SizeOf(typeof(SigTiming)) * 2;
-                                    for (var i = 0; i < waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Count; i++)
+                                    for (var i = 0; i < waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Count; i++)
                                     {
-                                        var ctrlSigTmp = waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing][i];
+                                        var ctrlSigTmp = waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i];
                                         if (ctrlSigTmp.CtlSigHead.SigId != sigId)
                                             continue;
                                         ctrlSigTmp.CtlSigHead.CtlSigSegNum = (byte)(ctrlSigTmp.CtlSigHead.CtlSigSegNum + 2);
-                                        waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing][i] = ctrlSigTmp;
+                                        waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i] = ctrlSigTmp;
                                     }
                                 }
                                 else
@@ -357,8 +357,8 @@ namespace WELBEVIO
                                         SigTimings = new List<SigTiming> { sigTiming1, sigTiming0 }
                                     };
 
-                                    waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Add(ctrlSig);
-                                    waveformFileEpsonL1440.SectionData.WfJetDataHead.CtrlSigNum[(int)CtrlSigType.Printhead_Primrary_Section_Timing]++;
+                                    waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Add(ctrlSig);
+                                    waveformFileEpsonL1440.SectionData.WfJetDataHead.CtrlSigNum[(int)CtrlSigType.Printhead_Primary_Section_Timing]++;
                                     uint appendSize = 0;
                                     appendSize += (uint)Marshal.SizeOf(typeof(CtrlSigHead));
                                     appendSize += (uint)(Marshal.SizeOf(typeof(SigTiming)) * ctrlSig.SigTimings.Count);
@@ -381,7 +381,7 @@ namespace WELBEVIO
                         {
 
                             //加CHBegin前一定要确保有能能量平台，没有平台会影响机器运行状况
-                            uint movetime = waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage).SigTimings[0].Time;
+                            uint movetime = waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage).SigTimings[0].Time;
                             SigTiming sigTiming1 = new SigTiming { Level = 1, Time = (uint)Math.Round(numericUpDown_Level1Time.Value * 100) };
                             SigTiming sigTiming0 = new SigTiming { Level = 0, Time = (uint)Math.Round(numericUpDown_Level0Time.Value * 100) };
                             var wfDatasWithDrvVolt0 = waveformFileEpsonL1440New.SectionData.WfDatas[WfDatasIndex].WaveSegs.FindAll(o => o.DrvVolt == 0);
@@ -393,9 +393,9 @@ namespace WELBEVIO
                                 sigTiming0.Time += movetime;
                                 var haveSigId = false;
                                 //判断是否已存在该CtrlSig，不存在则创建;
-                                for (var i = 0; i < waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Count; i++)
+                                for (var i = 0; i < waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Count; i++)
                                 {
-                                    var ctrlSigTmp = waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing][i];
+                                    var ctrlSigTmp = waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i];
                                     if (ctrlSigTmp.CtlSigHead.SigId != sigId)
                                         continue;
                                     haveSigId = true;
@@ -403,25 +403,25 @@ namespace WELBEVIO
                                 }
                                 if (haveSigId)
                                 {
-                                    var tmp = waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.FindAll(o => o.Level == 1);
+                                    var tmp = waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.FindAll(o => o.Level == 1);
                                     var findIndex = tmp.FindIndex(o => o.Time <= sigTiming1.Time + 100 && o.Time >= sigTiming1.Time - 100);
                                     if (findIndex >= 0)
                                     {
                                         MessageBox.Show("添加失败：与已经存在的CHBegin时间相差小于1！");
                                         return;
                                     }
-                                    waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Add(sigTiming1);
-                                    waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Add(sigTiming0);
-                                    waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Sort((a, b) => a.Time.CompareTo(b.Time));
+                                    waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Add(sigTiming1);
+                                    waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Add(sigTiming0);
+                                    waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.Sort((a, b) => a.Time.CompareTo(b.Time));
                                     waveformFileEpsonL1440New.SectionHead.Size += (uint)Marshal.SizeOf(typeof(SigTiming)) * 2;
                                     waveformFileEpsonL1440New.SectionData.WfJetDataHead.WfCurveTableAddrS += (uint)Marshal.SizeOf(typeof(SigTiming)) * 2;
-                                    for (var i = 0; i < waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Count; i++)
+                                    for (var i = 0; i < waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Count; i++)
                                     {
-                                        var ctrlSigTmp = waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing][i];
+                                        var ctrlSigTmp = waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i];
                                         if (ctrlSigTmp.CtlSigHead.SigId != sigId)
                                             continue;
                                         ctrlSigTmp.CtlSigHead.CtlSigSegNum = (byte)(ctrlSigTmp.CtlSigHead.CtlSigSegNum + 2);
-                                        waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing][i] = ctrlSigTmp;
+                                        waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i] = ctrlSigTmp;
                                     }
                                 }
                                 else
@@ -437,8 +437,8 @@ namespace WELBEVIO
                                         SigTimings = new List<SigTiming> { sigTiming1, sigTiming0 }
                                     };
 
-                                    waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primrary_Section_Timing].Add(ctrlSig);
-                                    waveformFileEpsonL1440New.SectionData.WfJetDataHead.CtrlSigNum[(int)CtrlSigType.Printhead_Primrary_Section_Timing]++;
+                                    waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Add(ctrlSig);
+                                    waveformFileEpsonL1440New.SectionData.WfJetDataHead.CtrlSigNum[(int)CtrlSigType.Printhead_Primary_Section_Timing]++;
                                     uint appendSize = 0;
                                     appendSize += (uint)Marshal.SizeOf(typeof(CtrlSigHead));
                                     appendSize += (uint)(Marshal.SizeOf(typeof(SigTiming)) * ctrlSig.SigTimings.Count);

@@ -443,12 +443,12 @@ namespace WELBEVIO
             {
                 Waveform waveform = _waveData.Waveforms[index];
                 WaveSegment waveSegment = waveform.WaveSegments[e.RowIndex];
-                double volate = double.Parse(dataGridView_Lines.Rows[e.RowIndex].Cells[0].Value.ToString());
+                double voltage = double.Parse(dataGridView_Lines.Rows[e.RowIndex].Cells[0].Value.ToString());
                 // Segment time is stored as steps at 12 per unit. Each step counts as 4 ticks of
                 // the 48-per-unit time base (12 * 4 = 48).
                 int stepCount = (int)(float.Parse(dataGridView_Lines.Rows[e.RowIndex].Cells[1].Value.ToString()) * 12);
 
-                waveSegment.Voltage = ConvertToDigital(volate);
+                waveSegment.Voltage = ConvertToDigital(voltage);
                 waveSegment.StepCount = (ushort)stepCount;
                 // This is computed before the segment is stored back, so it compares the new step
                 // count against the old one. It is the shift, in ticks, to apply to later start
@@ -461,40 +461,40 @@ namespace WELBEVIO
                 {
                     // Start tick of the edited segment: WaveBeginTime plus 4 ticks per step of
                     // every segment before it. Only start times at or after this point move.
-                    ushort allTotol = epsonCtrlSignal.WaveBeginTime;
+                    ushort allTotal = epsonCtrlSignal.WaveBeginTime;
                     for (int i = 0; i < e.RowIndex; i++)
                     {
-                        allTotol += (ushort)(waveform.WaveSegments[i].StepCount * 4);
+                        allTotal += (ushort)(waveform.WaveSegments[i].StepCount * 4);
                     }
-                    if (epsonCtrlSignal.CH_Begin_1 >= allTotol)
+                    if (epsonCtrlSignal.CH_Begin_1 >= allTotal)
                     {
                         epsonCtrlSignal.CH_Begin_1 = (ushort)(epsonCtrlSignal.CH_Begin_1 + addTotal);
                     }
-                    if (epsonCtrlSignal.CH_Begin_2 >= allTotol)
+                    if (epsonCtrlSignal.CH_Begin_2 >= allTotal)
                     {
                         epsonCtrlSignal.CH_Begin_2 = (ushort)(epsonCtrlSignal.CH_Begin_2 + addTotal);
                     }
-                    if (epsonCtrlSignal.CH_Begin_3 >= allTotol)
+                    if (epsonCtrlSignal.CH_Begin_3 >= allTotal)
                     {
                         epsonCtrlSignal.CH_Begin_3 = (ushort)(epsonCtrlSignal.CH_Begin_3 + addTotal);
                     }
-                    if (epsonCtrlSignal.CH_Begin_4 >= allTotol)
+                    if (epsonCtrlSignal.CH_Begin_4 >= allTotal)
                     {
                         epsonCtrlSignal.CH_Begin_4 = (ushort)(epsonCtrlSignal.CH_Begin_4 + addTotal);
                     }
-                    if (epsonCtrlSignal.CH_Begin_5 >= allTotol)
+                    if (epsonCtrlSignal.CH_Begin_5 >= allTotal)
                     {
                         epsonCtrlSignal.CH_Begin_5 = (ushort)(epsonCtrlSignal.CH_Begin_5 + addTotal);
                     }
-                    if (epsonCtrlSignal.CH_Begin_6 >= allTotol)
+                    if (epsonCtrlSignal.CH_Begin_6 >= allTotal)
                     {
                         epsonCtrlSignal.CH_Begin_6 = (ushort)(epsonCtrlSignal.CH_Begin_6 + addTotal);
                     }
-                    if (epsonCtrlSignal.LAT_Begin_2 >= allTotol)
+                    if (epsonCtrlSignal.LAT_Begin_2 >= allTotal)
                     {
                         epsonCtrlSignal.LAT_Begin_2 = (ushort)(epsonCtrlSignal.LAT_Begin_2 + addTotal);
                     }
-                    if (epsonCtrlSignal.SCK_Begin_2 >= allTotol)
+                    if (epsonCtrlSignal.SCK_Begin_2 >= allTotal)
                     {
                         epsonCtrlSignal.SCK_Begin_2 = (ushort)(epsonCtrlSignal.SCK_Begin_2 + addTotal);
                     }
@@ -520,11 +520,11 @@ namespace WELBEVIO
                 int posIndex = (10000 - _waveData.Head.ResStart) / _waveData.Head.ResGap;
                 // Total = all steps * 4 ticks + 20 ticks, e.g. 100 steps -> 420 ticks, shown as
                 // 8.75.
-                _waveData.ToltalTimes[index][posIndex] = (ushort)(waveStepCount * 4 + 20);
-                epsonCtrlSignal.WaveTotalTime = _waveData.ToltalTimes[index][posIndex];
+                _waveData.TotalTimes[index][posIndex] = (ushort)(waveStepCount * 4 + 20);
+                epsonCtrlSignal.WaveTotalTime = _waveData.TotalTimes[index][posIndex];
                 numericUpDown_TOTAL.Value = Math.Round((decimal)(epsonCtrlSignal.WaveTotalTime / 48f), 2);
 
-                // Written back after the ToltalTimes update so that both the shifted start times
+                // Written back after the TotalTimes update so that both the shifted start times
                 // and WaveTotalTime are kept together.
                 _waveData.EpsonCtrlSignals[index] = epsonCtrlSignal;
                 _waveData.Waveforms[index] = waveform;

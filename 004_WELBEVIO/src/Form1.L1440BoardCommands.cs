@@ -86,7 +86,7 @@ namespace WELBEVIO
         /// <summary>
         /// 回读Lable工作线程类
         /// </summary>
-        private void GetLableVoltThread()
+        private void GetLabelVoltThread()
         {
             // Reset before sending so a signal left over from an earlier reply cannot be taken as
             // the answer to this request; the event is set elsewhere when the reply arrives.
@@ -203,7 +203,7 @@ namespace WELBEVIO
             SetAllControlsEnable(false);
             HeadBoardIndex = (UInt16)comboBox_HeadBoardIndex.SelectedIndex;
             HeadIndex = (byte)comboBox_HeadSelected.SelectedIndex;
-            Thread t = new Thread(GetLableVoltThread) { IsBackground = true };
+            Thread t = new Thread(GetLabelVoltThread) { IsBackground = true };
             t.Start();
         }
 
@@ -600,18 +600,18 @@ namespace WELBEVIO
             SetAllControlsEnable(false);
             HeadBoardIndex = (UInt16)comboBox_HeadBoardIndex.SelectedIndex;
             HeadIndex = (byte)comboBox_HeadSelected.SelectedIndex;
-            Thread t = new Thread(SetLableVoltThread) { IsBackground = true };
+            Thread t = new Thread(SetLabelVoltThread) { IsBackground = true };
             t.Start();
         }
 
         /// <summary>
         /// 设置Lable工作线程类
         /// </summary>
-        private void SetLableVoltThread()
+        private void SetLabelVoltThread()
         {
             // The flag and event are reset before sending so the result shown comes only from this
             // request's reply.
-            SetLableFlag = false;
+            SetLabelFlag = false;
             _setDataAutoResetEvent.Reset();
             // Byte 3 holds the number of float voltages that follow (2 for L1440, 4 for S2840),
             // each as 4 little-endian bytes. Any other appType sends only the 3-byte header.
@@ -648,7 +648,7 @@ namespace WELBEVIO
                 {
                     this.BeginInvoke(new Action(() =>
                     {
-                        MessageBox.Show(SetLableFlag ? "设置Lable成功！" : "设置Lable失败！");
+                        MessageBox.Show(SetLabelFlag ? "设置Lable成功！" : "设置Lable失败！");
                     }));
                 }
                 else

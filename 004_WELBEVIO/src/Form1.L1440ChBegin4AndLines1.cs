@@ -55,9 +55,9 @@ namespace WELBEVIO
 								// The old length of the pulse is kept so that moving the begin
 								// shifts the whole pulse. With an old begin of 480 and end of 520
 								// the period is 40, so a new begin of 520 gives an end of 560.
-								uint sigPeroid = sigtiming_new_CHEnd.Time - sigtiming_new_CHBegin.Time;
+								uint sigPeriod = sigtiming_new_CHEnd.Time - sigtiming_new_CHBegin.Time;
 								sigtiming_new_CHBegin.Time = (uint) (float.Parse (changedValueStr) * 100f + headBeginTime);
-								sigtiming_new_CHEnd.Time = sigtiming_new_CHBegin.Time + sigPeroid;
+								sigtiming_new_CHEnd.Time = sigtiming_new_CHBegin.Time + sigPeriod;
 								// The timings were changed on local copies. Storing them back into
 								// the list is what makes the edit take effect.
 								_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4)
@@ -97,10 +97,10 @@ namespace WELBEVIO
 										_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4).SigTimings [e.RowIndex*2];
 									SigTiming sigtiming_new_CHEnd =
 										_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4).SigTimings [e.RowIndex*2 + 1];
-									uint sigPeroid = sigtiming_new_CHEnd.Time - sigtiming_new_CHBegin.Time;
+									uint sigPeriod = sigtiming_new_CHEnd.Time - sigtiming_new_CHBegin.Time;
 									sigtiming_new_CHBegin.Time =
 										(uint) (float.Parse (changedValueStr)*100f + headBeginTime);
-									sigtiming_new_CHEnd.Time = sigtiming_new_CHBegin.Time + sigPeroid;
+									sigtiming_new_CHEnd.Time = sigtiming_new_CHBegin.Time + sigPeriod;
 									_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4)
 									                          .SigTimings [e.RowIndex*2] = sigtiming_new_CHBegin;
 									_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4)
@@ -132,10 +132,10 @@ namespace WELBEVIO
 												IsSupplyCtrlSig(cs)).SigTimings[0].Time;
 									SigTiming sigtiming_new_CHBegin = wfchgdcurve.ChgdData [3].SigTime[e.RowIndex*2];
 									SigTiming sigtiming_new_CHEnd = wfchgdcurve.ChgdData [3].SigTime[e.RowIndex*2 + 1];
-									uint sigPeroid = sigtiming_new_CHEnd.Time - sigtiming_new_CHBegin.Time;
+									uint sigPeriod = sigtiming_new_CHEnd.Time - sigtiming_new_CHBegin.Time;
 									sigtiming_new_CHBegin.Time =
 										(uint) (float.Parse (changedValueStr)*100f + headBeginTime);
-									sigtiming_new_CHEnd.Time = sigtiming_new_CHBegin.Time + sigPeroid;
+									sigtiming_new_CHEnd.Time = sigtiming_new_CHBegin.Time + sigPeriod;
 									// The new pair is written into both ChgdData[1] and
 									// ChgdData[3], so those two entries carry the same channel
 									// timing after the edit.

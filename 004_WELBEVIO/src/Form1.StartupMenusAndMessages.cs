@@ -650,7 +650,7 @@ namespace WELBEVIO
                                             case 0x78://设置低压值
                                                 // A status byte of 0 in the reply means the set was
                                                 // accepted.
-                                                SetLableFlag = ep6Data[1] == 0;
+                                                SetLabelFlag = ep6Data[1] == 0;
                                                 _setDataAutoResetEvent.Set();    
                                                 break;
                                         }

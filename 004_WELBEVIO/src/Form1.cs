@@ -34,7 +34,7 @@ namespace WELBEVIO
         /// or runtime cannot cache or reorder it. Volatile does not make a read-then-write step
         /// atomic. Any check-and-set on this flag needs its own locking.
         /// </summary>
-        private volatile bool SetLableFlag;
+        private volatile bool SetLabelFlag;
         /// <summary>
         /// These two flags start false. Each one records whether its step has finished, so code
         /// that depends on that step can test the flag first.

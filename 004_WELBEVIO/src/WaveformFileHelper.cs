@@ -203,7 +203,7 @@ namespace WELBEVIO
                         Head = ws,
                         Waveforms = waveforms,
                         EpsonCtrlSignals = epsonCtrlSignals,
-                        ToltalTimes = totalTimes,
+                        TotalTimes = totalTimes,
                         EpsonCtrlCmds = epsonCtrlCmds
                     };
                 // For a file without the container, wfHead is a fresh JetConditionFile. In that
@@ -1348,9 +1348,9 @@ namespace WELBEVIO
 
                 startAddr = (int)(ws.TabStart[5] + offset);
                 bw.Seek(startAddr, SeekOrigin.Begin);
-                for (int n = addr; n < waveData.ToltalTimes.Count; n++)
+                for (int n = addr; n < waveData.TotalTimes.Count; n++)
                 {
-                    foreach (ushort time in waveData.ToltalTimes[n])
+                    foreach (ushort time in waveData.TotalTimes[n])
                     {
                         bw.Write(GetBytesOrObject.GetBytes(time));
                     }
@@ -1529,9 +1529,9 @@ namespace WELBEVIO
 
                 startAddr = (int)(ws.TabStart[5] + offset);
                 bw.Seek(startAddr, SeekOrigin.Begin);
-                for (int n = addr; n < waveData.ToltalTimes.Count; n++)
+                for (int n = addr; n < waveData.TotalTimes.Count; n++)
                 {
-                    foreach (ushort time in waveData.ToltalTimes[n])
+                    foreach (ushort time in waveData.TotalTimes[n])
                     {
                         bw.Write(GetBytesOrObject.GetBytes(time));
                     }

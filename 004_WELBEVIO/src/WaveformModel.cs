@@ -103,7 +103,7 @@ namespace WELBEVIO
     /// </summary>
     public enum CtrlSigType
     {
-        Printhead_Primrary_Section_Timing = 6,
+        Printhead_Primary_Section_Timing = 6,
     }
 
     /// <summary>
@@ -240,7 +240,7 @@ namespace WELBEVIO
         public WaveSaveInfo Head;
         public List<Waveform> Waveforms;
         public List<EpsonCtrlSignal> EpsonCtrlSignals;
-        public List<List<ushort>> ToltalTimes;
+        public List<List<ushort>> TotalTimes;
         public List<List<EpsonCtrlCmd>> EpsonCtrlCmds;
     }
 

@@ -117,7 +117,7 @@ namespace Tests.WELBEVIO
         {
             return string.Join(";", w.Waveforms.Select(f => f.Type + ":" + string.Join(",", f.WaveSegments.Select(s => s.Voltage + "/" + s.StepCount))))
                 + "|" + string.Join(";", w.EpsonCtrlSignals.Select(s => s.CH_Begin_1 + "," + s.LAT_Begin_2 + "," + s.WaveBeginTime + "," + s.WaveTotalTime))
-                + "|" + string.Join(";", w.ToltalTimes.Select(t => string.Join(",", t)));
+                + "|" + string.Join(";", w.TotalTimes.Select(t => string.Join(",", t)));
         }
 
         [Fact]
