@@ -40,7 +40,7 @@ namespace FactoryWrite
         private double maxValue;
         private double currValue;
         public bool IsReady;
-        public bool IsUpdataFinish;
+        public bool IsUpdateFinish;
         private uint m_KernelMessage;
         private IContainer components;
         private TableLayoutPanel m_TableLayoutPanel_Top;
@@ -215,7 +215,7 @@ namespace FactoryWrite
         /// One sweep step. It writes currValue into the wave data, builds the print label, advances
         /// currValue by one step and sends the wave through m_Button_Update_Click.
         /// </summary>
-        private void AutoUpdateVave()
+        private void AutoUpdateWave()
         {
             this.m_Waves.Clear();
             if (!this.m_WaveData.Validation(this.m_VSDSelectIndex + 1))
@@ -310,7 +310,7 @@ namespace FactoryWrite
             {
                 this.IsAutoWave = true;
                 this.IsAutoPrint = false;
-                this.AutoUpdateVave();
+                this.AutoUpdateWave();
             }
         }
 
@@ -398,7 +398,7 @@ namespace FactoryWrite
             // Index 1 preselects the second wave.
             this.cbxWave.SelectedIndex = 1;
             this.cbxBand.SelectedIndex = 0;
-            this.SetAutoSparyCheckbox();
+            this.SetAutoSprayCheckbox();
             this.lblMaxIFS.Text = "*Max:" + this.GetMaxIFValue(0f);
         }
 
@@ -408,21 +408,21 @@ namespace FactoryWrite
 
         private void cbxSpray_CheckedChanged(object sender, EventArgs e)
         {
-            this.GetAutoSpary();
+            this.WriteAutoSpray();
         }
 
         /// <summary>
         /// Setting Checked fires cbxSpray_CheckedChanged, which writes the state back to the
         /// device.
         /// </summary>
-        public void SetAutoSparyCheckbox()
+        public void SetAutoSprayCheckbox()
         {
             bool flag = false;
             EpsonLCD.GetAutoSpitControl(ref flag);
             this.cbxSpray.Checked = flag;
         }
 
-        public void GetAutoSpary()
+        public void WriteAutoSpray()
         {
             EpsonLCD.SetAutoSpitControl(this.cbxSpray.Checked);
         }
@@ -1527,7 +1527,7 @@ namespace FactoryWrite
 
         /// <summary>
         /// Sends the current wave to the board. It needs m_Waves[0], which only
-        /// m_Button_Generate_Click or AutoUpdateVave put there; with an empty list it throws. The
+        /// m_Button_Generate_Click or AutoUpdateWave put there; with an empty list it throws. The
         /// control stays disabled until EP6_CMD_T_WAVE_PRINT_READY is handled in
         /// ProceedKernelMessage.
         /// </summary>
@@ -2087,7 +2087,7 @@ namespace FactoryWrite
                                     this.AutoPrint();
                                 }
                                 this.FileLog("Ep6Cmd.EP6_CMD_T_WAVE_PRINT_READY");
-                                this.IsUpdataFinish = true;
+                                this.IsUpdateFinish = true;
                                 return;
                             case Ep6Cmd.EP6_CMD_T_WAVE_NAME_READY:
                                 {
@@ -2155,7 +2155,7 @@ namespace FactoryWrite
                     if (((byte)num6) == 1 && this.IsAutoWave && this.IsAutoPrint)
                     {
                         this.IsAutoPrint = false;
-                        this.AutoUpdateVave();
+                        this.AutoUpdateWave();
                     }
                     else if (((byte) num6) == 3 && this.IsAutoWave && !this.IsAutoPrint)
                     {

@@ -67,7 +67,7 @@ namespace FactoryWrite
             }
 
             // Clearing beginUpdate makes the completion box appear once per update.
-            if (userControl81.IsUpdataFinish && beginUpdate)
+            if (userControl81.IsUpdateFinish && beginUpdate)
             {
                 beginUpdate = false;
                 MessageBox.Show("波形更新完成");
@@ -110,7 +110,7 @@ namespace FactoryWrite
             // Both flags are set before the update call, so a finish reported during that call
             // still counts for this run.
             beginUpdate = true;
-            userControl81.IsUpdataFinish = false;
+            userControl81.IsUpdateFinish = false;
             this.btnUpdate.Enabled = false;
             // Repaints now so the disabled state shows before the update call runs.
             this.btnUpdate.Refresh();

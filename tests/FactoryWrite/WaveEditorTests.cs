@@ -105,9 +105,9 @@ namespace Tests.FactoryWrite
             Get<CheckBox>(editor, "m_CheckBox_NM1").Checked = true;
             Get<CheckBox>(editor, "m_CheckBox_WriteWave").Checked = true;
             editor.m_Button_Generate_Click(null, null);
-            editor.IsUpdataFinish = false;
+            editor.IsUpdateFinish = false;
             editor.m_Button_Update_Click(null, null);
-            PumpUntil(() => editor.IsUpdataFinish);
+            PumpUntil(() => editor.IsUpdateFinish);
             Assert.Equal(1, PrinterBoard.GetBlock("WaveData0102")[2]);
             // The last amplitude sent: the voltage change of phase 1 from 10 V (as read) to 18 V.
             byte[] change = PrinterBoard.GetBlock("Amplitude");
