@@ -45,7 +45,7 @@ namespace EpsonControlLibrary
         /// Total byte size of the board's parameter block. The stored image is laid out as: AD
         /// table, then resolution standard table, then N resolution adjust tables, then the
         /// voltage-output tables. Each case must equal the end of the last slot that
-        /// calcAdressAndLen hands out for the same board. For example, Epson 4H is 18 adjust tables
+        /// calcAddressAndLen hands out for the same board. For example, Epson 4H is 18 adjust tables
         /// plus 17 VolOutAdjustTable entries, and index 8 ends at 18 adjust tables plus 9 + 8 = 17
         /// entries.
         /// </summary>
@@ -104,7 +104,7 @@ namespace EpsonControlLibrary
         /// 16, so index 5 starts at 21. adr and len are cast to short, so a sum above 32767 would
         /// wrap to a negative value.
         /// </summary>
-        public static AdrANDLen calcAdressAndLen(int index)
+        public static AdrANDLen calcAddressAndLen(int index)
         {
             // If index is outside 0 to 8, or if index 8 is asked for a board type not listed
             // there, the returned value is a default AdrANDLen with nothing assigned to it.

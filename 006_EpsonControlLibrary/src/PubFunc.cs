@@ -29,7 +29,7 @@ namespace EpsonControlLibrary
                     // The 10-byte buffer is both request and reply; the call's result is ignored,
                     // so if the transfer fails the bytes stay zero and the fallback type is
                     // returned.
-                    SentCommond(ref readBuf, 0x5E, 0x0000, 0x0001, 0x40, 0x80);
+                    SendCommand(ref readBuf, 0x5E, 0x0000, 0x0001, 0x40, CyConst.DIR_FROM_DEVICE);
 
                     // Only byte 6 tells the board types apart; bytes 7 to 9 must all be zero or
                     // none of the branches match.
@@ -158,9 +158,7 @@ namespace EpsonControlLibrary
         /// Always returns false.
         /// </summary>
         public static bool IsInDesignMode() {
-            bool Desmode = false;
-
-            return Desmode;
+            return false;
         }
 
         /// <summary>
@@ -209,7 +207,7 @@ namespace EpsonControlLibrary
         }
 
         /// <summary>
-        /// Must be assigned before any SentCommond call or HB_type read; until then every command
+        /// Must be assigned before any SendCommand call or HB_type read; until then every command
         /// quietly returns false.
         /// </summary>
         public static CyControlEndPoint CtrlEndPt;
@@ -246,8 +244,7 @@ namespace EpsonControlLibrary
             // Removing the root's attributes drops the xmlns declarations the serializer adds, so
             // the returned text is the bare element with no declaration.
             root.RemoveAllAttributes();
-            string OuterXml = root.OuterXml;
-            return OuterXml;
+            return root.OuterXml;
         }
         #endregion
 
@@ -371,10 +368,10 @@ namespace EpsonControlLibrary
         /// Packs the floats and sends them as the data stage of one control transfer; the buffer
         /// length sets the transfer size.
         /// </summary>
-        public static bool SentCommond(float[] SourceValues, byte ReqCode, ushort index, ushort value, byte reqType, byte direction)
+        public static bool SendCommand(float[] SourceValues, byte ReqCode, ushort index, ushort value, byte reqType, byte direction)
         {
             byte[] buf = SetOutputData(SourceValues);
-            return SentCommond(ref buf, ReqCode, index, value, reqType, direction);
+            return SendCommand(ref buf, ReqCode, index, value, reqType, direction);
         }
 
         /// <summary>
@@ -400,7 +397,7 @@ namespace EpsonControlLibrary
         /// Sends one control transfer on the shared endpoint. Each call overwrites all request
         /// fields, so an earlier call's settings never carry over.
         /// </summary>
-        public static bool SentCommond(ref byte[] buf, byte ReqCode, ushort index, ushort value, byte reqType, byte direction)
+        public static bool SendCommand(ref byte[] buf, byte ReqCode, ushort index, ushort value, byte reqType, byte direction)
         {
             bool okRx = false;
             // With no endpoint assigned, nothing is sent and the result is false, which callers

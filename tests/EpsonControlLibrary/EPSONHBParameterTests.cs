@@ -13,11 +13,11 @@ namespace Tests.EpsonControlLibrary
         {
             Board.Fit(code);
 
-            AdrANDLen prev = EPSONHBParameter.calcAdressAndLen(0);
+            AdrANDLen prev = EPSONHBParameter.calcAddressAndLen(0);
             Assert.Equal(0, prev.adr);
             for (int i = 1; i <= 8; i++)
             {
-                AdrANDLen cur = EPSONHBParameter.calcAdressAndLen(i);
+                AdrANDLen cur = EPSONHBParameter.calcAddressAndLen(i);
                 Assert.True(cur.len > 0);
                 Assert.Equal(prev.adr + prev.len, cur.adr);
                 prev = cur;

@@ -26,7 +26,7 @@ namespace Tests.EpsonControlLibrary
         {
             PubFunc.CtrlEndPt = null;
             byte[] buf = new byte[8];
-            Assert.False(PubFunc.SentCommond(ref buf, 0x21, 7, 0x12, 0x40, CyConst.DIR_FROM_DEVICE));
+            Assert.False(PubFunc.SendCommand(ref buf, 0x21, 7, 0x12, 0x40, CyConst.DIR_FROM_DEVICE));
         }
 
         [Fact]
