@@ -69,17 +69,17 @@ namespace WELBEVIO
                                         // edited is the channel-start signal's (SigId 3), whose
                                         // level-1 timings the table shows.
                                         uint CH_Begin =
-                                            _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
+                                            _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(IsSupplyCtrlSig).
                                                 SigTimings[0].Time;
 
                                         // Row r owns timings 2r (begin) and 2r+1 (end). The list
                                         // must hold at least 2r+2 entries.
                                         SigTiming ctrlsigbegin =
-                                            _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
+                                            _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).
                                                 SigTimings[e.RowIndex*2];
 
                                         SigTiming ctrlsigend =
-                                            _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
+                                            _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).
                                                 SigTimings[e.RowIndex*2 + 1];
 
                                         // The length must be taken before begin is overwritten, or
@@ -97,10 +97,10 @@ namespace WELBEVIO
 
                                         // The changed begin and end locals are stored back into
                                         // the list so the list holds the new times.
-                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
+                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).
                                             SigTimings[e.RowIndex*2] = ctrlsigbegin;
 
-                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
+                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).
                                             SigTimings[e.RowIndex*2 + 1] = ctrlsigend;
                                     }
                                     else
@@ -137,17 +137,17 @@ namespace WELBEVIO
                                         // Same units, pair layout and write-back as the
                                         // old-structure branch above.
                                         uint CH_Begin =
-                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(IsSupplyCtrlSig)
                                                 .
                                                 SigTimings[0].Time;
 
                                         SigTiming ctrlsigbegin =
-                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3)
+                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3)
                                                 .
                                                 SigTimings[e.RowIndex*2];
 
                                         SigTiming ctrlsigend =
-                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3)
+                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3)
                                                 .
                                                 SigTimings[e.RowIndex*2 + 1];
 
@@ -157,10 +157,10 @@ namespace WELBEVIO
 
                                         ctrlsigend.Time = ctrlsigbegin.Time + TimeLength;
 
-                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
+                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).
                                             SigTimings[e.RowIndex*2] = ctrlsigbegin;
 
-                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
+                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).
                                             SigTimings[e.RowIndex*2 + 1] = ctrlsigend;
                                     }
                                     else
@@ -185,7 +185,7 @@ namespace WELBEVIO
                                         // The offset still comes from the base section's control
                                         // supply signal, not from the changed curve.
                                         uint CH_Begin =
-                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(IsSupplyCtrlSig)
                                                 .
                                                 SigTimings[0].Time;
                                         // In a changed curve the pair is held in
@@ -240,15 +240,15 @@ namespace WELBEVIO
                                         // The base offset comes from the supply signal, the pair
                                         // from the channel-start signal.
                                         uint CH_Begin =
-                                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).
+                                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(IsSupplyCtrlSig).
                                                 SigTimings[0].Time;
 
                                         SigTiming ctrlsigbegin =
-                                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
+                                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).
                                                 SigTimings[e.RowIndex * 2];
 
                                         SigTiming ctrlsigend =
-                                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
+                                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).
                                                 SigTimings[e.RowIndex * 2 + 1];
 
                                         // Taken before begin is overwritten so the pulse width is
@@ -261,10 +261,10 @@ namespace WELBEVIO
 
                                         ctrlsigend.Time = ctrlsigbegin.Time + TimeLength;
 
-                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
+                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).
                                             SigTimings[e.RowIndex * 2] = ctrlsigbegin;
 
-                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
+                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).
                                             SigTimings[e.RowIndex * 2 + 1] = ctrlsigend;
                                     }
                                     else
@@ -298,16 +298,16 @@ namespace WELBEVIO
                                             // Same units, pair layout and write-back as the S2840
                                             // old-structure branch.
                                             uint CH_Begin =
-                                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(s =>
+                                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(s =>
                                                     IsSupplyCtrlSig(s)).
                                                     SigTimings[0].Time;
 
                                             SigTiming ctrlsigbegin =
-                                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
+                                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).
                                                     SigTimings[e.RowIndex * 2];
 
                                             SigTiming ctrlsigend =
-                                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
+                                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).
                                                     SigTimings[e.RowIndex * 2 + 1];
 
                                             uint TimeLength = ctrlsigend.Time - ctrlsigbegin.Time;
@@ -316,10 +316,10 @@ namespace WELBEVIO
 
                                             ctrlsigend.Time = ctrlsigbegin.Time + TimeLength;
 
-                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
+                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).
                                                 SigTimings[e.RowIndex * 2] = ctrlsigbegin;
 
-                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).
+                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).
                                                 SigTimings[e.RowIndex * 2 + 1] = ctrlsigend;
                                         }
                                         else
@@ -343,7 +343,7 @@ namespace WELBEVIO
                                             // The offset comes from the base section, not from the
                                             // changed curve.
                                             uint CH_Begin =
-                                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(s =>
+                                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(s =>
                                                     IsSupplyCtrlSig(s)).
                                                     SigTimings[0].Time;
                                             SigTiming ctrlsigbegin = wf.ChgdData[0].SigTime[e.RowIndex * 2];

@@ -61,18 +61,18 @@ namespace WELBEVIO
                                     // Index 0 of the supply signal timings is the reference that
                                     // table values are measured from.
                                     uint srcXh =
-                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).SigTimings[
+                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(IsSupplyCtrlSig).SigTimings[
                                             0].Time;
 
                                     // Row r maps to timing pair 2r (start) and 2r + 1 (end). The
                                     // grid must not have more rows than there are pairs, or the
                                     // index is out of range.
                                     SigTiming b2H =
-                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
+                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4)
                                             .SigTimings[
                                                 e.RowIndex * 2];
                                     SigTiming b2E =
-                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
+                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
                                             e.RowIndex * 2 + 1];
                                     // The old pulse width is taken before the start moves, so the
                                     // end can be shifted by the same amount and the pulse keeps
@@ -90,9 +90,9 @@ namespace WELBEVIO
                                     // The changed timings are assigned back into the list so the
                                     // edit is stored there, whether SigTiming is copied on read or
                                     // not.
-                                    _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
+                                    _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
                                         e.RowIndex*2] = b2H;
-                                    _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
+                                    _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
                                         e.RowIndex*2 + 1] = b2E;
                                 }
                                 else
@@ -125,15 +125,15 @@ namespace WELBEVIO
                                         w.Datadt*(w.Datanum - 1)/10.0 >= 0.1))
                                     {
                                         uint srcXh =
-                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(IsSupplyCtrlSig)
                                                 .SigTimings[0].Time;
 
                                         SigTiming b2H =
-                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
+                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4)
                                                 .SigTimings[
                                                     e.RowIndex*2];
                                         SigTiming b2E =
-                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
+                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4)
                                                 .SigTimings[
                                                     e.RowIndex*2 + 1];
                                         uint offset = b2E.Time - b2H.Time;
@@ -141,10 +141,10 @@ namespace WELBEVIO
                                         b2H.Time = (uint) (float.Parse(value)*100.0f + srcXh); // us转换成0.01us
                                         b2E.Time = b2H.Time + offset; // us转换成0.01us
 
-                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
+                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4)
                                             .SigTimings[
                                                 e.RowIndex*2] = b2H;
-                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
+                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4)
                                             .SigTimings[
                                                 e.RowIndex*2 + 1] = b2E;
                                     }
@@ -175,7 +175,7 @@ namespace WELBEVIO
                                         // for a changed curve are therefore measured from the same
                                         // origin as the base waveform.
                                         uint srcXh =
-                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                            _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(IsSupplyCtrlSig)
                                                 .SigTimings[0].Time;
 
                                         // The timings of a changed curve live in
@@ -240,24 +240,24 @@ namespace WELBEVIO
                                     w.Datadt * (w.Datanum - 1) / 10.0 >= 0.1))
                                 {
                                     uint srcXh =
-                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).SigTimings[
+                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(IsSupplyCtrlSig).SigTimings[
                                             0].Time;
 
                                     SigTiming b2H =
-                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
+                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4)
                                             .SigTimings[
                                                 e.RowIndex * 2];
                                     SigTiming b2E =
-                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
+                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
                                             e.RowIndex * 2 + 1];
                                     uint offset = b2E.Time - b2H.Time;
 
                                     b2H.Time = (uint)(float.Parse(value) * 100.0f + srcXh); // us转换成0.01us
                                     b2E.Time = b2H.Time + offset; // us转换成0.01us
 
-                                    _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
+                                    _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
                                         e.RowIndex * 2] = b2H;
-                                    _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
+                                    _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4).SigTimings[
                                         e.RowIndex * 2 + 1] = b2E;
                                 }
                                 else
@@ -286,15 +286,15 @@ namespace WELBEVIO
                                         w.Datadt * (w.Datanum - 1) / 10.0 >= 0.1))
                                     {
                                         uint srcXh =
-                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(IsSupplyCtrlSig)
                                                 .SigTimings[0].Time;
 
                                         SigTiming b2H =
-                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
+                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4)
                                                 .SigTimings[
                                                     e.RowIndex * 2];
                                         SigTiming b2E =
-                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
+                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4)
                                                 .SigTimings[
                                                     e.RowIndex * 2 + 1];
                                         uint offset = b2E.Time - b2H.Time;
@@ -302,10 +302,10 @@ namespace WELBEVIO
                                         b2H.Time = (uint)(float.Parse(value) * 100.0f + srcXh); // us转换成0.01us
                                         b2E.Time = b2H.Time + offset; // us转换成0.01us
 
-                                        _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
+                                        _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4)
                                             .SigTimings[
                                                 e.RowIndex * 2] = b2H;
-                                        _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 4)
+                                        _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4)
                                             .SigTimings[
                                                 e.RowIndex * 2 + 1] = b2E;
                                     }
@@ -329,7 +329,7 @@ namespace WELBEVIO
                                         w.Datadt * (w.Datanum - 1) / 10.0 >= 0.1))
                                     {
                                         uint srcXh =
-                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                            _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(IsSupplyCtrlSig)
                                                 .SigTimings[0].Time;
 
                                         SigTiming b2H =
@@ -425,14 +425,14 @@ namespace WELBEVIO
                             // The reference is timing 0 of the same supply signal used by the
                             // Begin2 table. Both tables therefore share one origin.
                             uint srcXh =
-                                _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig).SigTimings[0]
+                                _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(IsSupplyCtrlSig).SigTimings[0]
                                     .Time;
 
                             SigTiming b2H =
-                                _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).SigTimings[
+                                _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).SigTimings[
                                     e.RowIndex*2];
                             SigTiming b2E =
-                                _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).SigTimings[
+                                _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).SigTimings[
                                     e.RowIndex*2 + 1];
                             // The width is taken before the start is moved, so it can be reapplied
                             // to the end.
@@ -442,10 +442,10 @@ namespace WELBEVIO
                             b2H.Time = (uint) (float.Parse(value)*100.0f + srcXh); // us转换成0.01us
                             b2E.Time = b2H.Time + offset; // us转换成0.01us
 
-                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).SigTimings[
+                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).SigTimings[
                                 e.RowIndex*2] =
                                 b2H;
-                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3).SigTimings[
+                            _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3).SigTimings[
                                 e.RowIndex*2 +
                                 1] = b2E;
                         }
@@ -477,15 +477,15 @@ namespace WELBEVIO
                                 w.Datadt*(w.Datanum - 1)/10.0 >= 0.1))
                             {
                                 uint srcXh =
-                                    _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                    _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(IsSupplyCtrlSig)
                                         .SigTimings[0].Time;
 
                                 SigTiming b2H =
-                                    _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3)
+                                    _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3)
                                         .SigTimings[
                                             e.RowIndex*2];
                                 SigTiming b2E =
-                                    _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3)
+                                    _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3)
                                         .SigTimings[
                                             e.RowIndex*2 + 1];
                                 uint offset = b2E.Time - b2H.Time;
@@ -493,10 +493,10 @@ namespace WELBEVIO
                                 b2H.Time = (uint)(float.Parse(value) * 100.0f + srcXh); // us转换成0.01us
                                 b2E.Time = b2H.Time + offset; // us转换成0.01us
 
-                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3)
+                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3)
                                     .SigTimings[
                                         e.RowIndex*2] = b2H;
-                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 3)
+                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 3)
                                     .SigTimings[
                                         e.RowIndex*2 + 1] = b2E;
                             }
@@ -522,7 +522,7 @@ namespace WELBEVIO
                                 // Changed curves here also measure from the base file's reference
                                 // time.
                                 uint srcXh =
-                                    _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(IsSupplyCtrlSig)
+                                    _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(IsSupplyCtrlSig)
                                         .SigTimings[0].Time;
 
                                 // The old pair is read from group 2, and its width is taken from

@@ -42,15 +42,15 @@ namespace WELBEVIO
 								// supply control signal. For example, a head begin of 200 and an
 								// input of 3.2 store 520.
 								uint headBeginTime =
-									_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find (IsSupplyCtrlSig)
+									_waveformFileEpsonS2840.SectionData.CtrlSigsList [(int)CtrlSigType.Printhead_Primary_Section_Timing].Find (IsSupplyCtrlSig)
 									                       .SigTimings [0].Time;
 								// Each grid row owns a pair of timings: entry RowIndex*2 is the
 								// begin and RowIndex*2+1 is the end.
 								SigTiming sigtiming_new_CHBegin =
-									_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4)
+									_waveformFileEpsonS2840.SectionData.CtrlSigsList [(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4)
 									                       .SigTimings [e.RowIndex * 2];
 								SigTiming sigtiming_new_CHEnd =
-									_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4)
+									_waveformFileEpsonS2840.SectionData.CtrlSigsList [(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4)
 									                       .SigTimings [e.RowIndex * 2 + 1];
 								// The old length of the pulse is kept so that moving the begin
 								// shifts the whole pulse. With an old begin of 480 and end of 520
@@ -60,9 +60,9 @@ namespace WELBEVIO
 								sigtiming_new_CHEnd.Time = sigtiming_new_CHBegin.Time + sigPeriod;
 								// The timings were changed on local copies. Storing them back into
 								// the list is what makes the edit take effect.
-								_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4)
+								_waveformFileEpsonS2840.SectionData.CtrlSigsList [(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4)
 								                       .SigTimings [e.RowIndex * 2] = sigtiming_new_CHBegin;
-								_waveformFileEpsonS2840.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4)
+								_waveformFileEpsonS2840.SectionData.CtrlSigsList [(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4)
 								                       .SigTimings [e.RowIndex * 2 + 1] = sigtiming_new_CHEnd;
 							}
 							else
@@ -91,19 +91,19 @@ namespace WELBEVIO
 								                                       float.Parse (changedValueStr)*100f < ws.EndT))
 								{
 									uint headBeginTime =
-										_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find (cs =>
+										_waveformFileEpsonS2840New.SectionData.CtrlSigsList [(int)CtrlSigType.Printhead_Primary_Section_Timing].Find (cs =>
 											IsSupplyCtrlSig(cs)).SigTimings [0].Time;
 									SigTiming sigtiming_new_CHBegin =
-										_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4).SigTimings [e.RowIndex*2];
+										_waveformFileEpsonS2840New.SectionData.CtrlSigsList [(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4).SigTimings [e.RowIndex*2];
 									SigTiming sigtiming_new_CHEnd =
-										_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4).SigTimings [e.RowIndex*2 + 1];
+										_waveformFileEpsonS2840New.SectionData.CtrlSigsList [(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4).SigTimings [e.RowIndex*2 + 1];
 									uint sigPeriod = sigtiming_new_CHEnd.Time - sigtiming_new_CHBegin.Time;
 									sigtiming_new_CHBegin.Time =
 										(uint) (float.Parse (changedValueStr)*100f + headBeginTime);
 									sigtiming_new_CHEnd.Time = sigtiming_new_CHBegin.Time + sigPeriod;
-									_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4)
+									_waveformFileEpsonS2840New.SectionData.CtrlSigsList [(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4)
 									                          .SigTimings [e.RowIndex*2] = sigtiming_new_CHBegin;
-									_waveformFileEpsonS2840New.SectionData.CtrlSigsList [6].Find(x => x.CtlSigHead.SigId == 4)
+									_waveformFileEpsonS2840New.SectionData.CtrlSigsList [(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == 4)
 									                          .SigTimings [e.RowIndex*2 + 1] = sigtiming_new_CHEnd;
 								}
 								else
@@ -128,7 +128,7 @@ namespace WELBEVIO
 									// The head begin time always comes from the base section's
 									// control signals, even when a changed curve is being edited.
 									uint headBeginTime =
-											_waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(cs =>
+											_waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(cs =>
 												IsSupplyCtrlSig(cs)).SigTimings[0].Time;
 									SigTiming sigtiming_new_CHBegin = wfchgdcurve.ChgdData [3].SigTime[e.RowIndex*2];
 									SigTiming sigtiming_new_CHEnd = wfchgdcurve.ChgdData [3].SigTime[e.RowIndex*2 + 1];

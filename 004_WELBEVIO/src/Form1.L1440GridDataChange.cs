@@ -102,7 +102,7 @@ namespace WELBEVIO
                                     #region 信号控制时序
                                     // Entry 6 of CtrlSigsList holds the control signals for all
                                     // heads. Each head picks its own signal id from this list.
-                                    var ctrlSigCh = _waveformFileEpsonL1440.SectionData.CtrlSigsList[6];
+                                    var ctrlSigCh = _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                     dataGridView_L1440_CH_Begin1.Rows.Clear();
                                     // Collects the times of the channel signal's high-level
                                     // timings, in list order. These become the rows of the channel
@@ -131,7 +131,7 @@ namespace WELBEVIO
 
                                         // Signal id 6 supplies the reference time that all channel
                                         // starts are measured from.
-                                        if (item1.CtlSigHead.SigId == 6)
+                                        if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                         {
                                             // Only the first timing of the id-6 signal counts. If
                                             // several id-6 entries exist, the last one in the list
@@ -216,9 +216,9 @@ namespace WELBEVIO
                                             }
                                             #region 信号控制时序
                                             // Base data takes both the channel edges and the
-                                            // reference from CtrlSigsList[6]. This matches the Old
+                                            // reference from CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing]. This matches the Old
                                             // layout.
-                                            var ctrlSigChnew = _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6];
+                                            var ctrlSigChnew = _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                             dataGridView_L1440_CH_Begin1.Rows.Clear();
                                             List<uint> chtimenew = new List<uint>();
                                             uint lastTimenew = 0x00;
@@ -236,7 +236,7 @@ namespace WELBEVIO
                                                     }
                                                 }
 
-                                                if (item1.CtlSigHead.SigId == 6)
+                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
                                                     lastTimenew = item1.SigTimings[0].Time;
                                                 }
@@ -302,9 +302,9 @@ namespace WELBEVIO
                                             }
                                             #region 信号控制时序
                                             // Only the reference time still comes from
-                                            // CtrlSigsList[6]. The channel edges come from the
+                                            // CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing]. The channel edges come from the
                                             // curve below.
-                                            var ctrlSigChnew = _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6];
+                                            var ctrlSigChnew = _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                             dataGridView_L1440_CH_Begin1.Rows.Clear();
                                             List<uint> chtimenew = new List<uint>();
                                             uint lastTimenew = 0x00;
@@ -314,7 +314,7 @@ namespace WELBEVIO
                                                 // This loop reads signal id 6 only. Id 3 is not
                                                 // gathered here, because the curve's SigTime
                                                 // replaces it.
-                                                if (item1.CtlSigHead.SigId == 6)
+                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
                                                     lastTimenew = item1.SigTimings[0].Time;
                                                 }
@@ -404,7 +404,7 @@ namespace WELBEVIO
                                         #region 信号控制时序
                                         // The timing table again reads the shared signal list, but
                                         // picks signal id 4 for this head.
-                                        var ctrlSigCh = _waveformFileEpsonL1440.SectionData.CtrlSigsList[6];
+                                        var ctrlSigCh = _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                         dataGridView_L1440_CH_Begin2.Rows.Clear();
                                         List<uint> chtime = new List<uint>();
                                         uint lastTime = 0x00;
@@ -425,7 +425,7 @@ namespace WELBEVIO
 
                                             // The reference remains the first timing of signal id
                                             // 6, shared with head 1.
-                                            if (item1.CtlSigHead.SigId == 6)
+                                            if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                             {
                                                 lastTime = item1.SigTimings[0].Time;
                                             }
@@ -488,8 +488,8 @@ namespace WELBEVIO
                                             }
                                             #region 信号控制时序
                                             // Base data takes head 2's edges from signal id 4 of
-                                            // CtrlSigsList[6].
-                                            var ctrlSigChnew = _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6];
+                                            // CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].
+                                            var ctrlSigChnew = _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                             dataGridView_L1440_CH_Begin2.Rows.Clear();
                                             List<uint> chtimenew = new List<uint>();
                                             uint lastTimenew = 0x00;
@@ -507,7 +507,7 @@ namespace WELBEVIO
                                                     }
                                                 }
 
-                                                if (item1.CtlSigHead.SigId == 6)
+                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
                                                     lastTimenew = item1.SigTimings[0].Time;
                                                 }
@@ -566,16 +566,16 @@ namespace WELBEVIO
                                                 }
                                             }
                                             #region 信号控制时序
-                                            // Reference from CtrlSigsList[6]. Edges from the
+                                            // Reference from CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing]. Edges from the
                                             // curve's head-2 timing list.
-                                            var ctrlSigChnew = _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6];
+                                            var ctrlSigChnew = _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                             dataGridView_L1440_CH_Begin2.Rows.Clear();
                                             List<uint> chtimenew = new List<uint>();
                                             uint lastTimenew = 0x00;
                                             foreach (var item in ctrlSigChnew)
                                             {
                                                 var item1 = item;
-                                                if (item1.CtlSigHead.SigId == 6)
+                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
                                                     lastTimenew = item1.SigTimings[0].Time;
                                                 }
@@ -674,7 +674,7 @@ namespace WELBEVIO
                                         #region 信号控制时序
                                         // Same signal layout as L1440: signal id 3 for this head,
                                         // id 6 for the reference.
-                                        var ctrlSigCh = _waveformFileEpsonS2840.SectionData.CtrlSigsList[6];
+                                        var ctrlSigCh = _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                         dataGridView_L1440_CH_Begin1.Rows.Clear();
                                         List<uint> chtime = new List<uint>();
                                         uint lastTime = 0x00;
@@ -694,7 +694,7 @@ namespace WELBEVIO
                                                 }
                                             }
 
-                                            if (item1.CtlSigHead.SigId == 6)
+                                            if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                             {
                                                 lastTime = item1.SigTimings[0].Time;
                                             }
@@ -750,7 +750,7 @@ namespace WELBEVIO
                                             #region 信号控制时序
                                             // Base data takes edges from signal id 3 and the
                                             // reference from id 6.
-                                            var ctrlSigChnew = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6];
+                                            var ctrlSigChnew = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                             dataGridView_L1440_CH_Begin1.Rows.Clear();
                                             List<uint> chtimenew = new List<uint>();
                                             uint lastTimenew = 0x00;
@@ -768,7 +768,7 @@ namespace WELBEVIO
                                                     }
                                                 }
 
-                                                if (item1.CtlSigHead.SigId == 6)
+                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
                                                     lastTimenew = item1.SigTimings[0].Time;
                                                 }
@@ -819,16 +819,16 @@ namespace WELBEVIO
                                                 }
                                             }
                                             #region 信号控制时序
-                                            // Reference from CtrlSigsList[6]. Edges come from the
+                                            // Reference from CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing]. Edges come from the
                                             // curve below.
-                                            var ctrlSigChnew = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6];
+                                            var ctrlSigChnew = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                             dataGridView_L1440_CH_Begin1.Rows.Clear();
                                             List<uint> chtimenew = new List<uint>();
                                             uint lastTimenew = 0x00;
                                             foreach (var item in ctrlSigChnew)
                                             {
                                                 var item1 = item;
-                                                if (item1.CtlSigHead.SigId == 6)
+                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
                                                     lastTimenew = item1.SigTimings[0].Time;
                                                 }
@@ -932,7 +932,7 @@ namespace WELBEVIO
                                         #region 信号控制时序
                                         // Head 2's channel edges come from signal id 4. The
                                         // reference again comes from id 6.
-                                        var ctrlSigCh = _waveformFileEpsonS2840.SectionData.CtrlSigsList[6];
+                                        var ctrlSigCh = _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                         dataGridView_L1440_CH_Begin2.Rows.Clear();
                                         List<uint> chtime = new List<uint>();
                                         uint lastTime = 0x00;
@@ -950,7 +950,7 @@ namespace WELBEVIO
                                                 }
                                             }
 
-                                            if (item1.CtlSigHead.SigId == 6)
+                                            if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                             {
                                                 lastTime = item1.SigTimings[0].Time;
                                             }
@@ -1027,7 +1027,7 @@ namespace WELBEVIO
                                                 }
                                                 #region 信号控制时序
                                                 // Base data takes head 2's edges from signal id 4.
-                                                var ctrlSigChnew = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6];
+                                                var ctrlSigChnew = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                                 dataGridView_L1440_CH_Begin2.Rows.Clear();
                                                 List<uint> chtimenew = new List<uint>();
                                                 uint lastTimenew = 0x00;
@@ -1045,7 +1045,7 @@ namespace WELBEVIO
                                                         }
                                                     }
 
-                                                    if (item1.CtlSigHead.SigId == 6)
+                                                    if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                     {
                                                         lastTimenew = item1.SigTimings[0].Time;
                                                     }
@@ -1119,16 +1119,16 @@ namespace WELBEVIO
                                                     }
                                                 }
                                                 #region 信号控制时序
-                                                // Reference from CtrlSigsList[6]. Edges from the
+                                                // Reference from CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing]. Edges from the
                                                 // curve's head-2 timing list.
-                                                var ctrlSigChnew = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6];
+                                                var ctrlSigChnew = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                                 dataGridView_L1440_CH_Begin2.Rows.Clear();
                                                 List<uint> chtimenew = new List<uint>();
                                                 uint lastTimenew = 0x00;
                                                 foreach (var item in ctrlSigChnew)
                                                 {
                                                     var item1 = item;
-                                                    if (item1.CtlSigHead.SigId == 6)
+                                                    if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                     {
                                                         lastTimenew = item1.SigTimings[0].Time;
                                                     }
@@ -1204,7 +1204,7 @@ namespace WELBEVIO
                                         #region 信号控制时序
                                         // Head 3 shares signal id 3 with head 1. Both channel
                                         // start tables therefore list the same edges.
-                                        var ctrlSigCh = _waveformFileEpsonS2840.SectionData.CtrlSigsList[6];
+                                        var ctrlSigCh = _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                         dataGridView_L1440_CH_Begin3.Rows.Clear();
                                         List<uint> chtime = new List<uint>();
                                         uint lastTime = 0x00;
@@ -1222,7 +1222,7 @@ namespace WELBEVIO
                                                 }
                                             }
 
-                                            if (item1.CtlSigHead.SigId == 6)
+                                            if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                             {
                                                 lastTime = item1.SigTimings[0].Time;
                                             }
@@ -1276,7 +1276,7 @@ namespace WELBEVIO
                                             #region 信号控制时序
                                             // Base data takes edges from signal id 3, the same as
                                             // head 1.
-                                            var ctrlSigChnew = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6];
+                                            var ctrlSigChnew = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                             dataGridView_L1440_CH_Begin3.Rows.Clear();
                                             List<uint> chtimenew = new List<uint>();
                                             uint lastTimenew = 0x00;
@@ -1294,7 +1294,7 @@ namespace WELBEVIO
                                                     }
                                                 }
 
-                                                if (item1.CtlSigHead.SigId == 6)
+                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
                                                     lastTimenew = item1.SigTimings[0].Time;
                                                 }
@@ -1344,16 +1344,16 @@ namespace WELBEVIO
                                                 }
                                             }
                                             #region 信号控制时序
-                                            // Reference from CtrlSigsList[6]. Edges from the
+                                            // Reference from CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing]. Edges from the
                                             // curve's head-3 timing list.
-                                            var ctrlSigChnew = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6];
+                                            var ctrlSigChnew = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                             dataGridView_L1440_CH_Begin3.Rows.Clear();
                                             List<uint> chtimenew = new List<uint>();
                                             uint lastTimenew = 0x00;
                                             foreach (var item in ctrlSigChnew)
                                             {
                                                 var item1 = item;
-                                                if (item1.CtlSigHead.SigId == 6)
+                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
                                                     lastTimenew = item1.SigTimings[0].Time;
                                                 }
@@ -1456,7 +1456,7 @@ namespace WELBEVIO
                                         #region 信号控制时序
                                         // Head 4 shares signal id 4 with head 2 for its channel
                                         // edges.
-                                        var ctrlSigCh = _waveformFileEpsonS2840.SectionData.CtrlSigsList[6];
+                                        var ctrlSigCh = _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                         dataGridView_L1440_CH_Begin4.Rows.Clear();
                                         List<uint> chtime = new List<uint>();
                                         uint lastTime = 0x00;
@@ -1474,7 +1474,7 @@ namespace WELBEVIO
                                                 }
                                             }
 
-                                            if (item1.CtlSigHead.SigId == 6)
+                                            if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                             {
                                                 lastTime = item1.SigTimings[0].Time;
                                             }
@@ -1550,7 +1550,7 @@ namespace WELBEVIO
                                             }
                                             #region 信号控制时序
                                             // Base data takes head 4's edges from signal id 4.
-                                            var ctrlSigChnew = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6];
+                                            var ctrlSigChnew = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                             dataGridView_L1440_CH_Begin4.Rows.Clear();
                                             List<uint> chtimenew = new List<uint>();
                                             uint lastTimenew = 0x00;
@@ -1568,7 +1568,7 @@ namespace WELBEVIO
                                                     }
                                                 }
 
-                                                if (item1.CtlSigHead.SigId == 6)
+                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
                                                     lastTimenew = item1.SigTimings[0].Time;
                                                 }
@@ -1641,16 +1641,16 @@ namespace WELBEVIO
                                                 }
                                             }
                                             #region 信号控制时序
-                                            // Reference from CtrlSigsList[6]. Edges from the
+                                            // Reference from CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing]. Edges from the
                                             // curve's head-4 timing list.
-                                            var ctrlSigChnew = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6];
+                                            var ctrlSigChnew = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing];
                                             dataGridView_L1440_CH_Begin4.Rows.Clear();
                                             List<uint> chtimenew = new List<uint>();
                                             uint lastTimenew = 0x00;
                                             foreach (var item in ctrlSigChnew)
                                             {
                                                 var item1 = item;
-                                                if (item1.CtlSigHead.SigId == 6)
+                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
                                                     lastTimenew = item1.SigTimings[0].Time;
                                                 }

@@ -206,7 +206,7 @@ namespace WELBEVIO
 									// Throws a null reference exception if list 6 holds no signal
 									// with SigId 6, and an index exception if that signal has no
 									// timings.
-									SigTiming nst3 = _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 6).SigTimings[0];
+									SigTiming nst3 = _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage).SigTimings[0];
 
 									// The cycle is the latest end time of either channel plus the
 									// signal's timing, divided by 100. The label shows 90% of its
@@ -230,7 +230,7 @@ namespace WELBEVIO
 										{
 											WaveSeg waveform1lastWS1 = _waveformFileEpsonL1440New.SectionData.WfDatas[0].WaveSegs.Last();
 											WaveSeg waveform2lastWS1 = _waveformFileEpsonL1440New.SectionData.WfDatas[1].WaveSegs.Last();
-											SigTiming nst31 = _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 6).SigTimings[0];
+											SigTiming nst31 = _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage).SigTimings[0];
 											float maxSS1 = (float)(Math.Max(waveform1lastWS1.EndT, waveform2lastWS1.EndT) + nst31.Time) / 100;
 											label_MaxFrequencyL1440.Text = (Math.Floor(1 / maxSS1 * 1000 * 0.9)).ToString(CultureInfo.InvariantCulture) + "(Hz)";
 										}
@@ -244,7 +244,7 @@ namespace WELBEVIO
 											WaveSeg waveform2lastWS1 = tWfChgdCurve.ChgdData[1].WaveSegs.Last();
 											// The control-signal timing always comes from the base
 											// section, even when a curve is selected.
-											SigTiming nst31 = _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 6).SigTimings[0];
+											SigTiming nst31 = _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage).SigTimings[0];
 											float maxSS1 = (float)(Math.Max(waveform1lastWS1.EndT, waveform2lastWS1.EndT) + nst31.Time) / 100;
 											label_MaxFrequencyL1440.Text = (Math.Floor(1 / maxSS1 * 1000 * 0.9)).ToString(CultureInfo.InvariantCulture) + "(Hz)";
 										}
@@ -547,7 +547,7 @@ namespace WELBEVIO
 											WaveSeg waveform2lastWS = _waveformFileEpsonS2840.SectionData.WfDatas[1].WaveSegs.Last();
 											WaveSeg waveform3lastWS = _waveformFileEpsonS2840.SectionData.WfDatas[2].WaveSegs.Last();
 											WaveSeg waveform4lastWS = _waveformFileEpsonS2840.SectionData.WfDatas[3].WaveSegs.Last();
-											SigTiming nst = _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 6).SigTimings[0];
+											SigTiming nst = _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage).SigTimings[0];
 											// All four channels count here: the cycle uses
 											// whichever channel ends last.
 											float maxSS = (float)(Math.Max(Math.Max(Math.Max(waveform1lastWS.EndT, waveform2lastWS.EndT), waveform3lastWS.EndT), waveform4lastWS.EndT) + nst.Time) / 100;
@@ -564,7 +564,7 @@ namespace WELBEVIO
 													WaveSeg waveform2lastWS1 = _waveformFileEpsonS2840New.SectionData.WfDatas[1].WaveSegs.Last();
 													WaveSeg waveform3lastWS1 = _waveformFileEpsonS2840New.SectionData.WfDatas[2].WaveSegs.Last();
 													WaveSeg waveform4lastWS1 = _waveformFileEpsonS2840New.SectionData.WfDatas[3].WaveSegs.Last();
-													SigTiming nst1 = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 6).SigTimings[0];
+													SigTiming nst1 = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage).SigTimings[0];
 													// Same formula as above, taken over all four base
 													// channels.
 													float maxSS1 = (float)(Math.Max(Math.Max(Math.Max(waveform1lastWS1.EndT, waveform2lastWS1.EndT), waveform3lastWS1.EndT), waveform4lastWS1.EndT) + nst1.Time) / 100;
@@ -603,7 +603,7 @@ namespace WELBEVIO
 											// only its first two channels.
 											WaveSeg waveform1lastWS = _waveformFileEpsonS2840.SectionData.WfDatas[0].WaveSegs.Last();
 											WaveSeg waveform2lastWS = _waveformFileEpsonS2840.SectionData.WfDatas[1].WaveSegs.Last();
-											SigTiming nst = _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 6).SigTimings[0];
+											SigTiming nst = _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage).SigTimings[0];
 											float maxSS = (float)(Math.Max(waveform1lastWS.EndT, waveform2lastWS.EndT) + nst.Time) / 100;
 											label_MaxFrequencyL1440.Text = (Math.Floor(1 / maxSS * 1000 * 0.9)).ToString(CultureInfo.InvariantCulture) + "(Hz)";
 											break;
@@ -615,7 +615,7 @@ namespace WELBEVIO
 												{
 													WaveSeg waveform1lastWS1 = _waveformFileEpsonS2840New.SectionData.WfDatas[0].WaveSegs.Last();
 													WaveSeg waveform2lastWS1 = _waveformFileEpsonS2840New.SectionData.WfDatas[1].WaveSegs.Last();
-													SigTiming nst1 = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 6).SigTimings[0];
+													SigTiming nst1 = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage).SigTimings[0];
 													float maxSS1 = (float)(Math.Max(waveform1lastWS1.EndT, waveform2lastWS1.EndT) + nst1.Time) / 100;
 													label_MaxFrequencyL1440.Text = (Math.Floor(1 / maxSS1 * 1000 * 0.9)).ToString(CultureInfo.InvariantCulture) + "(Hz)";
 												}
@@ -627,7 +627,7 @@ namespace WELBEVIO
 
 													WaveSeg waveform1lastWS1 = tWfChgdCurve.ChgdData[0].WaveSegs.Last();
 													WaveSeg waveform2lastWS1 = tWfChgdCurve.ChgdData[1].WaveSegs.Last();
-													SigTiming nst1 = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == 6).SigTimings[0];
+													SigTiming nst1 = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage).SigTimings[0];
 													float maxSS1 = (float)(Math.Max(waveform1lastWS1.EndT, waveform2lastWS1.EndT) + nst1.Time) / 100;
 													label_MaxFrequencyL1440.Text = (Math.Floor(1 / maxSS1 * 1000 * 0.9)).ToString(CultureInfo.InvariantCulture) + "(Hz)";
 												}

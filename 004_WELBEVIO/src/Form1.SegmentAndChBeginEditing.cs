@@ -357,10 +357,10 @@ namespace WELBEVIO
                             // control signal is removed instead of emptying it. The size removed
                             // is one CtrlSigHead plus all of its timings, and the signal count in
                             // slot 6 of the head is decremented so it matches the list.
-                            if (_waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == sigId).CtlSigHead.CtlSigSegNum == 2)
+                            if (_waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).CtlSigHead.CtlSigSegNum == 2)
                             {
-                                var ctrlSig = _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == sigId);
-                                _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Remove(ctrlSig);
+                                var ctrlSig = _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId);
+                                _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Remove(ctrlSig);
                                 _waveformFileEpsonS2840.SectionData.WfJetDataHead.CtrlSigNum[6]--;
                                 uint size = 0;
                                 size += (uint)(Marshal.SizeOf(typeof(CtrlSigHead)));
@@ -373,18 +373,18 @@ namespace WELBEVIO
                                 // maps to timings 2r and 2r+1. For example, row 1 removes timings
                                 // 2 and 3. The section size then drops by two SigTiming sizes, and
                                 // the signal's segment count drops by 2.
-                                _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.RemoveRange(datagridView.CurrentRow.Index * 2, 2);
+                                _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.RemoveRange(datagridView.CurrentRow.Index * 2, 2);
                                 _waveformFileEpsonS2840.SectionHead.Size -= (uint)(Marshal.SizeOf(typeof(SigTiming)) * 2);
                                 // The matching entry is read out, changed and stored back at the
                                 // same index. That way the new segment count is kept in the list
                                 // even if the element is a value type.
-                                for (int i = 0; i < _waveformFileEpsonS2840.SectionData.CtrlSigsList[6].Count; i++)
+                                for (int i = 0; i < _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Count; i++)
                                 {
-                                    var item = _waveformFileEpsonS2840.SectionData.CtrlSigsList[6][i];
+                                    var item = _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i];
                                     if (item.CtlSigHead.SigId == sigId)
                                     {
                                         item.CtlSigHead.CtlSigSegNum -= 2;
-                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[6][i] = item;
+                                        _waveformFileEpsonS2840.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i] = item;
                                     }
                                 }
                             }
@@ -454,10 +454,10 @@ namespace WELBEVIO
                             {
                                 if (datagridView.CurrentRow != null)
                                 {
-                                    if (_waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == sigId).CtlSigHead.CtlSigSegNum == 2)
+                                    if (_waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).CtlSigHead.CtlSigSegNum == 2)
                                     {
-                                        var ctrlSig = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == sigId);
-                                        _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Remove(ctrlSig);
+                                        var ctrlSig = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId);
+                                        _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Remove(ctrlSig);
                                         _waveformFileEpsonS2840New.SectionData.WfJetDataHead.CtrlSigNum[6]--;
                                         uint size = 0;
                                         size += (uint)(Marshal.SizeOf(typeof(CtrlSigHead)));
@@ -470,19 +470,19 @@ namespace WELBEVIO
                                     }
                                     else
                                     {
-                                        _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.RemoveRange(datagridView.CurrentRow.Index * 2, 2);
+                                        _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.RemoveRange(datagridView.CurrentRow.Index * 2, 2);
                                         _waveformFileEpsonS2840New.SectionHead.Size -= (uint)(Marshal.SizeOf(typeof(SigTiming)) * 2);
                                         // The removed timing pair shifts the curve table back by
                                         // the same two SigTiming sizes that come off the section
                                         // size.
                                         _waveformFileEpsonS2840New.SectionData.WfJetDataHead.WfCurveTableAddrS -= (uint)(Marshal.SizeOf(typeof(SigTiming)) * 2);
-                                        for (int i = 0; i < _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6].Count; i++)
+                                        for (int i = 0; i < _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Count; i++)
                                         {
-                                            var item = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6][i];
+                                            var item = _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i];
                                             if (item.CtlSigHead.SigId == sigId)
                                             {
                                                 item.CtlSigHead.CtlSigSegNum -= 2;
-                                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[6][i] = item;
+                                                _waveformFileEpsonS2840New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i] = item;
                                             }
                                         }
                                     }
@@ -524,10 +524,10 @@ namespace WELBEVIO
                     {
                         if (datagridView.CurrentRow != null)
                         {
-                            if (_waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == sigId).CtlSigHead.CtlSigSegNum == 2)
+                            if (_waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).CtlSigHead.CtlSigSegNum == 2)
                             {
-                                var ctrlSig = _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == sigId);
-                                _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Remove(ctrlSig);
+                                var ctrlSig = _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId);
+                                _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Remove(ctrlSig);
                                 _waveformFileEpsonL1440.SectionData.WfJetDataHead.CtrlSigNum[6]--;
                                 uint size = 0;
                                 size += (uint)(Marshal.SizeOf(typeof(CtrlSigHead)));
@@ -536,15 +536,15 @@ namespace WELBEVIO
                             }
                             else
                             {
-                                _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.RemoveRange(datagridView.CurrentRow.Index * 2, 2);
+                                _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.RemoveRange(datagridView.CurrentRow.Index * 2, 2);
                                 _waveformFileEpsonL1440.SectionHead.Size -= (uint)(Marshal.SizeOf(typeof(SigTiming)) * 2);
-                                for (int i = 0; i < _waveformFileEpsonL1440.SectionData.CtrlSigsList[6].Count; i++)
+                                for (int i = 0; i < _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Count; i++)
                                 {
-                                    var item = _waveformFileEpsonL1440.SectionData.CtrlSigsList[6][i];
+                                    var item = _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i];
                                     if (item.CtlSigHead.SigId == sigId)
                                     {
                                         item.CtlSigHead.CtlSigSegNum -= 2;
-                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[6][i] = item;
+                                        _waveformFileEpsonL1440.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i] = item;
                                     }
                                 }
                             }
@@ -601,10 +601,10 @@ namespace WELBEVIO
                             {
                                 if (datagridView.CurrentRow != null)
                                 {
-                                    if (_waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == sigId).CtlSigHead.CtlSigSegNum == 2)
+                                    if (_waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).CtlSigHead.CtlSigSegNum == 2)
                                     {
-                                        var ctrlSig = _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == sigId);
-                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Remove(ctrlSig);
+                                        var ctrlSig = _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId);
+                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Remove(ctrlSig);
                                         _waveformFileEpsonL1440New.SectionData.WfJetDataHead.CtrlSigNum[6]--;
                                         uint size = 0;
                                         size += (uint)(Marshal.SizeOf(typeof(CtrlSigHead)));
@@ -616,18 +616,18 @@ namespace WELBEVIO
                                     }
                                     else
                                     {
-                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.RemoveRange(datagridView.CurrentRow.Index * 2, 2);
+                                        _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Find(x => x.CtlSigHead.SigId == sigId).SigTimings.RemoveRange(datagridView.CurrentRow.Index * 2, 2);
                                         _waveformFileEpsonL1440New.SectionHead.Size -= (uint)(Marshal.SizeOf(typeof(SigTiming)) * 2);
                                         // The offset shifts by the two SigTiming sizes that were
                                         // removed.
                                         _waveformFileEpsonL1440New.SectionData.WfJetDataHead.WfCurveTableAddrS -= (uint)(Marshal.SizeOf(typeof(SigTiming)) * 2);
-                                        for (int i = 0; i < _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6].Count; i++)
+                                        for (int i = 0; i < _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].Count; i++)
                                         {
-                                            var item = _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6][i];
+                                            var item = _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i];
                                             if (item.CtlSigHead.SigId == sigId)
                                             {
                                                 item.CtlSigHead.CtlSigSegNum -= 2;
-                                                _waveformFileEpsonL1440New.SectionData.CtrlSigsList[6][i] = item;
+                                                _waveformFileEpsonL1440New.SectionData.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing][i] = item;
                                             }
                                         }
                                     }

@@ -85,7 +85,7 @@ namespace WELBEVIO
                         var data = WaveformFileEpsonL1440New.SectionData;
                         for (int m = 0; m < data.WfJetDataHead.waveNum; m++)
                         {
-                            curve.ChgdData.Add(NewCurveData(data.WfJetDataHead.LabelVoltCalib[m], data.WfDatas[m].WaveHead.CoeffVolt, data.WfDatas[m].WaveSegs, data.CtrlSigsList[6], m));
+                            curve.ChgdData.Add(NewCurveData(data.WfJetDataHead.LabelVoltCalib[m], data.WfDatas[m].WaveHead.CoeffVolt, data.WfDatas[m].WaveSegs, data.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing], m));
                         }
                         data.WfChgdCurveList.Add(curve);
                         data.WfJetDataHead.wfCurveNum++;
@@ -97,7 +97,7 @@ namespace WELBEVIO
                         var data = WaveformFileEpsonS2840New.SectionData;
                         for (int m = 0; m < data.WfJetDataHead.waveNum; m++)
                         {
-                            curve.ChgdData.Add(NewCurveData(data.WfJetDataHead.LabelVoltCalib[m], data.WfDatas[m].WaveHead.CoeffVolt, data.WfDatas[m].WaveSegs, data.CtrlSigsList[6], m));
+                            curve.ChgdData.Add(NewCurveData(data.WfJetDataHead.LabelVoltCalib[m], data.WfDatas[m].WaveHead.CoeffVolt, data.WfDatas[m].WaveSegs, data.CtrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing], m));
                         }
                         data.WfChgdCurveList.Add(curve);
                         data.WfJetDataHead.wfCurveNum++;

@@ -503,10 +503,10 @@ namespace WELBEVIO
                         switch (m)
                         {
                             case 0:
-                                index = ctrlSigsList[6].FindIndex(x => x.CtlSigHead.SigId == 3);
+                                index = ctrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].FindIndex(x => x.CtlSigHead.SigId == 3);
                                 break;
                             case 1:
-                                index = ctrlSigsList[6].FindIndex(x => x.CtlSigHead.SigId == 4);
+                                index = ctrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].FindIndex(x => x.CtlSigHead.SigId == 4);
                                 break;
                         }
 
@@ -862,16 +862,16 @@ namespace WELBEVIO
                         switch (m)
                         {
                             case 0:
-                                index = ctrlSigsList[6].FindIndex(x => x.CtlSigHead.SigId == 3);
+                                index = ctrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].FindIndex(x => x.CtlSigHead.SigId == 3);
                                 break;
                             case 1:
-                                index = ctrlSigsList[6].FindIndex(x => x.CtlSigHead.SigId == 4);
+                                index = ctrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].FindIndex(x => x.CtlSigHead.SigId == 4);
                                 break;
                             case 2:
-                                index = ctrlSigsList[6].FindIndex(x => x.CtlSigHead.SigId == 3);
+                                index = ctrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].FindIndex(x => x.CtlSigHead.SigId == 3);
                                 break;
                             case 3:
-                                index = ctrlSigsList[6].FindIndex(x => x.CtlSigHead.SigId == 4);
+                                index = ctrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].FindIndex(x => x.CtlSigHead.SigId == 4);
                                 break;
                         }
 
@@ -1219,16 +1219,16 @@ namespace WELBEVIO
                         switch (m)
                         {
                             case 0:
-                                index = ctrlSigsList[6].FindIndex(x => x.CtlSigHead.SigId == 3);
+                                index = ctrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].FindIndex(x => x.CtlSigHead.SigId == 3);
                                 break;
                             case 1:
-                                index = ctrlSigsList[6].FindIndex(x => x.CtlSigHead.SigId == 4);
+                                index = ctrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].FindIndex(x => x.CtlSigHead.SigId == 4);
                                 break;
                             case 2:
-                                index = ctrlSigsList[6].FindIndex(x => x.CtlSigHead.SigId == 3);
+                                index = ctrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].FindIndex(x => x.CtlSigHead.SigId == 3);
                                 break;
                             case 3:
-                                index = ctrlSigsList[6].FindIndex(x => x.CtlSigHead.SigId == 4);
+                                index = ctrlSigsList[(int)CtrlSigType.Printhead_Primary_Section_Timing].FindIndex(x => x.CtlSigHead.SigId == 4);
                                 break;
                         }
 
