@@ -113,12 +113,11 @@ namespace WELBEVIO
                                     uint lastTime = 0x00;
                                     foreach (var item in ctrlSigCh)
                                     {
-                                        var item1 = item;
                                         // Signal id 3 feeds head 1 (and head 3 for S2840). Signal
                                         // id 4 feeds heads 2 and 4.
-                                        if (item1.CtlSigHead.SigId == 3)
+                                        if (item.CtlSigHead.SigId == 3)
                                         {
-                                            foreach(var tt in item1.SigTimings)
+                                            foreach(var tt in item.SigTimings)
                                             {
                                                 // Only timings at level 1 are kept. Timings at other
                                                 // levels are not shown.
@@ -131,12 +130,12 @@ namespace WELBEVIO
 
                                         // Signal id 6 supplies the reference time that all channel
                                         // starts are measured from.
-                                        if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                        if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                         {
                                             // Only the first timing of the id-6 signal counts. If
                                             // several id-6 entries exist, the last one in the list
                                             // wins. An id-6 entry with no timings throws here.
-                                            lastTime = item1.SigTimings[0].Time;
+                                            lastTime = item.SigTimings[0].Time;
                                         }
                                     }
                                     foreach(var item2 in chtime)
@@ -224,10 +223,9 @@ namespace WELBEVIO
                                             uint lastTimenew = 0x00;
                                             foreach (var item in ctrlSigChnew)
                                             {
-                                                var item1 = item;
-                                                if (item1.CtlSigHead.SigId == 3)
+                                                if (item.CtlSigHead.SigId == 3)
                                                 {
-                                                    foreach (var tt in item1.SigTimings)
+                                                    foreach (var tt in item.SigTimings)
                                                     {
                                                         if (tt.Level == 0x01)
                                                         {
@@ -236,9 +234,9 @@ namespace WELBEVIO
                                                     }
                                                 }
 
-                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                                if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
-                                                    lastTimenew = item1.SigTimings[0].Time;
+                                                    lastTimenew = item.SigTimings[0].Time;
                                                 }
                                             }
                                             foreach (var item2 in chtimenew)
@@ -310,13 +308,12 @@ namespace WELBEVIO
                                             uint lastTimenew = 0x00;
                                             foreach (var item in ctrlSigChnew)
                                             {
-                                                var item1 = item;
                                                 // This loop reads signal id 6 only. Id 3 is not
                                                 // gathered here, because the curve's SigTime
                                                 // replaces it.
-                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                                if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
-                                                    lastTimenew = item1.SigTimings[0].Time;
+                                                    lastTimenew = item.SigTimings[0].Time;
                                                 }
                                             }
                                             // The curve's SigTime for head 1 supplies the channel
@@ -410,11 +407,10 @@ namespace WELBEVIO
                                         uint lastTime = 0x00;
                                         foreach (var item in ctrlSigCh)
                                         {
-                                            var item1 = item;
                                             // Signal id 4 carries head 2's channel edges.
-                                            if (item1.CtlSigHead.SigId == 4)
+                                            if (item.CtlSigHead.SigId == 4)
                                             {
-                                                foreach (var tt in item1.SigTimings)
+                                                foreach (var tt in item.SigTimings)
                                                 {
                                                     if (tt.Level == 0x01)
                                                     {
@@ -425,9 +421,9 @@ namespace WELBEVIO
 
                                             // The reference remains the first timing of signal id
                                             // 6, shared with head 1.
-                                            if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                            if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                             {
-                                                lastTime = item1.SigTimings[0].Time;
+                                                lastTime = item.SigTimings[0].Time;
                                             }
                                         }
                                         foreach (var item2 in chtime)
@@ -495,10 +491,9 @@ namespace WELBEVIO
                                             uint lastTimenew = 0x00;
                                             foreach (var item in ctrlSigChnew)
                                             {
-                                                var item1 = item;
-                                                if (item1.CtlSigHead.SigId == 4)
+                                                if (item.CtlSigHead.SigId == 4)
                                                 {
-                                                    foreach (var tt in item1.SigTimings)
+                                                    foreach (var tt in item.SigTimings)
                                                     {
                                                         if (tt.Level == 0x01)
                                                         {
@@ -507,9 +502,9 @@ namespace WELBEVIO
                                                     }
                                                 }
 
-                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                                if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
-                                                    lastTimenew = item1.SigTimings[0].Time;
+                                                    lastTimenew = item.SigTimings[0].Time;
                                                 }
                                             }
                                             foreach (var item2 in chtimenew)
@@ -574,10 +569,9 @@ namespace WELBEVIO
                                             uint lastTimenew = 0x00;
                                             foreach (var item in ctrlSigChnew)
                                             {
-                                                var item1 = item;
-                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                                if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
-                                                    lastTimenew = item1.SigTimings[0].Time;
+                                                    lastTimenew = item.SigTimings[0].Time;
                                                 }
                                             }
                                             // ChgdData[1].SigTime is head 2's channel timing
@@ -682,10 +676,9 @@ namespace WELBEVIO
                                         // the id-6 reference in the same pass.
                                         foreach (var item in ctrlSigCh)
                                         {
-                                            var item1 = item;
-                                            if (item1.CtlSigHead.SigId == 3)
+                                            if (item.CtlSigHead.SigId == 3)
                                             {
-                                                foreach (var tt in item1.SigTimings)
+                                                foreach (var tt in item.SigTimings)
                                                 {
                                                     if (tt.Level == 0x01)
                                                     {
@@ -694,9 +687,9 @@ namespace WELBEVIO
                                                 }
                                             }
 
-                                            if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                            if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                             {
-                                                lastTime = item1.SigTimings[0].Time;
+                                                lastTime = item.SigTimings[0].Time;
                                             }
                                         }
                                         // Each edge is shown relative to the id-6 reference, in
@@ -756,10 +749,9 @@ namespace WELBEVIO
                                             uint lastTimenew = 0x00;
                                             foreach (var item in ctrlSigChnew)
                                             {
-                                                var item1 = item;
-                                                if (item1.CtlSigHead.SigId == 3)
+                                                if (item.CtlSigHead.SigId == 3)
                                                 {
-                                                    foreach (var tt in item1.SigTimings)
+                                                    foreach (var tt in item.SigTimings)
                                                     {
                                                         if (tt.Level == 0x01)
                                                         {
@@ -768,9 +760,9 @@ namespace WELBEVIO
                                                     }
                                                 }
 
-                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                                if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
-                                                    lastTimenew = item1.SigTimings[0].Time;
+                                                    lastTimenew = item.SigTimings[0].Time;
                                                 }
                                             }
                                             foreach (var item2 in chtimenew)
@@ -827,10 +819,9 @@ namespace WELBEVIO
                                             uint lastTimenew = 0x00;
                                             foreach (var item in ctrlSigChnew)
                                             {
-                                                var item1 = item;
-                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                                if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
-                                                    lastTimenew = item1.SigTimings[0].Time;
+                                                    lastTimenew = item.SigTimings[0].Time;
                                                 }
                                             }
                                             // Head 1's curve timing list supplies the level-1
@@ -938,10 +929,9 @@ namespace WELBEVIO
                                         uint lastTime = 0x00;
                                         foreach (var item in ctrlSigCh)
                                         {
-                                            var item1 = item;
-                                            if (item1.CtlSigHead.SigId == 4)
+                                            if (item.CtlSigHead.SigId == 4)
                                             {
-                                                foreach (var tt in item1.SigTimings)
+                                                foreach (var tt in item.SigTimings)
                                                 {
                                                     if (tt.Level == 0x01)
                                                     {
@@ -950,9 +940,9 @@ namespace WELBEVIO
                                                 }
                                             }
 
-                                            if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                            if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                             {
-                                                lastTime = item1.SigTimings[0].Time;
+                                                lastTime = item.SigTimings[0].Time;
                                             }
                                         }
                                         foreach (var item2 in chtime)
@@ -1033,10 +1023,9 @@ namespace WELBEVIO
                                                 uint lastTimenew = 0x00;
                                                 foreach (var item in ctrlSigChnew)
                                                 {
-                                                    var item1 = item;
-                                                    if (item1.CtlSigHead.SigId == 4)
+                                                    if (item.CtlSigHead.SigId == 4)
                                                     {
-                                                        foreach (var tt in item1.SigTimings)
+                                                        foreach (var tt in item.SigTimings)
                                                         {
                                                             if (tt.Level == 0x01)
                                                             {
@@ -1045,9 +1034,9 @@ namespace WELBEVIO
                                                         }
                                                     }
 
-                                                    if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                                    if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                     {
-                                                        lastTimenew = item1.SigTimings[0].Time;
+                                                        lastTimenew = item.SigTimings[0].Time;
                                                     }
                                                 }
                                                 foreach (var item2 in chtimenew)
@@ -1127,10 +1116,9 @@ namespace WELBEVIO
                                                 uint lastTimenew = 0x00;
                                                 foreach (var item in ctrlSigChnew)
                                                 {
-                                                    var item1 = item;
-                                                    if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                                    if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                     {
-                                                        lastTimenew = item1.SigTimings[0].Time;
+                                                        lastTimenew = item.SigTimings[0].Time;
                                                     }
                                                 }
                                                 // ChgdData[1].SigTime holds head 2's edges within
@@ -1210,10 +1198,9 @@ namespace WELBEVIO
                                         uint lastTime = 0x00;
                                         foreach (var item in ctrlSigCh)
                                         {
-                                            var item1 = item;
-                                            if (item1.CtlSigHead.SigId == 3)
+                                            if (item.CtlSigHead.SigId == 3)
                                             {
-                                                foreach (var tt in item1.SigTimings)
+                                                foreach (var tt in item.SigTimings)
                                                 {
                                                     if (tt.Level == 0x01)
                                                     {
@@ -1222,9 +1209,9 @@ namespace WELBEVIO
                                                 }
                                             }
 
-                                            if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                            if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                             {
-                                                lastTime = item1.SigTimings[0].Time;
+                                                lastTime = item.SigTimings[0].Time;
                                             }
                                         }
                                         foreach (var item2 in chtime)
@@ -1282,10 +1269,9 @@ namespace WELBEVIO
                                             uint lastTimenew = 0x00;
                                             foreach (var item in ctrlSigChnew)
                                             {
-                                                var item1 = item;
-                                                if (item1.CtlSigHead.SigId == 3)
+                                                if (item.CtlSigHead.SigId == 3)
                                                 {
-                                                    foreach (var tt in item1.SigTimings)
+                                                    foreach (var tt in item.SigTimings)
                                                     {
                                                         if (tt.Level == 0x01)
                                                         {
@@ -1294,9 +1280,9 @@ namespace WELBEVIO
                                                     }
                                                 }
 
-                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                                if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
-                                                    lastTimenew = item1.SigTimings[0].Time;
+                                                    lastTimenew = item.SigTimings[0].Time;
                                                 }
                                             }
                                             foreach (var item2 in chtimenew)
@@ -1352,10 +1338,9 @@ namespace WELBEVIO
                                             uint lastTimenew = 0x00;
                                             foreach (var item in ctrlSigChnew)
                                             {
-                                                var item1 = item;
-                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                                if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
-                                                    lastTimenew = item1.SigTimings[0].Time;
+                                                    lastTimenew = item.SigTimings[0].Time;
                                                 }
                                             }
                                             // ChgdData[2].SigTime supplies head 3's edges in the
@@ -1462,10 +1447,9 @@ namespace WELBEVIO
                                         uint lastTime = 0x00;
                                         foreach (var item in ctrlSigCh)
                                         {
-                                            var item1 = item;
-                                            if (item1.CtlSigHead.SigId == 4)
+                                            if (item.CtlSigHead.SigId == 4)
                                             {
-                                                foreach (var tt in item1.SigTimings)
+                                                foreach (var tt in item.SigTimings)
                                                 {
                                                     if (tt.Level == 0x01)
                                                     {
@@ -1474,9 +1458,9 @@ namespace WELBEVIO
                                                 }
                                             }
 
-                                            if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                            if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                             {
-                                                lastTime = item1.SigTimings[0].Time;
+                                                lastTime = item.SigTimings[0].Time;
                                             }
                                         }
                                         foreach (var item2 in chtime)
@@ -1556,10 +1540,9 @@ namespace WELBEVIO
                                             uint lastTimenew = 0x00;
                                             foreach (var item in ctrlSigChnew)
                                             {
-                                                var item1 = item;
-                                                if (item1.CtlSigHead.SigId == 4)
+                                                if (item.CtlSigHead.SigId == 4)
                                                 {
-                                                    foreach (var tt in item1.SigTimings)
+                                                    foreach (var tt in item.SigTimings)
                                                     {
                                                         if (tt.Level == 0x01)
                                                         {
@@ -1568,9 +1551,9 @@ namespace WELBEVIO
                                                     }
                                                 }
 
-                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                                if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
-                                                    lastTimenew = item1.SigTimings[0].Time;
+                                                    lastTimenew = item.SigTimings[0].Time;
                                                 }
                                             }
                                             foreach (var item2 in chtimenew)
@@ -1649,10 +1632,9 @@ namespace WELBEVIO
                                             uint lastTimenew = 0x00;
                                             foreach (var item in ctrlSigChnew)
                                             {
-                                                var item1 = item;
-                                                if (item1.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
+                                                if (item.CtlSigHead.SigId == (byte)SpareSignal.Sig_48_UV_Voltage)
                                                 {
-                                                    lastTimenew = item1.SigTimings[0].Time;
+                                                    lastTimenew = item.SigTimings[0].Time;
                                                 }
                                             }
                                             // ChgdData[3].SigTime holds head 4's edges within the
