@@ -254,7 +254,7 @@ namespace FactoryWrite
         private void AddWave()
         {
             WaveDataEx item = new WaveDataEx(this.m_WaveData);
-            AmplitudeHeadParameter amp = new AmplitudeHeadParameter(Convert.ToInt32((int) 0));
+            AmplitudeHeadParameter amp = new AmplitudeHeadParameter(0);
             item.AddAmplitude(amp);
             AmplitudeVoltageChange change = new AmplitudeVoltageChange(this.m_OriginalWaveSnips, this.m_WaveData.WaveDatas);
             item.AddAmplitude(change);
@@ -640,8 +640,8 @@ namespace FactoryWrite
                 {
                     break;
                 }
-                buffer[index++] = Convert.ToByte((byte) (Convert.ToByte(this.WaveMappingList[i][0]) | (Convert.ToByte(this.WaveMappingList[i][1]) << 4)));
-                buffer[index++] = Convert.ToByte((byte) (Convert.ToByte(this.WaveMappingList[i][2]) | (Convert.ToByte(this.WaveMappingList[i][3]) << 4)));
+                buffer[index++] = (byte) (Convert.ToByte(this.WaveMappingList[i][0]) | (Convert.ToByte(this.WaveMappingList[i][1]) << 4));
+                buffer[index++] = (byte) (Convert.ToByte(this.WaveMappingList[i][2]) | (Convert.ToByte(this.WaveMappingList[i][3]) << 4));
             }
             return buffer;
         }
@@ -1437,8 +1437,8 @@ namespace FactoryWrite
             for (int k = 0; k < this.m_WaveData.NewWaveDatas.Count; k++)
             {
                 int num4 = 0;
-                this.WaveDebugInfos[num4].Add(Convert.ToString((int) (k + 1)));
-                this.WaveDebugAnalogInfos[num4].Add(Convert.ToString((int) (k + 1)));
+                this.WaveDebugInfos[num4].Add(Convert.ToString(k + 1));
+                this.WaveDebugAnalogInfos[num4].Add(Convert.ToString(k + 1));
                 num4++;
                 // Unlike m_Button_Update_Click, the analog value is not rounded to 0.1 V before
                 // conversion.
@@ -1517,11 +1517,11 @@ namespace FactoryWrite
             this.m_ImportPreFlag = false;
             this.m_ImportOverFlag = false;
             this.ControlsEnable(false);
-            ushort num = Convert.ToUInt16((int) (this.m_VSDSelectIndex + 1));
-            ushort num2 = Convert.ToUInt16((int) (this.m_WaveSelectIndex + 1));
+            ushort num = Convert.ToUInt16(this.m_VSDSelectIndex + 1);
+            ushort num2 = Convert.ToUInt16(this.m_WaveSelectIndex + 1);
             // The VSD goes in the high byte and the wave in the low byte, both 1-based. Example:
             // VSD2 wave 3 gives 0x0203.
-            ushort param = (ushort) ((ushort) ((num << 8) | num2));
+            ushort param = (ushort) ((num << 8) | num2);
             EpsonLCD.PrepareReadBaiscWave(param);
         }
 
@@ -1542,8 +1542,8 @@ namespace FactoryWrite
                 this.m_WaveData.GetSlope((float) this.m_WaveData.NewWaveDatas[0].m_StandardVoltage);
                 // The analog start and end voltages are standard voltage × percentage / 100,
                 // rounded to 0.1 V before conversion. Example: 20.0 V × 75 % gives 15.0 V.
-                this.m_WaveData.NewWaveDatas[i].m_VoltageStart = this.m_WaveData.G4_Voltage2DigitalValue((float) Math.Round((double) ((this.m_WaveData.NewWaveDatas[0].m_StandardVoltage * this.m_WaveData.NewWaveDatas[i].m_VoltageStart_Percentage) / 100.0), 1));
-                this.m_WaveData.NewWaveDatas[i].m_VoltageEnd = this.m_WaveData.G4_Voltage2DigitalValue((float) Math.Round((double) ((this.m_WaveData.NewWaveDatas[0].m_StandardVoltage * this.m_WaveData.NewWaveDatas[i].m_VoltageEnd_Percentage) / 100.0), 1));
+                this.m_WaveData.NewWaveDatas[i].m_VoltageStart = this.m_WaveData.G4_Voltage2DigitalValue((float) Math.Round((this.m_WaveData.NewWaveDatas[0].m_StandardVoltage * this.m_WaveData.NewWaveDatas[i].m_VoltageStart_Percentage) / 100.0, 1));
+                this.m_WaveData.NewWaveDatas[i].m_VoltageEnd = this.m_WaveData.G4_Voltage2DigitalValue((float) Math.Round((this.m_WaveData.NewWaveDatas[0].m_StandardVoltage * this.m_WaveData.NewWaveDatas[i].m_VoltageEnd_Percentage) / 100.0, 1));
                 // Phases with zero time are not counted in vsdCounts and are sent with cycle 0.
                 if (this.m_WaveData.NewWaveDatas[i].m_dVoltage_Cycle != 0.0)
                 {
@@ -1960,10 +1960,10 @@ namespace FactoryWrite
                     break;
                 }
                 this.WaveMappingList[j].Add(Convert.ToString((byte) (WaveMappingData[index] & 15)));
-                this.WaveMappingList[j].Add(Convert.ToString((int) ((WaveMappingData[index] & 240) >> 4)));
+                this.WaveMappingList[j].Add(Convert.ToString((WaveMappingData[index] & 240) >> 4));
                 index++;
                 this.WaveMappingList[j].Add(Convert.ToString((byte) (WaveMappingData[index] & 15)));
-                this.WaveMappingList[j].Add(Convert.ToString((int) ((WaveMappingData[index] & 240) >> 4)));
+                this.WaveMappingList[j].Add(Convert.ToString((WaveMappingData[index] & 240) >> 4));
                 index++;
             }
             return true;
