@@ -1264,26 +1264,26 @@ namespace FactoryWrite
             string wf = this.WaveFileName;
             string source = Path.GetDirectoryName(wf);
             this.strOpenFilePath = source;
-            string str3 = Path.Combine(source, CommonInfo.newWaveFileName);
-            string str4 = Path.Combine(source, CommonInfo.newNMFileName);
-            string str5 = Path.Combine(source, CommonInfo.newWaveAnalogFileName);
-            string str6 = Path.Combine(source, CommonInfo.oldWaveFileName);
-            string str7 = Path.Combine(source, CommonInfo.oldNMFileName);
-            if (File.Exists(str5) && File.Exists(str4))
+            string newWaveFile = Path.Combine(source, CommonInfo.newWaveFileName);
+            string newNMFile = Path.Combine(source, CommonInfo.newNMFileName);
+            string newWaveAnalogFile = Path.Combine(source, CommonInfo.newWaveAnalogFileName);
+            string oldWaveFile = Path.Combine(source, CommonInfo.oldWaveFileName);
+            string oldNMFile = Path.Combine(source, CommonInfo.oldNMFileName);
+            if (File.Exists(newWaveAnalogFile) && File.Exists(newNMFile))
             {
-                this.m_WaveData.ParseWaveDataFromLocalFile_Analog(this.HBTypeName, str5);
-                this.m_WaveData.ParseNMDataFromLocalFile(str4);
+                this.m_WaveData.ParseWaveDataFromLocalFile_Analog(this.HBTypeName, newWaveAnalogFile);
+                this.m_WaveData.ParseNMDataFromLocalFile(newNMFile);
             }
             else
             {
-                if (!File.Exists(str6) || !File.Exists(str7))
+                if (!File.Exists(oldWaveFile) || !File.Exists(oldNMFile))
                 {
                     MessageBox.Show("The waveform file not found!");
                     this.ControlsEnable(true);
                     return;
                 }
-                this.m_WaveData.ParseWaveDataFromLocalFile(this.HBTypeName, str6);
-                this.m_WaveData.ParseNMDataFromLocalFile(str7);
+                this.m_WaveData.ParseWaveDataFromLocalFile(this.HBTypeName, oldWaveFile);
+                this.m_WaveData.ParseNMDataFromLocalFile(oldNMFile);
             }
             this.m_WaveData.UpdateNMCorrect(this.m_CycleValue, false);
             this.ImportWaveNMData();
@@ -1469,8 +1469,7 @@ namespace FactoryWrite
                 string item = "NM" + n;
                 this.NMDebugInfos[n].Add(item);
             }
-            string str3 = "Cycle";
-            this.NMDebugInfos[4].Add(str3);
+            this.NMDebugInfos[4].Add("Cycle");
             for (int index = 0; index < this.m_WaveData.NewWaveNMDatas.Count; index++)
             {
                 int num6 = 0;
@@ -1517,11 +1516,11 @@ namespace FactoryWrite
             this.m_ImportPreFlag = false;
             this.m_ImportOverFlag = false;
             this.ControlsEnable(false);
-            ushort num = Convert.ToUInt16(this.m_VSDSelectIndex + 1);
-            ushort num2 = Convert.ToUInt16(this.m_WaveSelectIndex + 1);
+            ushort vsd = Convert.ToUInt16(this.m_VSDSelectIndex + 1);
+            ushort wave = Convert.ToUInt16(this.m_WaveSelectIndex + 1);
             // The VSD goes in the high byte and the wave in the low byte, both 1-based. Example:
             // VSD2 wave 3 gives 0x0203.
-            ushort param = (ushort) ((num << 8) | num2);
+            ushort param = (ushort) ((vsd << 8) | wave);
             EpsonLCD.PrepareReadBaiscWave(param);
         }
 
@@ -2144,7 +2143,7 @@ namespace FactoryWrite
                         break;
                     }
                 case CoreMsgEnum.CoreMsgEnum_Dev_Common_TempState:
-                    int num6 = lParam.ToInt32();
+                    int tempState = lParam.ToInt32();
                     if (this.IsAutoStop)
                     {
                         return;
@@ -2152,12 +2151,12 @@ namespace FactoryWrite
                     // Only the low byte of the state is used. A 3 arms the next step, and a later
                     // 1 runs it, so each step waits for a 3 followed by a 1. Once btnStop has set
                     // IsAutoStop, no further steps start.
-                    if (((byte)num6) == 1 && this.IsAutoWave && this.IsAutoPrint)
+                    if (((byte)tempState) == 1 && this.IsAutoWave && this.IsAutoPrint)
                     {
                         this.IsAutoPrint = false;
                         this.AutoUpdateWave();
                     }
-                    else if (((byte) num6) == 3 && this.IsAutoWave && !this.IsAutoPrint)
+                    else if (((byte) tempState) == 3 && this.IsAutoWave && !this.IsAutoPrint)
                     {
                         this.IsAutoPrint = true;
                     }
@@ -2172,7 +2171,7 @@ namespace FactoryWrite
         protected override void WndProc(ref Message m)
         {
             base.WndProc(ref m);
-            if (m.Msg == (long)((ulong)this.m_KernelMessage))
+            if (m.Msg == this.m_KernelMessage)
             {
                 this.ProceedKernelMessage(m.WParam, m.LParam);
             }
