@@ -57,30 +57,30 @@ namespace FactoryWrite
 
         private void m_Button_Set_Click(object sender, EventArgs e)
         {
-            OriginOffset oo = new OriginOffset();
-            oo.tage = Tag_ORIGIN_OFFSET_EEPROM;
+            OriginOffset offset = new OriginOffset();
+            offset.tage = Tag_ORIGIN_OFFSET_EEPROM;
             // Millimetres are stored as hundred-thousandths of an inch, truncated toward zero. For
             // example, 25.4 mm becomes 100000, and 1 mm becomes 3937.
-            oo.XOriginOffset = (int)((float)m_NumericUpDown_X.Value * VALUE_PRECISION / INCH2MM);
-            oo.YOriginOffset = (int)((float)m_NumericUpDown_Y.Value * VALUE_PRECISION / INCH2MM);
-            oo.ZOriginOffset = (int)((float)m_NumericUpDown_Z.Value * VALUE_PRECISION / INCH2MM);
-            SeOriginOffset(EEPROM_ORIGIN_OFFSET_START_ADDRESS, oo);
+            offset.XOriginOffset = (int)((float)m_NumericUpDown_X.Value * VALUE_PRECISION / INCH2MM);
+            offset.YOriginOffset = (int)((float)m_NumericUpDown_Y.Value * VALUE_PRECISION / INCH2MM);
+            offset.ZOriginOffset = (int)((float)m_NumericUpDown_Z.Value * VALUE_PRECISION / INCH2MM);
+            SetOriginOffset(EEPROM_ORIGIN_OFFSET_START_ADDRESS, offset);
         }
 
         private void OriginOffsetForm_Load(object sender, EventArgs e)
         {
-            OriginOffset oo = new OriginOffset();
-            GeOriginOffset(EEPROM_ORIGIN_OFFSET_START_ADDRESS, ref oo);
-            // The 0xAA tag marks a block that this form wrote. A failed read leaves oo as it was
+            OriginOffset offset = new OriginOffset();
+            GetOriginOffset(EEPROM_ORIGIN_OFFSET_START_ADDRESS, ref offset);
+            // The 0xAA tag marks a block that this form wrote. A failed read leaves offset as it was
             // constructed, so the tag check also covers that case.
-            if (oo.tage == Tag_ORIGIN_OFFSET_EEPROM)
+            if (offset.tage == Tag_ORIGIN_OFFSET_EEPROM)
             {
                 // This is the inverse of the write. For example, 3937 × 25.4 / 100000 gives
                 // 0.999998 mm, so a round trip can lose a few millionths. Setting Value outside a
                 // control's Minimum..Maximum throws.
-                float x = oo.XOriginOffset * INCH2MM / VALUE_PRECISION;
-                float y = oo.YOriginOffset * INCH2MM / VALUE_PRECISION;
-                float z = oo.ZOriginOffset * INCH2MM / VALUE_PRECISION;
+                float x = offset.XOriginOffset * INCH2MM / VALUE_PRECISION;
+                float y = offset.YOriginOffset * INCH2MM / VALUE_PRECISION;
+                float z = offset.ZOriginOffset * INCH2MM / VALUE_PRECISION;
                 m_NumericUpDown_X.Value = Convert.ToDecimal(x);
                 m_NumericUpDown_Y.Value = Convert.ToDecimal(y);
                 m_NumericUpDown_Z.Value = Convert.ToDecimal(z);
@@ -92,22 +92,22 @@ namespace FactoryWrite
             m_NumericUpDown_Z.Value = 0;
         }
 
-        private void GeOriginOffset(UInt16 nAddress, ref OriginOffset oo)
+        private void GetOriginOffset(UInt16 nAddress, ref OriginOffset offset)
         {
             byte[] buf = new byte[Marshal.SizeOf(typeof(OriginOffset))];
             uint bufsize = (uint)buf.Length;
-            // A non-zero return means the read succeeded. On failure, oo is not touched.
+            // A non-zero return means the read succeeded. On failure, offset is not touched.
             if (CoreInterface.GetEpsonEP0Cmd(0x7F, buf, ref bufsize, 28, nAddress) != 0)
             {
-                oo = (OriginOffset)PubFunc.BytesToStruct(buf, typeof(OriginOffset));
+                offset = (OriginOffset)PubFunc.BytesToStruct(buf, typeof(OriginOffset));
             }
         }
 
-        private void SeOriginOffset(UInt16 nAddress, OriginOffset oo)
+        private void SetOriginOffset(UInt16 nAddress, OriginOffset offset)
         {
             byte[] buf = new byte[Marshal.SizeOf(typeof(OriginOffset))];
             uint bufsize = (uint)buf.Length;
-            buf = PubFunc.StructToBytes(oo);
+            buf = PubFunc.StructToBytes(offset);
             // A zero return means the write failed. The exception is not caught in the Set click
             // handler.
             if (CoreInterface.SetEpsonEP0Cmd(0x7F, buf, ref bufsize, 36, nAddress) == 0)

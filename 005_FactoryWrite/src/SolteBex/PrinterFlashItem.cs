@@ -127,7 +127,7 @@ namespace SolteBex
         /// <summary>
         /// 排序
         /// </summary>
-        public int Oder;
+        public int Order;
 
         /// <summary>
         /// 元素对应的类型。
@@ -155,7 +155,7 @@ namespace SolteBex
         public CommondItem(object obj)
         {
             Name = string.Empty;
-            Oder = 0;
+            Order = 0;
             ItemType = TypeCode.Byte;
             len = 0;
             Data = null;
