@@ -101,10 +101,10 @@ namespace WELBEVIO
             this.label24 = new System.Windows.Forms.Label();
             this.groupBox_DownloadWF = new System.Windows.Forms.GroupBox();
             this.button_L1440ReadWaveform = new System.Windows.Forms.Button();
-            this.numericUpDown_LableVolt2 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_LabelVolt2 = new System.Windows.Forms.NumericUpDown();
             this.label22 = new System.Windows.Forms.Label();
-            this.numericUpDown_LableVolt1 = new System.Windows.Forms.NumericUpDown();
-            this.button_LableVoltGet = new System.Windows.Forms.Button();
+            this.numericUpDown_LabelVolt1 = new System.Windows.Forms.NumericUpDown();
+            this.button_LabelVoltGet = new System.Windows.Forms.Button();
             this.label18 = new System.Windows.Forms.Label();
             this.toolStripMenuItem_Import = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_Export = new System.Windows.Forms.ToolStripMenuItem();
@@ -135,9 +135,9 @@ namespace WELBEVIO
             this.numericUpDown_IFSL1440 = new System.Windows.Forms.NumericUpDown();
             this.checkBox_IFSEnableL1440 = new System.Windows.Forms.CheckBox();
             this.toolStripMenuItem_S2840 = new System.Windows.Forms.ToolStripMenuItem();
-            this.numericUpDown_LableVolt4 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_LabelVolt4 = new System.Windows.Forms.NumericUpDown();
             this.label26 = new System.Windows.Forms.Label();
-            this.numericUpDown_LableVolt3 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_LabelVolt3 = new System.Windows.Forms.NumericUpDown();
             this.label30 = new System.Windows.Forms.Label();
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.tabPage4 = new System.Windows.Forms.TabPage();
@@ -175,8 +175,8 @@ namespace WELBEVIO
             this.panel10 = new System.Windows.Forms.Panel();
             this.comboBox_L1440WaveType4 = new System.Windows.Forms.ComboBox();
             this.label34 = new System.Windows.Forms.Label();
-            this.button_DokCheck = new System.Windows.Forms.Button();
-            this.button_LableVoltSet = new System.Windows.Forms.Button();
+            this.button_DotCheck = new System.Windows.Forms.Button();
+            this.button_LabelVoltSet = new System.Windows.Forms.Button();
             this.label35 = new System.Windows.Forms.Label();
             this.m_ComboBox_DPI = new System.Windows.Forms.ComboBox();
             this.panel11 = new System.Windows.Forms.Panel();
@@ -236,7 +236,7 @@ namespace WELBEVIO
             this.panel21 = new System.Windows.Forms.Panel();
             this.button_L1440DelCHBegin4 = new System.Windows.Forms.Button();
             this.button_L1440AddCHBegin4 = new System.Windows.Forms.Button();
-            this.groupBox_LableVolt = new System.Windows.Forms.GroupBox();
+            this.groupBox_LabelVolt = new System.Windows.Forms.GroupBox();
             this.groupBox_TemperatureCurve = new System.Windows.Forms.GroupBox();
             this.dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -282,13 +282,13 @@ namespace WELBEVIO
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440_CH_Begin2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LableVolt2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LableVolt1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LabelVolt2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LabelVolt1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_calibration2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_calibration1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_IFSL1440)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LableVolt4)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LableVolt3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LabelVolt4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LabelVolt3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_calibration3)).BeginInit();
@@ -354,7 +354,7 @@ namespace WELBEVIO
             this.panel23.SuspendLayout();
             this.panel20.SuspendLayout();
             this.panel21.SuspendLayout();
-            this.groupBox_LableVolt.SuspendLayout();
+            this.groupBox_LabelVolt.SuspendLayout();
             this.groupBox_TemperatureCurve.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -1190,44 +1190,44 @@ namespace WELBEVIO
             this.button_L1440ReadWaveform.Text = "Read";
             this.button_L1440ReadWaveform.UseVisualStyleBackColor = true;
             // 
-            // numericUpDown_LableVolt2
+            // numericUpDown_LabelVolt2
             // 
-            this.groupBox_LableVolt.Controls.Add(this.numericUpDown_LableVolt2);
-            this.numericUpDown_LableVolt2.Location = new System.Drawing.Point(74, 48);
-            this.numericUpDown_LableVolt2.Size = new System.Drawing.Size(80, 23);
-            this.numericUpDown_LableVolt2.Name = "numericUpDown_LableVolt2";
-            this.numericUpDown_LableVolt2.DecimalPlaces = 2;
-            this.numericUpDown_LableVolt2.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
+            this.groupBox_LabelVolt.Controls.Add(this.numericUpDown_LabelVolt2);
+            this.numericUpDown_LabelVolt2.Location = new System.Drawing.Point(74, 48);
+            this.numericUpDown_LabelVolt2.Size = new System.Drawing.Size(80, 23);
+            this.numericUpDown_LabelVolt2.Name = "numericUpDown_LabelVolt2";
+            this.numericUpDown_LabelVolt2.DecimalPlaces = 2;
+            this.numericUpDown_LabelVolt2.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
             // 
             // label22
             // 
-            this.groupBox_LableVolt.Controls.Add(this.label22);
+            this.groupBox_LabelVolt.Controls.Add(this.label22);
             this.label22.Location = new System.Drawing.Point(8, 48);
             this.label22.Size = new System.Drawing.Size(60, 18);
             this.label22.Name = "label22";
             this.label22.Text = "Volt 2";
             // 
-            // numericUpDown_LableVolt1
+            // numericUpDown_LabelVolt1
             // 
-            this.groupBox_LableVolt.Controls.Add(this.numericUpDown_LableVolt1);
-            this.numericUpDown_LableVolt1.Location = new System.Drawing.Point(74, 20);
-            this.numericUpDown_LableVolt1.Size = new System.Drawing.Size(80, 23);
-            this.numericUpDown_LableVolt1.Name = "numericUpDown_LableVolt1";
-            this.numericUpDown_LableVolt1.DecimalPlaces = 2;
-            this.numericUpDown_LableVolt1.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
+            this.groupBox_LabelVolt.Controls.Add(this.numericUpDown_LabelVolt1);
+            this.numericUpDown_LabelVolt1.Location = new System.Drawing.Point(74, 20);
+            this.numericUpDown_LabelVolt1.Size = new System.Drawing.Size(80, 23);
+            this.numericUpDown_LabelVolt1.Name = "numericUpDown_LabelVolt1";
+            this.numericUpDown_LabelVolt1.DecimalPlaces = 2;
+            this.numericUpDown_LabelVolt1.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
             // 
-            // button_LableVoltGet
+            // button_LabelVoltGet
             // 
-            this.groupBox_LableVolt.Controls.Add(this.button_LableVoltGet);
-            this.button_LableVoltGet.Location = new System.Drawing.Point(210, 20);
-            this.button_LableVoltGet.Size = new System.Drawing.Size(80, 23);
-            this.button_LableVoltGet.Name = "button_LableVoltGet";
-            this.button_LableVoltGet.Text = "Get";
-            this.button_LableVoltGet.UseVisualStyleBackColor = true;
+            this.groupBox_LabelVolt.Controls.Add(this.button_LabelVoltGet);
+            this.button_LabelVoltGet.Location = new System.Drawing.Point(210, 20);
+            this.button_LabelVoltGet.Size = new System.Drawing.Size(80, 23);
+            this.button_LabelVoltGet.Name = "button_LabelVoltGet";
+            this.button_LabelVoltGet.Text = "Get";
+            this.button_LabelVoltGet.UseVisualStyleBackColor = true;
             // 
             // label18
             // 
-            this.groupBox_LableVolt.Controls.Add(this.label18);
+            this.groupBox_LabelVolt.Controls.Add(this.label18);
             this.label18.Location = new System.Drawing.Point(8, 20);
             this.label18.Size = new System.Drawing.Size(60, 18);
             this.label18.Name = "label18";
@@ -1394,35 +1394,35 @@ namespace WELBEVIO
             this.checkBox_IFSEnableL1440.Name = "checkBox_IFSEnableL1440";
             this.checkBox_IFSEnableL1440.Text = "Enable";
             // 
-            // numericUpDown_LableVolt4
+            // numericUpDown_LabelVolt4
             // 
-            this.groupBox_LableVolt.Controls.Add(this.numericUpDown_LableVolt4);
-            this.numericUpDown_LableVolt4.Location = new System.Drawing.Point(74, 104);
-            this.numericUpDown_LableVolt4.Size = new System.Drawing.Size(80, 23);
-            this.numericUpDown_LableVolt4.Name = "numericUpDown_LableVolt4";
-            this.numericUpDown_LableVolt4.DecimalPlaces = 2;
-            this.numericUpDown_LableVolt4.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
+            this.groupBox_LabelVolt.Controls.Add(this.numericUpDown_LabelVolt4);
+            this.numericUpDown_LabelVolt4.Location = new System.Drawing.Point(74, 104);
+            this.numericUpDown_LabelVolt4.Size = new System.Drawing.Size(80, 23);
+            this.numericUpDown_LabelVolt4.Name = "numericUpDown_LabelVolt4";
+            this.numericUpDown_LabelVolt4.DecimalPlaces = 2;
+            this.numericUpDown_LabelVolt4.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
             // 
             // label26
             // 
-            this.groupBox_LableVolt.Controls.Add(this.label26);
+            this.groupBox_LabelVolt.Controls.Add(this.label26);
             this.label26.Location = new System.Drawing.Point(8, 104);
             this.label26.Size = new System.Drawing.Size(60, 18);
             this.label26.Name = "label26";
             this.label26.Text = "Volt 4";
             // 
-            // numericUpDown_LableVolt3
+            // numericUpDown_LabelVolt3
             // 
-            this.groupBox_LableVolt.Controls.Add(this.numericUpDown_LableVolt3);
-            this.numericUpDown_LableVolt3.Location = new System.Drawing.Point(74, 76);
-            this.numericUpDown_LableVolt3.Size = new System.Drawing.Size(80, 23);
-            this.numericUpDown_LableVolt3.Name = "numericUpDown_LableVolt3";
-            this.numericUpDown_LableVolt3.DecimalPlaces = 2;
-            this.numericUpDown_LableVolt3.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
+            this.groupBox_LabelVolt.Controls.Add(this.numericUpDown_LabelVolt3);
+            this.numericUpDown_LabelVolt3.Location = new System.Drawing.Point(74, 76);
+            this.numericUpDown_LabelVolt3.Size = new System.Drawing.Size(80, 23);
+            this.numericUpDown_LabelVolt3.Name = "numericUpDown_LabelVolt3";
+            this.numericUpDown_LabelVolt3.DecimalPlaces = 2;
+            this.numericUpDown_LabelVolt3.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
             // 
             // label30
             // 
-            this.groupBox_LableVolt.Controls.Add(this.label30);
+            this.groupBox_LabelVolt.Controls.Add(this.label30);
             this.label30.Location = new System.Drawing.Point(8, 76);
             this.label30.Size = new System.Drawing.Size(60, 18);
             this.label30.Name = "label30";
@@ -1724,23 +1724,23 @@ namespace WELBEVIO
             this.label34.Name = "label34";
             this.label34.Text = "Wave type";
             // 
-            // button_DokCheck
+            // button_DotCheck
             // 
-            this.groupBox_DotCheck.Controls.Add(this.button_DokCheck);
-            this.button_DokCheck.Location = new System.Drawing.Point(8, 20);
-            this.button_DokCheck.Size = new System.Drawing.Size(90, 23);
-            this.button_DokCheck.Name = "button_DokCheck";
-            this.button_DokCheck.Text = "Check";
-            this.button_DokCheck.UseVisualStyleBackColor = true;
+            this.groupBox_DotCheck.Controls.Add(this.button_DotCheck);
+            this.button_DotCheck.Location = new System.Drawing.Point(8, 20);
+            this.button_DotCheck.Size = new System.Drawing.Size(90, 23);
+            this.button_DotCheck.Name = "button_DotCheck";
+            this.button_DotCheck.Text = "Check";
+            this.button_DotCheck.UseVisualStyleBackColor = true;
             // 
-            // button_LableVoltSet
+            // button_LabelVoltSet
             // 
-            this.groupBox_LableVolt.Controls.Add(this.button_LableVoltSet);
-            this.button_LableVoltSet.Location = new System.Drawing.Point(210, 48);
-            this.button_LableVoltSet.Size = new System.Drawing.Size(80, 23);
-            this.button_LableVoltSet.Name = "button_LableVoltSet";
-            this.button_LableVoltSet.Text = "Set";
-            this.button_LableVoltSet.UseVisualStyleBackColor = true;
+            this.groupBox_LabelVolt.Controls.Add(this.button_LabelVoltSet);
+            this.button_LabelVoltSet.Location = new System.Drawing.Point(210, 48);
+            this.button_LabelVoltSet.Size = new System.Drawing.Size(80, 23);
+            this.button_LabelVoltSet.Name = "button_LabelVoltSet";
+            this.button_LabelVoltSet.Text = "Set";
+            this.button_LabelVoltSet.UseVisualStyleBackColor = true;
             // 
             // label35
             // 
@@ -2198,14 +2198,14 @@ namespace WELBEVIO
             this.button_L1440AddCHBegin4.Text = "Add CH begin";
             this.button_L1440AddCHBegin4.UseVisualStyleBackColor = true;
             // 
-            // groupBox_LableVolt
+            // groupBox_LabelVolt
             // 
-            this.tabPage_L1440.Controls.Add(this.groupBox_LableVolt);
-            this.groupBox_LableVolt.Location = new System.Drawing.Point(4, 148);
-            this.groupBox_LableVolt.Size = new System.Drawing.Size(300, 150);
-            this.groupBox_LableVolt.Name = "groupBox_LableVolt";
-            this.groupBox_LableVolt.Text = "Label voltage";
-            this.groupBox_LableVolt.TabStop = false;
+            this.tabPage_L1440.Controls.Add(this.groupBox_LabelVolt);
+            this.groupBox_LabelVolt.Location = new System.Drawing.Point(4, 148);
+            this.groupBox_LabelVolt.Size = new System.Drawing.Size(300, 150);
+            this.groupBox_LabelVolt.Name = "groupBox_LabelVolt";
+            this.groupBox_LabelVolt.Text = "Label voltage";
+            this.groupBox_LabelVolt.TabStop = false;
             // 
             // groupBox_TemperatureCurve
             // 
@@ -2269,13 +2269,13 @@ namespace WELBEVIO
             this.comboBox_L1440WaveType2.SelectedIndexChanged += new System.EventHandler(this.comboBox_L1440WaveType2_SelectedIndexChanged);
             this.comboBox_L1440WaveType3.SelectedIndexChanged += new System.EventHandler(this.comboBox_L1440WaveType3_SelectedIndexChanged);
             this.comboBox_L1440WaveType4.SelectedIndexChanged += new System.EventHandler(this.comboBox_L1440WaveType4_SelectedIndexChanged);
-            this.button_LableVoltGet.Click += new System.EventHandler(this.button_LableVoltGet_Click);
+            this.button_LabelVoltGet.Click += new System.EventHandler(this.button_LabelVoltGet_Click);
             this.button_L1440ReadWaveform.Click += new System.EventHandler(this.button_L1440ReadWaveform_Click);
             this.button_Download.Click += new System.EventHandler(this.button_Download_Click);
             this.button_Download_DX5.Click += new System.EventHandler(this.button_Download_Click);
             this.button_IFSSaveL1440.Click += new System.EventHandler(this.button_IFSSaveL1440_Click);
-            this.button_DokCheck.Click += new System.EventHandler(this.button_DokCheckClick);
-            this.button_LableVoltSet.Click += new System.EventHandler(this.button_LableVoltSet_Click);
+            this.button_DotCheck.Click += new System.EventHandler(this.button_DotCheck_Click);
+            this.button_LabelVoltSet.Click += new System.EventHandler(this.button_LabelVoltSet_Click);
             this.button_SetShock.Click += new System.EventHandler(this.button_SetShock_Click);
             this.button_GetShock.Click += new System.EventHandler(this.button_GetShock_Click);
             this.button_TempEdit.Click += new System.EventHandler(this.button_TempEdit_Click);
@@ -2328,13 +2328,13 @@ namespace WELBEVIO
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Lines2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440_CH_Begin2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LableVolt2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LableVolt1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LabelVolt2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LabelVolt1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_calibration2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_calibration1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_IFSL1440)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LableVolt4)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LableVolt3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LabelVolt4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LabelVolt3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chart_L1440Waveform3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_L1440Section3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_calibration3)).EndInit();
@@ -2400,7 +2400,7 @@ namespace WELBEVIO
             this.panel23.ResumeLayout(false);
             this.panel20.ResumeLayout(false);
             this.panel21.ResumeLayout(false);
-            this.groupBox_LableVolt.ResumeLayout(false);
+            this.groupBox_LabelVolt.ResumeLayout(false);
             this.groupBox_TemperatureCurve.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();

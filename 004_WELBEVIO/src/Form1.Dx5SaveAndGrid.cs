@@ -81,7 +81,7 @@ namespace WELBEVIO
                     wfType = WaveformType.WfTypeEPSON, // 可选择
                     reserved1 = new byte[3]
                 };
-                var weDataWelbevio = new WaveDataWelbevio()
+                var waveDataWelbevio = new WaveDataWelbevio()
                 {
                     HeadInfo = heads,
                     Data = _waveData // wavedata
@@ -89,7 +89,7 @@ namespace WELBEVIO
                 var sectionWaveForm = new SectionWaveForm()
                 {
                     HeadInfo = jcSectionHead,
-                    Data = weDataWelbevio
+                    Data = waveDataWelbevio
                 };
 
                 _jetConditionFile = new JetConditionFile()

@@ -189,7 +189,7 @@ namespace WELBEVIO
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button_LableVoltGet_Click(object sender, EventArgs e)
+        private void button_LabelVoltGet_Click(object sender, EventArgs e)
         {
             if (comboBox_HeadBoardIndex.SelectedIndex < 0 ||
                 comboBox_HeadSelected.SelectedIndex < 0)
@@ -556,7 +556,7 @@ namespace WELBEVIO
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button_DokCheckClick(object sender, EventArgs e)
+        private void button_DotCheck_Click(object sender, EventArgs e)
         {
             byte[] buf = new byte[9];
             buf[0] = 0x15;
@@ -588,7 +588,7 @@ namespace WELBEVIO
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button_LableVoltSet_Click(object sender, EventArgs e)
+        private void button_LabelVoltSet_Click(object sender, EventArgs e)
         {
             if (comboBox_HeadBoardIndex.SelectedIndex < 0 ||
                 comboBox_HeadSelected.SelectedIndex < 0)
@@ -620,15 +620,15 @@ namespace WELBEVIO
             {
                 case AppType.L1440:
                     bytes.Add(2);
-                    bytes.AddRange(BitConverter.GetBytes((float)numericUpDown_LableVolt1.Value));
-                    bytes.AddRange(BitConverter.GetBytes((float)numericUpDown_LableVolt2.Value));
+                    bytes.AddRange(BitConverter.GetBytes((float)numericUpDown_LabelVolt1.Value));
+                    bytes.AddRange(BitConverter.GetBytes((float)numericUpDown_LabelVolt2.Value));
                     break;
                 case AppType.S2840:
                     bytes.Add(4);
-                    bytes.AddRange(BitConverter.GetBytes((float)numericUpDown_LableVolt1.Value));
-                    bytes.AddRange(BitConverter.GetBytes((float)numericUpDown_LableVolt2.Value));
-                    bytes.AddRange(BitConverter.GetBytes((float)numericUpDown_LableVolt3.Value));
-                    bytes.AddRange(BitConverter.GetBytes((float)numericUpDown_LableVolt4.Value));
+                    bytes.AddRange(BitConverter.GetBytes((float)numericUpDown_LabelVolt1.Value));
+                    bytes.AddRange(BitConverter.GetBytes((float)numericUpDown_LabelVolt2.Value));
+                    bytes.AddRange(BitConverter.GetBytes((float)numericUpDown_LabelVolt3.Value));
+                    bytes.AddRange(BitConverter.GetBytes((float)numericUpDown_LabelVolt4.Value));
                     break;
             }
 

@@ -50,11 +50,11 @@ namespace WELBEVIO
                                     // Calibration offsets are indexed by head: [0] for head 1, [1]
                                     // for head 2.
                                     float voltCalibL11 = _waveformFileEpsonL1440.SectionData.WfJetDataHead.LabelVoltCalib[0];
-                                    float labelVolt = (float)numericUpDown_LableVolt1.Value;
+                                    float labelVolt = (float)numericUpDown_LabelVolt1.Value;
                                     float corrCoeffAmp1 = _waveformFileEpsonL1440.SectionData.WfDatas[0].WaveHead.WaveCorr;
                                     float[] coVolt1 = _waveformFileEpsonL1440.SectionData.WfDatas[0].WaveHead.CoeffVolt;
                                     float voltCalibL12 = _waveformFileEpsonL1440.SectionData.WfJetDataHead.LabelVoltCalib[1];
-                                    float labelVolt2 = (float)numericUpDown_LableVolt2.Value;
+                                    float labelVolt2 = (float)numericUpDown_LabelVolt2.Value;
                                     float corrCoeffAmp2 = _waveformFileEpsonL1440.SectionData.WfDatas[1].WaveHead.WaveCorr;
                                     float[] coVolt2 = _waveformFileEpsonL1440.SectionData.WfDatas[1].WaveHead.CoeffVolt;
                                     // Base level of head 1 is its index-0 coefficient applied to
@@ -187,11 +187,11 @@ namespace WELBEVIO
                                             // Same calculation as the Old layout, but read from
                                             // the New file object's base data.
                                             float voltCalibL11new = _waveformFileEpsonL1440New.SectionData.WfJetDataHead.LabelVoltCalib[0];
-                                            float labelVoltnew = (float)numericUpDown_LableVolt1.Value;
+                                            float labelVoltnew = (float)numericUpDown_LabelVolt1.Value;
                                             float corrCoeffAmp1new = _waveformFileEpsonL1440New.SectionData.WfDatas[0].WaveHead.WaveCorr;
                                             float[] coVolt1new = _waveformFileEpsonL1440New.SectionData.WfDatas[0].WaveHead.CoeffVolt;
                                             float voltCalibL12new = _waveformFileEpsonL1440New.SectionData.WfJetDataHead.LabelVoltCalib[1];
-                                            float labelVolt2new = (float)numericUpDown_LableVolt2.Value;
+                                            float labelVolt2new = (float)numericUpDown_LabelVolt2.Value;
                                             float corrCoeffAmp2new = _waveformFileEpsonL1440New.SectionData.WfDatas[1].WaveHead.WaveCorr;
                                             float[] coVolt2new = _waveformFileEpsonL1440New.SectionData.WfDatas[1].WaveHead.CoeffVolt;
                                             float medl1new = corrCoeffAmp1new * coVolt1new[0] * (labelVoltnew + voltCalibL11new);
@@ -272,11 +272,11 @@ namespace WELBEVIO
                                             // (ChgdData[0] for head 1). WaveCorr still comes from
                                             // the base WfDatas.
                                             float voltCalibL11new = tempWFChgdCurve.ChgdData[0].WfChgdDataHead.voltCalib;
-                                            float labelVoltnew = (float)numericUpDown_LableVolt1.Value;
+                                            float labelVoltnew = (float)numericUpDown_LabelVolt1.Value;
                                             float corrCoeffAmp1new = _waveformFileEpsonL1440New.SectionData.WfDatas[0].WaveHead.WaveCorr;
                                             float[] coVolt1new = tempWFChgdCurve.ChgdData[0].WfChgdDataHead.voltCoeff;
                                             float voltCalibL12new = tempWFChgdCurve.ChgdData[1].WfChgdDataHead.voltCalib;
-                                            float labelVolt2new = (float)numericUpDown_LableVolt2.Value;
+                                            float labelVolt2new = (float)numericUpDown_LabelVolt2.Value;
                                             float corrCoeffAmp2new = _waveformFileEpsonL1440New.SectionData.WfDatas[1].WaveHead.WaveCorr;
                                             float[] coVolt2new = tempWFChgdCurve.ChgdData[1].WfChgdDataHead.voltCoeff;
                                             // Alignment rule unchanged: curve base levels of both
@@ -370,11 +370,11 @@ namespace WELBEVIO
                                 {
                                     case WfStructVersionEnum.Old:
                                         float voltCalibL11 = _waveformFileEpsonL1440.SectionData.WfJetDataHead.LabelVoltCalib[0];
-                                        float labelVolt1 = (float)numericUpDown_LableVolt1.Value;
+                                        float labelVolt1 = (float)numericUpDown_LabelVolt1.Value;
                                         float corrCoeffAmp1 = _waveformFileEpsonL1440.SectionData.WfDatas[0].WaveHead.WaveCorr;
                                         float[] coVolt1 = _waveformFileEpsonL1440.SectionData.WfDatas[0].WaveHead.CoeffVolt;
                                         float voltCalibL12 = _waveformFileEpsonL1440.SectionData.WfJetDataHead.LabelVoltCalib[1];
-                                        float labelVolt2 = (float)numericUpDown_LableVolt2.Value;
+                                        float labelVolt2 = (float)numericUpDown_LabelVolt2.Value;
                                         float corrCoeffAmp2 = _waveformFileEpsonL1440.SectionData.WfDatas[1].WaveHead.WaveCorr;
                                         float[] coVolt2 = _waveformFileEpsonL1440.SectionData.WfDatas[1].WaveHead.CoeffVolt;
                                         float medl1 = corrCoeffAmp1 * coVolt1[0] * (labelVolt1 + voltCalibL11);
@@ -458,11 +458,11 @@ namespace WELBEVIO
                                         if (index2 == 0x00)
                                         {
                                             float voltCalibL11new = _waveformFileEpsonL1440New.SectionData.WfJetDataHead.LabelVoltCalib[0];
-                                            float labelVolt1new = (float)numericUpDown_LableVolt1.Value;
+                                            float labelVolt1new = (float)numericUpDown_LabelVolt1.Value;
                                             float corrCoeffAmp1new = _waveformFileEpsonL1440New.SectionData.WfDatas[0].WaveHead.WaveCorr;
                                             float[] coVolt1new = _waveformFileEpsonL1440New.SectionData.WfDatas[0].WaveHead.CoeffVolt;
                                             float voltCalibL12new = _waveformFileEpsonL1440New.SectionData.WfJetDataHead.LabelVoltCalib[1];
-                                            float labelVolt2new = (float)numericUpDown_LableVolt2.Value;
+                                            float labelVolt2new = (float)numericUpDown_LabelVolt2.Value;
                                             float corrCoeffAmp2new = _waveformFileEpsonL1440New.SectionData.WfDatas[1].WaveHead.WaveCorr;
                                             float[] coVolt2new = _waveformFileEpsonL1440New.SectionData.WfDatas[1].WaveHead.CoeffVolt;
                                             float medl1new = corrCoeffAmp1new * coVolt1new[0] * (labelVolt1new + voltCalibL11new);
@@ -535,11 +535,11 @@ namespace WELBEVIO
                                             // from the curve's per-head headers: ChgdData[0] and
                                             // ChgdData[1].
                                             float voltCalibL11new = tempWFChgdCurve.ChgdData[0].WfChgdDataHead.voltCalib;
-                                            float labelVolt1new = (float)numericUpDown_LableVolt1.Value;
+                                            float labelVolt1new = (float)numericUpDown_LabelVolt1.Value;
                                             float corrCoeffAmp1new = _waveformFileEpsonL1440New.SectionData.WfDatas[0].WaveHead.WaveCorr;
                                             float[] coVolt1new = tempWFChgdCurve.ChgdData[0].WfChgdDataHead.voltCoeff;
                                             float voltCalibL12new = tempWFChgdCurve.ChgdData[1].WfChgdDataHead.voltCalib;
-                                            float labelVolt2new = (float)numericUpDown_LableVolt2.Value;
+                                            float labelVolt2new = (float)numericUpDown_LabelVolt2.Value;
                                             float corrCoeffAmp2new = _waveformFileEpsonL1440New.SectionData.WfDatas[1].WaveHead.WaveCorr;
                                             float[] coVolt2new = tempWFChgdCurve.ChgdData[1].WfChgdDataHead.voltCoeff;
                                             float medl1new = corrCoeffAmp1new * coVolt1new[0] * (labelVolt1new + voltCalibL11new);
@@ -641,7 +641,7 @@ namespace WELBEVIO
                                         // LabelVoltCalib[0] is used here as a multiplier, not an
                                         // additive offset as in L1440.
                                         float voltCalibL11 = _waveformFileEpsonS2840.SectionData.WfJetDataHead.LabelVoltCalib[0];
-                                        float labelVolt = (float)numericUpDown_LableVolt1.Value;
+                                        float labelVolt = (float)numericUpDown_LabelVolt1.Value;
                                         float corrCoeffAmp1 = _waveformFileEpsonS2840.SectionData.WfDatas[0].WaveHead.WaveCorr;
                                         float[] coVolt1 = _waveformFileEpsonS2840.SectionData.WfDatas[0].WaveHead.CoeffVolt;
                                         // As for L1440, only wave type 6 fills the segment table
@@ -723,7 +723,7 @@ namespace WELBEVIO
                                         if (index2 == 0x00)
                                         {
                                             float voltCalibL11new = _waveformFileEpsonS2840New.SectionData.WfJetDataHead.LabelVoltCalib[0];
-                                            float labelVoltnew = (float)numericUpDown_LableVolt1.Value;
+                                            float labelVoltnew = (float)numericUpDown_LabelVolt1.Value;
                                             float corrCoeffAmp1new = _waveformFileEpsonS2840New.SectionData.WfDatas[0].WaveHead.WaveCorr;
                                             float[] coVolt1new = _waveformFileEpsonS2840New.SectionData.WfDatas[0].WaveHead.CoeffVolt;
                                             if (index == 6)
@@ -794,7 +794,7 @@ namespace WELBEVIO
                                             // ChgdData[0]. WaveCorr still comes from the base
                                             // WfDatas[0].
                                             float voltCalibL11new = tempWFChgdCurve.ChgdData[0].WfChgdDataHead.voltCalib;
-                                            float labelVoltnew = (float)numericUpDown_LableVolt1.Value;
+                                            float labelVoltnew = (float)numericUpDown_LabelVolt1.Value;
                                             float corrCoeffAmp1new = _waveformFileEpsonS2840New.SectionData.WfDatas[0].WaveHead.WaveCorr;
                                             float[] coVolt1new = tempWFChgdCurve.ChgdData[0].WfChgdDataHead.voltCoeff;
                                             if (index == 6)
@@ -874,9 +874,9 @@ namespace WELBEVIO
                                         // Head 2 needs head 1's label voltage and calibration as
                                         // well, for its level-0 segments below.
                                         float voltCalibL11 = _waveformFileEpsonS2840.SectionData.WfJetDataHead.LabelVoltCalib[0];
-                                        float labelVolt1 = (float)numericUpDown_LableVolt1.Value;
+                                        float labelVolt1 = (float)numericUpDown_LabelVolt1.Value;
                                         float voltCalibL12 = _waveformFileEpsonS2840.SectionData.WfJetDataHead.LabelVoltCalib[1];
-                                        float labelVolt2 = (float)numericUpDown_LableVolt2.Value;
+                                        float labelVolt2 = (float)numericUpDown_LabelVolt2.Value;
                                         // Correction and coefficients are head 2's own for every
                                         // level.
                                         float corrCoeffAmp2 = _waveformFileEpsonS2840.SectionData.WfDatas[1].WaveHead.WaveCorr;
@@ -975,9 +975,9 @@ namespace WELBEVIO
                                             if (index2 == 0x00)
                                             {
                                                 float voltCalibL11new = _waveformFileEpsonS2840New.SectionData.WfJetDataHead.LabelVoltCalib[0];
-                                                float labelVolt1new = (float)numericUpDown_LableVolt1.Value;
+                                                float labelVolt1new = (float)numericUpDown_LabelVolt1.Value;
                                                 float voltCalibL12new = _waveformFileEpsonS2840New.SectionData.WfJetDataHead.LabelVoltCalib[1];
-                                                float labelVolt2new = (float)numericUpDown_LableVolt2.Value;
+                                                float labelVolt2new = (float)numericUpDown_LabelVolt2.Value;
                                                 // `0x01` is the same index 1 as elsewhere: head 2's
                                                 // base data.
                                                 float corrCoeffAmp2new = _waveformFileEpsonS2840New.SectionData.WfDatas[0x01].WaveHead.WaveCorr;
@@ -1066,9 +1066,9 @@ namespace WELBEVIO
                                                 // head-1 header, ChgdData[0]. Other levels use
                                                 // ChgdData[1].
                                                 float voltCalibL11new = tempWFChgdCurve.ChgdData[0].WfChgdDataHead.voltCalib;
-                                                float labelVolt1new = (float)numericUpDown_LableVolt1.Value;
+                                                float labelVolt1new = (float)numericUpDown_LabelVolt1.Value;
                                                 float voltCalibL12new = tempWFChgdCurve.ChgdData[1].WfChgdDataHead.voltCalib;
-                                                float labelVolt2new = (float)numericUpDown_LableVolt2.Value;
+                                                float labelVolt2new = (float)numericUpDown_LabelVolt2.Value;
                                                 // WaveCorr still comes from base WfDatas[1], not
                                                 // from the curve.
                                                 float corrCoeffAmp2new = _waveformFileEpsonS2840New.SectionData.WfDatas[0x01].WaveHead.WaveCorr;
@@ -1172,7 +1172,7 @@ namespace WELBEVIO
                                         // Head 3 uses LabelVoltCalib[2] and label voltage 3 as
                                         // multipliers.
                                         float voltCalibL11 = _waveformFileEpsonS2840.SectionData.WfJetDataHead.LabelVoltCalib[0x02];
-                                        float labelVolt = (float)numericUpDown_LableVolt3.Value;
+                                        float labelVolt = (float)numericUpDown_LabelVolt3.Value;
                                         float corrCoeffAmp1 = _waveformFileEpsonS2840.SectionData.WfDatas[2].WaveHead.WaveCorr;
                                         float[] coVolt1 = _waveformFileEpsonS2840.SectionData.WfDatas[2].WaveHead.CoeffVolt;
                                         if (index == 6)
@@ -1245,7 +1245,7 @@ namespace WELBEVIO
                                             // Head 3's base data in the New layout:
                                             // LabelVoltCalib[2] and WfDatas[2].
                                             float voltCalibL11new = _waveformFileEpsonS2840New.SectionData.WfJetDataHead.LabelVoltCalib[0x02];
-                                            float labelVoltnew = (float)numericUpDown_LableVolt3.Value;
+                                            float labelVoltnew = (float)numericUpDown_LabelVolt3.Value;
                                             float corrCoeffAmp1new = _waveformFileEpsonS2840New.SectionData.WfDatas[2].WaveHead.WaveCorr;
                                             float[] coVolt1new = _waveformFileEpsonS2840New.SectionData.WfDatas[2].WaveHead.CoeffVolt;
                                             if (index == 6)
@@ -1313,7 +1313,7 @@ namespace WELBEVIO
                                             // Head 3's curve header is ChgdData[2]. WaveCorr still
                                             // comes from base WfDatas[2].
                                             float voltCalibL11new = tempWFChgdCurve.ChgdData[2].WfChgdDataHead.voltCalib;
-                                            float labelVoltnew = (float)numericUpDown_LableVolt3.Value;
+                                            float labelVoltnew = (float)numericUpDown_LabelVolt3.Value;
                                             float corrCoeffAmp1new = _waveformFileEpsonS2840New.SectionData.WfDatas[2].WaveHead.WaveCorr;
                                             float[] coVolt1new = tempWFChgdCurve.ChgdData[2].WfChgdDataHead.voltCoeff;
                                             if (index == 6)
@@ -1393,9 +1393,9 @@ namespace WELBEVIO
                                         // Head 4 needs head 3's calibration and label voltage for
                                         // its level-0 segments, the same way head 2 uses head 1's.
                                         float voltCalibL11 = _waveformFileEpsonS2840.SectionData.WfJetDataHead.LabelVoltCalib[2];
-                                        float labelVolt1 = (float)numericUpDown_LableVolt3.Value;
+                                        float labelVolt1 = (float)numericUpDown_LabelVolt3.Value;
                                         float voltCalibL12 = _waveformFileEpsonS2840.SectionData.WfJetDataHead.LabelVoltCalib[3];
-                                        float labelVolt2 = (float)numericUpDown_LableVolt4.Value;
+                                        float labelVolt2 = (float)numericUpDown_LabelVolt4.Value;
                                         // Correction and coefficients are head 4's own,
                                         // WfDatas[3], for every level.
                                         float corrCoeffAmp2 = _waveformFileEpsonS2840.SectionData.WfDatas[3].WaveHead.WaveCorr;
@@ -1492,9 +1492,9 @@ namespace WELBEVIO
                                         if (index2 == 0x00)
                                         {
                                             float voltCalibL11new = _waveformFileEpsonS2840New.SectionData.WfJetDataHead.LabelVoltCalib[2];
-                                            float labelVolt1new = (float)numericUpDown_LableVolt3.Value;
+                                            float labelVolt1new = (float)numericUpDown_LabelVolt3.Value;
                                             float voltCalibL12new = _waveformFileEpsonS2840New.SectionData.WfJetDataHead.LabelVoltCalib[3];
-                                            float labelVolt2new = (float)numericUpDown_LableVolt4.Value;
+                                            float labelVolt2new = (float)numericUpDown_LabelVolt4.Value;
                                             float corrCoeffAmp2new = _waveformFileEpsonS2840New.SectionData.WfDatas[3].WaveHead.WaveCorr;
                                             float[] coVolt2new = _waveformFileEpsonS2840New.SectionData.WfDatas[3].WaveHead.CoeffVolt;
                                             if (index == 6)
@@ -1583,9 +1583,9 @@ namespace WELBEVIO
                                             // head-3 header, ChgdData[2]. Other levels use
                                             // ChgdData[3].
                                             float voltCalibL11new = tempWFChgdCurve.ChgdData[2].WfChgdDataHead.voltCalib;
-                                            float labelVolt1new = (float)numericUpDown_LableVolt3.Value;
+                                            float labelVolt1new = (float)numericUpDown_LabelVolt3.Value;
                                             float voltCalibL12new = tempWFChgdCurve.ChgdData[3].WfChgdDataHead.voltCalib;
-                                            float labelVolt2new = (float)numericUpDown_LableVolt4.Value;
+                                            float labelVolt2new = (float)numericUpDown_LabelVolt4.Value;
                                             // WaveCorr still comes from base WfDatas[3].
                                             float corrCoeffAmp2new = _waveformFileEpsonS2840New.SectionData.WfDatas[3].WaveHead.WaveCorr;
                                             float[] coVolt2new = tempWFChgdCurve.ChgdData[3].WfChgdDataHead.voltCoeff;

@@ -190,8 +190,8 @@ namespace WELBEVIO
 
                     label26.Visible = false;
                     label30.Visible = false;
-                    numericUpDown_LableVolt3.Visible = false;
-                    numericUpDown_LableVolt4.Visible = false;
+                    numericUpDown_LabelVolt3.Visible = false;
+                    numericUpDown_LabelVolt4.Visible = false;
 
                     tabControl_Waveform.TabPages.Clear();
                     tabPage1.Text = "Wave Form1";
@@ -248,8 +248,8 @@ namespace WELBEVIO
 
                         label26.Visible = !singleHead;
                         label30.Visible = !singleHead;
-                        numericUpDown_LableVolt3.Visible = !singleHead;
-                        numericUpDown_LableVolt4.Visible = !singleHead;
+                        numericUpDown_LabelVolt3.Visible = !singleHead;
+                        numericUpDown_LabelVolt4.Visible = !singleHead;
 
                         tabControl_Waveform.TabPages.Clear();
                         tabPage1.Text = "Wave Form_A1";
@@ -379,8 +379,8 @@ namespace WELBEVIO
 
                 label26.Visible = false;
                 label30.Visible = false;
-                numericUpDown_LableVolt3.Visible = false;
-                numericUpDown_LableVolt4.Visible = false;
+                numericUpDown_LabelVolt3.Visible = false;
+                numericUpDown_LabelVolt4.Visible = false;
 
                 tabControl_Waveform.TabPages.Clear();
                 tabPage1.Text = "Wave Form1";
@@ -417,8 +417,8 @@ namespace WELBEVIO
 
             label26.Visible = true;
             label30.Visible = true;
-            numericUpDown_LableVolt3.Visible = true;
-            numericUpDown_LableVolt4.Visible = true;
+            numericUpDown_LabelVolt3.Visible = true;
+            numericUpDown_LabelVolt4.Visible = true;
 
             tabControl_Waveform.TabPages.Clear();
             tabPage1.Text = "Wave Form_A1";
@@ -573,7 +573,7 @@ namespace WELBEVIO
                 // Without the soft lock, the board controls are enabled whenever power is on.
                 bool enbale = _softLock ? IsLegalBoard() : true;
                 groupBox_DownloadWF.Enabled = enbale;
-                groupBox_LableVolt.Enabled = enbale;
+                groupBox_LabelVolt.Enabled = enbale;
                 groupBox_DotCheck.Enabled = enbale;
                 groupBox_IgnitionFrequency.Enabled = enbale;
                 groupBox_ShockParam.Enabled = enbale;
@@ -583,7 +583,7 @@ namespace WELBEVIO
             else
             {
                 groupBox_DownloadWF.Enabled = false;
-                groupBox_LableVolt.Enabled = false;
+                groupBox_LabelVolt.Enabled = false;
                 groupBox_DotCheck.Enabled = false;
                 groupBox_IgnitionFrequency.Enabled = false;
                 groupBox_ShockParam.Enabled = false;
@@ -632,8 +632,8 @@ namespace WELBEVIO
                                                 // The two volt values are floats read at byte
                                                 // offsets 2 and 6. Assigning a NumericUpDown a value
                                                 // outside its Minimum/Maximum throws.
-                                                numericUpDown_LableVolt1.Value = (decimal)System.BitConverter.ToSingle(ep6Data, 2);
-                                                numericUpDown_LableVolt2.Value = (decimal)System.BitConverter.ToSingle(ep6Data, 6);
+                                                numericUpDown_LabelVolt1.Value = (decimal)System.BitConverter.ToSingle(ep6Data, 2);
+                                                numericUpDown_LabelVolt2.Value = (decimal)System.BitConverter.ToSingle(ep6Data, 6);
                                                 // This wakes the thread waiting for the reply. The
                                                 // controls are already updated by the time it runs.
                                                 _getDataAutoResetEvent.Set();

@@ -194,10 +194,10 @@ namespace WELBEVIO
         private Label label24;
         private GroupBox groupBox_DownloadWF;
         private Button button_L1440ReadWaveform;
-        private NumericUpDown numericUpDown_LableVolt2;
+        private NumericUpDown numericUpDown_LabelVolt2;
         private Label label22;
-        private NumericUpDown numericUpDown_LableVolt1;
-        private Button button_LableVoltGet;
+        private NumericUpDown numericUpDown_LabelVolt1;
+        private Button button_LabelVoltGet;
         private Label label18;
         private ToolStripMenuItem toolStripMenuItem_Import;
         private ToolStripMenuItem toolStripMenuItem_Export;
@@ -228,9 +228,9 @@ namespace WELBEVIO
         private NumericUpDown numericUpDown_IFSL1440;
         private CheckBox checkBox_IFSEnableL1440;
         private ToolStripMenuItem toolStripMenuItem_S2840;
-        private NumericUpDown numericUpDown_LableVolt4;
+        private NumericUpDown numericUpDown_LabelVolt4;
         private Label label26;
-        private NumericUpDown numericUpDown_LableVolt3;
+        private NumericUpDown numericUpDown_LabelVolt3;
         private Label label30;
         private TabPage tabPage3;
         private TabPage tabPage4;
@@ -268,8 +268,8 @@ namespace WELBEVIO
         private Panel panel10;
         private ComboBox comboBox_L1440WaveType4;
         private Label label34;
-        private Button button_DokCheck;
-        private Button button_LableVoltSet;
+        private Button button_DotCheck;
+        private Button button_LabelVoltSet;
         private Label label35;
         private ComboBox m_ComboBox_DPI;
         private Panel panel11;
@@ -329,7 +329,7 @@ namespace WELBEVIO
         private Panel panel21;
         private Button button_L1440DelCHBegin4;
         private Button button_L1440AddCHBegin4;
-        private GroupBox groupBox_LableVolt;
+        private GroupBox groupBox_LabelVolt;
         private GroupBox groupBox_TemperatureCurve;
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;

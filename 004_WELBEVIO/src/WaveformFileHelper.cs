@@ -494,7 +494,7 @@ namespace WELBEVIO
                         }
 
                         int index = -1;
-                        CtrlSigHead newCigHead = new CtrlSigHead();
+                        CtrlSigHead newSigHead = new CtrlSigHead();
                         List<SigTiming> sigTimings = new List<SigTiming>();
 
                         // Wave 0 is matched to signal id 3 and wave 1 to signal id 4 in signal
@@ -513,10 +513,10 @@ namespace WELBEVIO
                         // The signal header is always read. Its timing entries follow only when
                         // the matching signal exists, and the writer mirrors this by writing
                         // timings only when SigTime is non-empty.
-                        newCigHead = br.ReadMarshal<CtrlSigHead>();
+                        newSigHead = br.ReadMarshal<CtrlSigHead>();
                         if (index >= 0)
                         {
-                            for (int n = 0; n < newCigHead.CtlSigSegNum; n++)
+                            for (int n = 0; n < newSigHead.CtlSigSegNum; n++)
                             {
                                 SigTiming sigTiming = br.ReadMarshal<SigTiming>();
                                 sigTimings.Add(sigTiming);
@@ -527,7 +527,7 @@ namespace WELBEVIO
                             {
                                 WfChgdDataHead = wfChgdDataHead, 
                                 WaveSegs = waveSegs, 
-                                SigHead = newCigHead, 
+                                SigHead = newSigHead, 
                                 SigTime = sigTimings
                             };
 
@@ -854,7 +854,7 @@ namespace WELBEVIO
                         }
 
                         int index = -1;
-                        CtrlSigHead newCigHead = new CtrlSigHead();
+                        CtrlSigHead newSigHead = new CtrlSigHead();
                         List<SigTiming> sigTimings = new List<SigTiming>();
 
                         // Waves 0 and 2 are matched to signal id 3, and waves 1 and 3 to signal id
@@ -875,10 +875,10 @@ namespace WELBEVIO
                                 break;
                         }
 
-                        newCigHead = br.ReadMarshal<CtrlSigHead>();
+                        newSigHead = br.ReadMarshal<CtrlSigHead>();
                         if (index >= 0)
                         {
-                            for (int n = 0; n < newCigHead.CtlSigSegNum; n++)
+                            for (int n = 0; n < newSigHead.CtlSigSegNum; n++)
                             {
                                 SigTiming sigTiming = br.ReadMarshal<SigTiming>();
                                 sigTimings.Add(sigTiming);
@@ -889,7 +889,7 @@ namespace WELBEVIO
                         {
                             WfChgdDataHead = wfChgdDataHead,
                             WaveSegs = waveSegs,
-                            SigHead = newCigHead,
+                            SigHead = newSigHead,
                             SigTime = sigTimings
                         };
 
@@ -1213,7 +1213,7 @@ namespace WELBEVIO
                         }
 
                         int index = -1;
-                        CtrlSigHead newCigHead = new CtrlSigHead();
+                        CtrlSigHead newSigHead = new CtrlSigHead();
                         List<SigTiming> sigTimings = new List<SigTiming>();
 
                         switch (m)
@@ -1232,10 +1232,10 @@ namespace WELBEVIO
                                 break;
                         }
 
-                        newCigHead = br.ReadMarshal<CtrlSigHead>();
+                        newSigHead = br.ReadMarshal<CtrlSigHead>();
                         if (index >= 0)
                         {
-                            for (int n = 0; n < newCigHead.CtlSigSegNum; n++)
+                            for (int n = 0; n < newSigHead.CtlSigSegNum; n++)
                             {
                                 SigTiming sigTiming = br.ReadMarshal<SigTiming>();
                                 sigTimings.Add(sigTiming);
@@ -1246,7 +1246,7 @@ namespace WELBEVIO
                         {
                             WfChgdDataHead = wfChgdDataHead,
                             WaveSegs = waveSegs,
-                            SigHead = newCigHead,
+                            SigHead = newSigHead,
                             SigTime = sigTimings
                         };
 

@@ -201,18 +201,18 @@ namespace Tests.WELBEVIO
         public void LabelVoltageSetThenGet()
         {
             Form1 form1 = Open(ApplicationType.Yan2_L1440, WaveformFile(false, false));
-            var volt1 = Get<NumericUpDown>(form1, "numericUpDown_LableVolt1");
-            var volt2 = Get<NumericUpDown>(form1, "numericUpDown_LableVolt2");
+            var volt1 = Get<NumericUpDown>(form1, "numericUpDown_LabelVolt1");
+            var volt2 = Get<NumericUpDown>(form1, "numericUpDown_LabelVolt2");
             volt1.Value = 21.5m;
             volt2.Value = 22.25m;
 
-            Click(form1, "button_LableVoltSet_Click");
+            Click(form1, "button_LabelVoltSet_Click");
             PumpUntil(() => _messages.Contains("设置Lable成功！"));
             Assert.Equal(new byte[] { 0xC5, 0x78, 0, 2 }, Read(0x80, Board, 0, 4));
 
             // The board answers the get with what was set.
             volt1.Value = volt2.Value = 0;
-            Click(form1, "button_LableVoltGet_Click");
+            Click(form1, "button_LabelVoltGet_Click");
             PumpUntil(() => _messages.Contains("读取Lable成功！"));
             Assert.Equal(21.5m, volt1.Value);
             Assert.Equal(22.25m, volt2.Value);
@@ -264,7 +264,7 @@ namespace Tests.WELBEVIO
         {
             Form1 form1 = Open(ApplicationType.Yan1_L1440, null);
             Get<ComboBox>(form1, "m_ComboBox_DPI").SelectedIndex = 2;
-            Click(form1, "button_DokCheckClick");
+            Click(form1, "button_DotCheck_Click");
             // EP0 0x7F index 3: command 0x15, VSD 1, dot check 3, the DPI entry (1-based), kept
             // by the board as its last print command.
             Assert.Equal(new byte[] { 0x15, 1, 3, 3, 0, 0, 0, 1, 0 }, Read(0x7F, 0x15, 0, 9));
