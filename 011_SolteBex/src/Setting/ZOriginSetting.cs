@@ -112,19 +112,19 @@ namespace SolteBex.Setting
                 // Decodes four little-endian 32-bit ints from the debug buffer, starting at byte
                 // 4, so the first four bytes are skipped. With bytes 0x10,0x27,0x00,0x00 at offset
                 // 4, xPos becomes 10000.
-                info.xPos = (int)((int)(((int)buffer[pos + 3]) << 24) + (int)(((int)buffer[pos + 2]) << 16) + (int)(((int)buffer[pos + 1]) << 8) + (int)(int)((int)(buffer[pos])));
+                info.xPos = (buffer[pos + 3] << 24) + (buffer[pos + 2] << 16) + (buffer[pos + 1] << 8) + buffer[pos];
                 pos += 4;
-                info.yPos = (int)((int)(((int)buffer[pos + 3]) << 24) + (int)(((int)buffer[pos + 2]) << 16) + (int)(((int)buffer[pos + 1]) << 8) + (int)(int)((int)(buffer[pos])));
+                info.yPos = (buffer[pos + 3] << 24) + (buffer[pos + 2] << 16) + (buffer[pos + 1] << 8) + buffer[pos];
                 pos += 4;
-                info.nDebugInt1 = (int)((int)(((int)buffer[pos + 3]) << 24) + (int)(((int)buffer[pos + 2]) << 16) + (int)(((int)buffer[pos + 1]) << 8) + (int)(int)((int)(buffer[pos])));
+                info.nDebugInt1 = (buffer[pos + 3] << 24) + (buffer[pos + 2] << 16) + (buffer[pos + 1] << 8) + buffer[pos];
                 pos += 4;
-                info.nDebugInt2 = (int)((int)(((int)buffer[pos + 3]) << 24) + (int)(((int)buffer[pos + 2]) << 16) + (int)(((int)buffer[pos + 1]) << 8) + (int)(int)((int)(buffer[pos])));
+                info.nDebugInt2 = (buffer[pos + 3] << 24) + (buffer[pos + 2] << 16) + (buffer[pos + 1] << 8) + buffer[pos];
                 pos += 4;
                 // Each field takes the next four bytes. The last one read, nDebugInt4, ends at
                 // byte 28, well inside the 64-byte buffer.
-                info.nDebugInt3 = (int)((int)(((int)buffer[pos + 3]) << 24) + (int)(((int)buffer[pos + 2]) << 16) + (int)(((int)buffer[pos + 1]) << 8) + (int)(int)((int)(buffer[pos])));
+                info.nDebugInt3 = (buffer[pos + 3] << 24) + (buffer[pos + 2] << 16) + (buffer[pos + 1] << 8) + buffer[pos];
                 pos += 4;
-                info.nDebugInt4 = (int)((int)(((int)buffer[pos + 3]) << 24) + (int)(((int)buffer[pos + 2]) << 16) + (int)(((int)buffer[pos + 1]) << 8) + (int)(int)((int)(buffer[pos])));
+                info.nDebugInt4 = (buffer[pos + 3] << 24) + (buffer[pos + 2] << 16) + (buffer[pos + 1] << 8) + buffer[pos];
                 return true;
             }
 
