@@ -166,7 +166,7 @@ namespace SolteBex
                 uValue |= 0x4;
             }
             // Only the three flag bits remain, so any layer types stored earlier are lost.
-            ss.sBaseSetting.nLayerColorArray = (UInt32)(uValue);
+            ss.sBaseSetting.nLayerColorArray = uValue;
         }
         public static void SetPropertyPrint(ref SPrinterSetting ss, bool ColorPrint, bool WhitePrint, bool isReverse)
         {

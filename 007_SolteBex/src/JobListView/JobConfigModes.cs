@@ -572,12 +572,12 @@ namespace SolteBex.JobListView
                     greyColor1++;
                 if (this.m_cbkSpotColor1All.Checked)
                 {
-                    result = (ushort)((ushort)greyColor1 << 8);
+                    result = (ushort)(greyColor1 << 8);
                     result = result;
                 }
                 else if (this.m_cbkSpotColor1Rip.Checked)
                 {
-                    result = (ushort)((ushort)greyColor1 << 8);
+                    result = (ushort)(greyColor1 << 8);
                     result |= 1;
                 }
                 else if (this.m_cbkSpotColor1Image.Checked)
@@ -683,12 +683,12 @@ namespace SolteBex.JobListView
                     greyColor1++;
                 if (this.m_cbkSpotColor2All.Checked)
                 {
-                    result = (ushort)((ushort)greyColor1 << 8);
+                    result = (ushort)(greyColor1 << 8);
                     result = result;
                 }
                 else if (this.m_cbkSpotColor2Rip.Checked)
                 {
-                    result = (ushort)((ushort)greyColor1 << 8);
+                    result = (ushort)(greyColor1 << 8);
                     result |= 1;
                 }
                 else if (this.m_cbkSpotColor2Image.Checked)
@@ -757,7 +757,7 @@ namespace SolteBex.JobListView
                     int index = 4;
                     for (int i = 0; i < this.m_clbimage3Opt.Items.Count; i++)
                     {
-                        ushort ii = (ushort)1;
+                        ushort ii = 1;
                         this.m_clbimage3Opt.SetItemChecked(i, ((mask & (ushort)(ii << index)) != 0x00));
                         index++;
                     }
@@ -786,12 +786,12 @@ namespace SolteBex.JobListView
                     greyColor1++;
                 if (this.m_cbkSpotColor3All.Checked)
                 {
-                    result = (ushort)((ushort)greyColor1 << 8);
+                    result = (ushort)(greyColor1 << 8);
                     result = result;
                 }
                 else if (this.m_cbkSpotColor3Rip.Checked)
                 {
-                    result = (ushort)((ushort)greyColor1 << 8);
+                    result = (ushort)(greyColor1 << 8);
                     result |= 1;
                 }
                 else if (this.m_cbkSpotColor3Image.Checked)

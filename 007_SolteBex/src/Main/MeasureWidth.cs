@@ -96,7 +96,7 @@ namespace SolteBex.Main
                 uint bufferLength = (uint)buffer.Length;
                 // A return of 0 means the command was not sent. On success the controls stay
                 // disabled until CallBack runs.
-                int retval = CoreInterface.SetEpsonEP0Cmd((byte)0xF0, buffer, ref bufferLength, (ushort)bufferLength, (ushort)0x00);
+                int retval = CoreInterface.SetEpsonEP0Cmd(0xF0, buffer, ref bufferLength, (ushort)bufferLength, 0x00);
                 if (retval == 0)
                 {
                     MessageBox.Show(ResString.GetResString("SendCmdFailed"));

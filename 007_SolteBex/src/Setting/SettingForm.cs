@@ -1143,21 +1143,21 @@ namespace SolteBex.Setting
             // three move tool buttons differ only in the last argument.
             byte[] buf = new byte[1];
             uint len = (uint)buf.Length;
-            SolteBex.CoreInterface.SetEpsonEP0Cmd((byte)0x7f, buf, ref len, 0x4d, 1);
+            SolteBex.CoreInterface.SetEpsonEP0Cmd(0x7f, buf, ref len, 0x4d, 1);
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
             byte[] buf = new byte[1];
             uint len = (uint)buf.Length;
-            SolteBex.CoreInterface.SetEpsonEP0Cmd((byte)0x7f, buf, ref len, 0x4d, 2);
+            SolteBex.CoreInterface.SetEpsonEP0Cmd(0x7f, buf, ref len, 0x4d, 2);
         }
 
         private void button3_Click(object sender, EventArgs e)
         {
             byte[] buf = new byte[1];
             uint len = (uint)buf.Length;
-            SolteBex.CoreInterface.SetEpsonEP0Cmd((byte)0x7f, buf, ref len, 0x4d, 3);
+            SolteBex.CoreInterface.SetEpsonEP0Cmd(0x7f, buf, ref len, 0x4d, 3);
         }
     }
 }

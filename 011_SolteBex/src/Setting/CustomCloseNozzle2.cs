@@ -71,7 +71,7 @@ namespace SolteBex.Setting
                 List<int> channel = new List<int>();
                 for (int j = 0; j < l.Count; j++)
                 {
-                    channel.Add((int)l[j].DataChannel);
+                    channel.Add(l[j].DataChannel);
                 }
                 channel.Sort();
                 lineIdxList.Add(channel);

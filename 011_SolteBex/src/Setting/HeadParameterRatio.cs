@@ -111,7 +111,7 @@ namespace SolteBex.Setting
 
             uint veLen = (uint)values.Count;
             ushort wLen = (ushort)values.Count;
-            CoreInterface.SetEpsonEP0Cmd((byte)0x7F, values.ToArray(), ref veLen, (ushort)(wLen), 0x21);
+            CoreInterface.SetEpsonEP0Cmd(0x7F, values.ToArray(), ref veLen, wLen, 0x21);
         }   
     }
 }

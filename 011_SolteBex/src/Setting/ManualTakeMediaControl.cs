@@ -202,7 +202,7 @@ namespace SolteBex.Setting
             byte[] outbuf = null;
             outbuf = new byte[3];
             int index = 0;
-            outbuf[index++] = (byte)0x01;
+            outbuf[index++] = 0x01;
             outbuf[index++] = Rear;
             outbuf[index++] = Front;
 

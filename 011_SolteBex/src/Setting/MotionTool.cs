@@ -125,7 +125,7 @@ namespace SolteBex.Setting
             }
             // Request 126 with index 9 must match the one in SetCurveInfo. A zero return means the
             // transfer failed, and a default CurveInfo is then returned.
-            if (CoreInterface.GetEpsonEP0Cmd((byte)126, ioData, ref WLength, (ushort)9, wValue) != 0)
+            if (CoreInterface.GetEpsonEP0Cmd(126, ioData, ref WLength, 9, wValue) != 0)
             {
                 if (ioData != null)
                 {
@@ -165,7 +165,7 @@ namespace SolteBex.Setting
                 MessageBox.Show(this, "Index no value");
                 return;
             }
-            if (CoreInterface.SetEpsonEP0Cmd((byte)126, ioData, ref WLength, (ushort)9, wValue) == 0)
+            if (CoreInterface.SetEpsonEP0Cmd(126, ioData, ref WLength, 9, wValue) == 0)
             {
                 MessageBox.Show(this, "Failed to set ep0 7");
             }
@@ -193,7 +193,7 @@ namespace SolteBex.Setting
             uint WLength = (uint)ioData.Length;//EP0 transfer length
             // Index 6 with wValue 0 must match SetXtransmisstion_ratio. On failure this method
             // returns 0.
-            if (CoreInterface.GetEpsonEP0Cmd((byte)126, ioData, ref WLength, (ushort)6, (ushort)0) == 0)
+            if (CoreInterface.GetEpsonEP0Cmd(126, ioData, ref WLength, 6, 0) == 0)
             {
                 MessageBox.Show(this, "Failed to set get ep0 6");
             }
@@ -222,7 +222,7 @@ namespace SolteBex.Setting
         {
             byte[] ioData = System.BitConverter.GetBytes(transmisstion_ratio);
             uint WLength = (uint)ioData.Length;//EP0 transfer length
-            if (CoreInterface.SetEpsonEP0Cmd((byte)126, ioData, ref WLength, (ushort)6, (ushort)0) == 0)
+            if (CoreInterface.SetEpsonEP0Cmd(126, ioData, ref WLength, 6, 0) == 0)
             {
                 MessageBox.Show(this, "Failed to set Xtransmisstion_ratio");
             }

@@ -43,7 +43,7 @@ namespace SolteBex.Setting
             uint len = (uint)Cmdbuf.Length;
             // 0x0046 is request 70, the same one the Save button sends. Here the return value is
             // not checked, so no warning is shown.
-            CoreInterface.SetEpsonEP0Cmd((byte)0x7F, Cmdbuf, ref len, 0x0046, 0x0000);
+            CoreInterface.SetEpsonEP0Cmd(0x7F, Cmdbuf, ref len, 0x0046, 0x0000);
 
         }
 
@@ -120,11 +120,11 @@ namespace SolteBex.Setting
 
                 if (cbxIsAutoSpray.Checked)
                 {
-                    mAutoSprayParameter.IsAutoSpray = (byte)1;
+                    mAutoSprayParameter.IsAutoSpray = 1;
                 }
                 else
                 {
-                    mAutoSprayParameter.IsAutoSpray = (byte)0;
+                    mAutoSprayParameter.IsAutoSpray = 0;
                 }
                 // Casting from decimal drops any fraction, and the PassTime maximum of 255 fits in
                 // a byte.
@@ -165,7 +165,7 @@ namespace SolteBex.Setting
 
             byte[] Cmdbuf = PubFunc.StructToBytes(getAutoSprayParameter());
             uint len = (uint)Cmdbuf.Length;
-            if (CoreInterface.SetEpsonEP0Cmd((byte)0x7F, Cmdbuf, ref len, 0x0046, 0x0000) == 0)
+            if (CoreInterface.SetEpsonEP0Cmd(0x7F, Cmdbuf, ref len, 0x0046, 0x0000) == 0)
             {
                 MessageBox.Show("Unsupported command,cmd=70 set", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
