@@ -204,7 +204,7 @@ namespace SolteBex.TcpIp
             // Without a data field CmdData is unset; it splits as an empty field.
             string cmdData = cInfo.CmdData ?? "";
             string[] strAry = cmdData.Split(new char[] { ',' });
-            bool bSucess = true;
+            bool bSuccess = true;
             // Raw X pulse count that is subtracted from the mark's X position to give the left
             // margin in command 7.
             int defaultLength = 5400;
@@ -302,25 +302,25 @@ namespace SolteBex.TcpIp
                                     // numbering 1 to 6 must match that enum.
                                     int speed = GetSpeedWithDir((MoveDirectionEnum)dir);
                                         CoreInterface.MoveCmd(dir,moveDis, speed);
-                                        bSucess = true;
+                                        bSuccess = true;
                                 }
                                 else
                                 {
-                                    bSucess = false;
+                                    bSuccess = false;
                                 }
                                     
                                             
                             }
                             catch
                             {
-                                bSucess = false;
+                                bSuccess = false;
                             }
 
                         }
                         else
-                            bSucess = false;
+                            bSuccess = false;
 
-                        if (bSucess)
+                        if (bSuccess)
                             sendData = "FENRORA:6,TAIL";
                         else
                             sendData = "FENRORA:6,FormatError,TAIL";
@@ -375,17 +375,17 @@ namespace SolteBex.TcpIp
                                 EpsonLCD.SetMedia_Info(m_iPrinterChange.GetAllParam().EpsonAllParam.sUSB_RPT_Media_Info);
                                 EpsonLCD.SetMainUI_Param(m_iPrinterChange.GetAllParam().EpsonAllParam.sUSB_RPT_MainUI_Param);
                                 
-                                bSucess = true;
+                                bSuccess = true;
                             }
                             catch
                             {
-                                bSucess = false;
+                                bSuccess = false;
                             }
                         }
                         else
-                            bSucess = false;
+                            bSuccess = false;
 
-                        if (bSucess)
+                        if (bSuccess)
                             sendData = "FENRORA:8,TAIL";
                         else
                             sendData = "FENRORA:8,FormatError,TAIL";
