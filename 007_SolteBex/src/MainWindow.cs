@@ -140,11 +140,11 @@ namespace SolteBex
         {
             m_TcpIPAutoLocation.SetPrinterChange(this);
             if (m_allParam.PrinterSetting.sBaseSetting.bUsedTcpServer == 1)
-                m_TcpIPAutoLocation.Conncect();
+                m_TcpIPAutoLocation.Connect();
             else
                 m_TcpIPAutoLocation.Close();
             if (m_allParam.PrinterSetting.sBaseSetting.bUsedMark == 1)
-                m_TcpIPMark.Conncect();
+                m_TcpIPMark.Connect();
             else
                 m_TcpIPMark.Close();
         }

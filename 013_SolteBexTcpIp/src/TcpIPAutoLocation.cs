@@ -43,7 +43,7 @@ namespace SolteBex.TcpIp
             m_iPrinterChange = ic;
         }
         
-        public bool Conncect()
+        public bool Connect()
         {
             bool reVal = false;
             try

@@ -34,7 +34,7 @@ namespace SolteBex.TcpIp
         /// Calling this again while already listening does nothing and still returns true. On a
         /// bind failure the error is logged, a message box is shown, and the method returns false.
         /// </summary>
-        public bool Conncect()
+        public bool Connect()
         {
             bool reVal = false;
             try

@@ -38,7 +38,7 @@ namespace TcpIpClient
             printer.GetAllParam().PrinterSetting.sMoveSetting.nXMoveSpeed = 3;
             var server = new TcpIPAutoLocation();
             server.SetPrinterChange(printer);
-            if (!server.Conncect())
+            if (!server.Connect())
             {
                 return;
             }
