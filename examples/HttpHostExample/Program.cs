@@ -10,7 +10,7 @@ namespace HttpHostExample
     {
         private static void Main(string[] args)
         {
-            TestHelper.LogDeledate = Console.WriteLine;
+            TestHelper.LogDelegate = Console.WriteLine;
             TestHelper.StartHost();
             Thread.Sleep(Timeout.Infinite);
         }

@@ -22,7 +22,7 @@ namespace Tests.PFHttpInterface
 
         static HttpHostTests()
         {
-            TestHelper.LogDeledate = Logged.Enqueue;
+            TestHelper.LogDelegate = Logged.Enqueue;
             TestHelper.StartHost();
             Until(() => { try { return Client.GetAsync(Host + "/").Result != null; } catch (Exception) { return false; } });
         }

@@ -11,7 +11,7 @@ namespace PFHttpInterface.Test
 {
     public class TestHelper
     {
-        public static System.Action<string> LogDeledate;
+        public static System.Action<string> LogDelegate;
 
         static TestHelper()
         {
@@ -142,12 +142,12 @@ namespace PFHttpInterface.Test
 
         public static void Log(string method,object receiveObj=null)
         {
-           LogDeledate($"call {method}");
+           LogDelegate($"call {method}");
             
             if (receiveObj!=null)
             {
-                LogDeledate($"receive data:");
-                LogDeledate(JsonConvert.SerializeObject(receiveObj));
+                LogDelegate($"receive data:");
+                LogDelegate(JsonConvert.SerializeObject(receiveObj));
             }
 
         }
