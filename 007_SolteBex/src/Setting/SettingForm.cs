@@ -657,8 +657,8 @@ namespace SolteBex.Setting
 			m_MoveSetting.OnPrinterPropertyChange(sp);
 			spotColorSetting1.OnPrinterPropertyChange(sp);
 			m_PreferenceSetting.OnPrinterPropertyChange(sp);
-            bool bFatoryMode = PubFunc.IsFactoryUser();
-            if (!bFatoryMode)
+            bool bFactoryMode = PubFunc.IsFactoryUser();
+            if (!bFactoryMode)
             {
                 //修理界面隐藏
                 if (m_TabControlSetting.TabPages.Contains(m_TabPageService))
@@ -676,13 +676,13 @@ namespace SolteBex.Setting
                 }
             }
             //工厂模式添加步进调试界面
-            if (!bFatoryMode)
+            if (!bFactoryMode)
             {
                 m_TabControlSetting.TabPages.Remove(m_tabPageMoveTool);
             }
             else
             {
-                if (bFatoryMode)
+                if (bFactoryMode)
                 {
                     if (!(m_TabControlSetting.TabPages.Contains(m_tabPageMoveTool)))
                     {
