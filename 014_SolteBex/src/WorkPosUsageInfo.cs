@@ -37,7 +37,7 @@ namespace SolteBex
         /// Example: width 400, space 50 and job width 300 give a gap of 150 for "111". For "101"
         /// the middle position is skipped, so the gap is 2*50 + 400 + 100 = 600.
         /// </summary>
-        public void Caculate(float jobWidth, float workPosOffsetX, float workPosOffsetY, string workPosUsage)
+        public void Calculate(float jobWidth, float workPosOffsetX, float workPosOffsetY, string workPosUsage)
         {
             float offsetX = FactoryDataHelper.Instance.OriginXOffset;
             float offsetY = FactoryDataHelper.Instance.OriginYOffset;

@@ -42,7 +42,7 @@ namespace SolteBex.JobListView
 
         void WorkPosUsage_ValueChanged()
         {
-            UpdateCaculatePartUI();
+            UpdateCalculatePartUI();
         }
 
         private void TShirtWorkPosForm_Load(object sender, EventArgs e)
@@ -67,7 +67,7 @@ namespace SolteBex.JobListView
             m_checkBoxWorkPos1.Checked = ("1" == m_EditJob.WorkPosUsage.m_workPosUsage.Substring(2, 1));
         }
 
-        void UpdateCaculatePartUI()
+        void UpdateCalculatePartUI()
         {
             UIPreference.SetValueAndClampWithMinMax(m_numericUpDownOriginX, m_allParam.Preference.Unit, m_EditJob.WorkPosUsage.m_originX);
             UIPreference.SetValueAndClampWithMinMax(m_numericUpDownOriginY, m_allParam.Preference.Unit, m_EditJob.WorkPosUsage.m_originY);
@@ -102,38 +102,38 @@ namespace SolteBex.JobListView
 
         private void m_numericUpDownXOffset_ValueChanged(object sender, EventArgs e)
         {
-            Cacluate();
+            Calculate();
         }
 
         /// <summary>
         /// Recomputes from the values on screen, converted to inches, before OK stores them.
         /// </summary>
-        void Cacluate()
+        void Calculate()
         {
             // The first argument is the clip width in inches: 7200 px at 720 dpi gives 10.
-            m_EditJob.WorkPosUsage.Caculate((float)m_EditJob.Clips.ClipRect.Width/(float)m_EditJob.ResolutionX, UIPreference.ToInchLength(m_allParam.Preference.Unit, Convert.ToSingle(m_numericUpDownXOffset.Value)),
+            m_EditJob.WorkPosUsage.Calculate((float)m_EditJob.Clips.ClipRect.Width/(float)m_EditJob.ResolutionX, UIPreference.ToInchLength(m_allParam.Preference.Unit, Convert.ToSingle(m_numericUpDownXOffset.Value)),
                                         UIPreference.ToInchLength(m_allParam.Preference.Unit, Convert.ToSingle(m_numericUpDownYOffset.Value)),
                                         (m_checkBoxWorkPos3.Checked ? "1" : "0") + (m_checkBoxWorkPos2.Checked ? "1" : "0") + (m_checkBoxWorkPos1.Checked ? "1" : "0"));
         }
 
         private void m_numericUpDownYOffset_ValueChanged(object sender, EventArgs e)
         {
-            Cacluate();
+            Calculate();
         }
 
         private void m_checkBoxWorkPos3_CheckedChanged(object sender, EventArgs e)
         {
-            Cacluate();
+            Calculate();
         }
 
         private void m_checkBoxWorkPos2_CheckedChanged(object sender, EventArgs e)
         {
-            Cacluate();
+            Calculate();
         }
 
         private void m_checkBoxWorkPos1_CheckedChanged(object sender, EventArgs e)
         {
-            Cacluate();
+            Calculate();
         }
 
         private void m_checkBoxEnable_CheckedChanged(object sender, EventArgs e)
