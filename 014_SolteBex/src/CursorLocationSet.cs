@@ -82,9 +82,9 @@ namespace SolteBex
             Array.Copy(tempArray, 0, buffer, 0, 4);
             tempArray = BitConverter.GetBytes(m_Y);
             Array.Copy(tempArray, 0, buffer, 4, 4);
-            uint lenght = (uint)buffer.Length;
+            uint length = (uint)buffer.Length;
             ushort c = 0;
-            if (CoreInterface.SetEpsonEP0Cmd(0x7f, buffer, ref lenght, 35, c) == 0)
+            if (CoreInterface.SetEpsonEP0Cmd(0x7f, buffer, ref length, 35, c) == 0)
             {
                 throw new Exception("SetEpsonEP0Cmd fialed! The value is 35");
             }

@@ -103,7 +103,7 @@ namespace SolteBex
         {
             get
             {
-                List<float> targe = new List<float>();
+                List<float> target = new List<float>();
                 byte[] result = new byte[11];
                 uint uiLen = (uint)result.Length;
                 if (0 == CoreInterface.GetEpsonEP0Cmd((int)EP0CmdID.EpsonCore_InBuiltC0CmdParseID, result, ref uiLen, 0, m_targetTemperatureIndex))
@@ -114,9 +114,9 @@ namespace SolteBex
                 for (int i = 0; i < m_ColorNum; ++i)
                 {
                     int t = result[2 + i];
-                    targe.Add(t / m_correct);
+                    target.Add(t / m_correct);
                 }
-                return targe;
+                return target;
             }
             set
             {

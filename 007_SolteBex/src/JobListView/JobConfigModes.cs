@@ -917,26 +917,26 @@ namespace SolteBex.JobListView
 
             for (int i = 0; i < colorNum; i++)
             {
-                string colornamefur = colorArray[i];
-                if (colornamefur.IndexOf("W") >= 0 || colornamefur.IndexOf("V") >= 0)
+                string colorName = colorArray[i];
+                if (colorName.IndexOf("W") >= 0 || colorName.IndexOf("V") >= 0)
                 {
                     continue;
                 }
-                if (colornamefur == "Y" || colornamefur == "M" || colornamefur == "C" || colornamefur == "K")
+                if (colorName == "Y" || colorName == "M" || colorName == "C" || colorName == "K")
                 {
-                    if (!this.m_clbimage1.Items.Contains(colornamefur))
+                    if (!this.m_clbimage1.Items.Contains(colorName))
                     {
-                        int index = this.m_clbimage1.Items.Add(colornamefur);
-                        m_clbimage2.Items.Add(colornamefur);
-                        m_clbimage3.Items.Add(colornamefur);
-                        this.m_Color2Index.Add(colornamefur, index);
+                        int index = this.m_clbimage1.Items.Add(colorName);
+                        m_clbimage2.Items.Add(colorName);
+                        m_clbimage3.Items.Add(colorName);
+                        this.m_Color2Index.Add(colorName, index);
                     }
                 }
                 else
                 {
                     if (checkedListBox_SpotColour.Items.Count < 4)
                     {
-                        checkedListBox_SpotColour.Items.Add(colornamefur);
+                        checkedListBox_SpotColour.Items.Add(colorName);
                     }
                 }
             }

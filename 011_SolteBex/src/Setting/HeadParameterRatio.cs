@@ -19,16 +19,16 @@ namespace SolteBex.Setting
         private void HeadParameterRatio_Load(object sender, EventArgs e)
         {
             grouperChanel.Width = panel1.Width = this.Width;
-            int nChanelNum = EpsonLCD.GetChannelNum();
-            m_Inputs = new NumericUpDown[nChanelNum];
+            int nChannelNum = EpsonLCD.GetChannelNum();
+            m_Inputs = new NumericUpDown[nChannelNum];
 
-            // Indexed by i - 1 below, so it must hold at least nChanelNum bytes.
-            byte[] byValues = EpsonLCD.GetChanneParamValue(nChanelNum);
+            // Indexed by i - 1 below, so it must hold at least nChannelNum bytes.
+            byte[] byValues = EpsonLCD.GetChanneParamValue(nChannelNum);
 
             List<ChannelInfo> channels = new List<ChannelInfo>();
 
-            // Channel ids run from 1 to nChanelNum, while byte and input indices are one lower.
-            for (int i = 1; i <= nChanelNum; i++)
+            // Channel ids run from 1 to nChannelNum, while byte and input indices are one lower.
+            for (int i = 1; i <= nChannelNum; i++)
             {
                 ChannelInfo channel = new ChannelInfo();
                 channel.Id = i;
