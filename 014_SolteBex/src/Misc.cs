@@ -1040,9 +1040,9 @@ namespace SolteBex
 
 
         /// <summary>
-        /// Gets a value indicating whether the support go z orign.
+        /// Gets a value indicating whether the support go z origin.
         /// </summary>
-        public static bool SupportGoZOrign
+        public static bool SupportGoZOrigin
         {
             get
             {
@@ -1461,9 +1461,9 @@ namespace SolteBex
             }
         }
         /// <summary>
-        /// Gets a value indicating whether the support whtie ink loop.
+        /// Gets a value indicating whether the support white ink loop.
         /// </summary>
-        public static bool SupportWhtieInkLoop
+        public static bool SupportWhiteInkLoop
         {
             get
             {

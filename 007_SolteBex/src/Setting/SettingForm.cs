@@ -727,7 +727,7 @@ namespace SolteBex.Setting
             // The page stays if any one of the three pump features is present. OK saves it only
             // while it is in the tabs.
             if (!Misc.SupportInkPump(GlobalSetting.Instance.VendorProduct)
-                && !Misc.SupportWhtieInkLoop
+                && !Misc.SupportWhiteInkLoop
                 && !Misc.IsIntervalPump 
                 )
             {
