@@ -14,7 +14,7 @@ namespace SolteBex.JobListView
         {
             get { return m_LayerSettings; }
         }
-        public int CurrentSeletedModeIndex
+        public int CurrentSelectedModeIndex
         {
             get { return m_ModeIndexWhenStartup; }
         }
@@ -240,7 +240,7 @@ namespace SolteBex.JobListView
 
         private void button5_Click(object sender, EventArgs e)
         {
-            // CurrentSeletedModeIndex returns this. Cancel leaves the startup index unchanged.
+            // CurrentSelectedModeIndex returns this. Cancel leaves the startup index unchanged.
             m_ModeIndexWhenStartup = m_listBoxLayerSettings.SelectedIndex;    
         }
     }

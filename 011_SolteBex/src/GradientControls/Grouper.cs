@@ -85,7 +85,7 @@ namespace SolteBex.GradientControls
         public GroupBoxGradientMode BackgroundGradientMode { get; set; }
         public float BorderThickness { get; set; }
         public Style GradientColors { get; set; }
-        public Style TitileGradientColors { get; set; }
+        public Style TitleGradientColors { get; set; }
         public Image GroupImage { get; set; }
         public bool PaintGroupBox { get; set; }
         public int RoundCorners { get; set; }
@@ -100,7 +100,7 @@ namespace SolteBex.GradientControls
             BackgroundGradientMode = sample.BackgroundGradientMode;
             BorderThickness = sample.BorderThickness;
             GradientColors = sample.GradientColors;
-            TitileGradientColors = sample.TitileGradientColors;
+            TitleGradientColors = sample.TitleGradientColors;
             PaintGroupBox = sample.PaintGroupBox;
             RoundCorners = sample.RoundCorners;
             ShadowColor = sample.ShadowColor;

@@ -515,7 +515,7 @@ namespace SolteBex.Setting
             this.grouperStationSet.TabStop = false;
             stationTitleGradientColors.Color1 = System.Drawing.Color.LightBlue;
             stationTitleGradientColors.Color2 = System.Drawing.Color.SteelBlue;
-            this.grouperStationSet.TitileGradientColors = stationTitleGradientColors;
+            this.grouperStationSet.TitleGradientColors = stationTitleGradientColors;
             this.grouperStationSet.TitleStyle = SolteBex.GradientControls.TitleStyles.Default;
             this.grouperStationSet.TitleTextColor = System.Drawing.SystemColors.ActiveCaption;
             // 
@@ -600,7 +600,7 @@ namespace SolteBex.Setting
             this.grouperScraperSet.TabStop = false;
             scraperTitleGradientColors.Color1 = System.Drawing.Color.LightBlue;
             scraperTitleGradientColors.Color2 = System.Drawing.Color.SteelBlue;
-            this.grouperScraperSet.TitileGradientColors = scraperTitleGradientColors;
+            this.grouperScraperSet.TitleGradientColors = scraperTitleGradientColors;
             this.grouperScraperSet.TitleStyle = SolteBex.GradientControls.TitleStyles.Default;
             this.grouperScraperSet.TitleTextColor = System.Drawing.SystemColors.ActiveCaption;
             // 
