@@ -178,20 +178,20 @@ namespace SolteBex.Setting
         {
             // The returned float must lie within the box's Minimum and Maximum, or assigning Value
             // throws.
-            this.numericUpDowntransmisstionratio.Value = (decimal)GetXtransmisstion_ratio();
+            this.numericUpDowntransmisstionratio.Value = (decimal)GetXtransmission_ratio();
         }
 
         /// <summary>
         /// 获取transmisstion_ratio
         /// </summary>
-        private float GetXtransmisstion_ratio()
+        private float GetXtransmission_ratio()
         {
-            float transmisstion_ratio = 0;
+            float transmission_ratio = 0;
             // The zero float only serves to size a 4-byte buffer for the reply. BitConverter uses
             // the host byte order, so the board's float must arrive in that order.
-            byte[] ioData = System.BitConverter.GetBytes(transmisstion_ratio);
+            byte[] ioData = System.BitConverter.GetBytes(transmission_ratio);
             uint WLength = (uint)ioData.Length;//EP0 transfer length
-            // Index 6 with wValue 0 must match SetXtransmisstion_ratio. On failure this method
+            // Index 6 with wValue 0 must match SetXtransmission_ratio. On failure this method
             // returns 0.
             if (CoreInterface.GetEpsonEP0Cmd(126, ioData, ref WLength, 6, 0) == 0)
             {
@@ -199,28 +199,28 @@ namespace SolteBex.Setting
             }
             else if (ioData != null)
             {
-                transmisstion_ratio = System.BitConverter.ToSingle(ioData, 0);
+                transmission_ratio = System.BitConverter.ToSingle(ioData, 0);
             }
             else
             {
                 MessageBox.Show(this, "Failed to get Xtransmisstion_ratio");
             }
-            return transmisstion_ratio;
+            return transmission_ratio;
         }
         /// <summary>
         /// 设置transmisstion_ratio
         /// </summary>
         private void btnSetTranRatio_Click(object sender, System.EventArgs e)
         {
-            SetXtransmisstion_ratio((float)this.numericUpDowntransmisstionratio.Value);
+            SetXtransmission_ratio((float)this.numericUpDowntransmisstionratio.Value);
         }
 
         /// <summary>
         /// 设置transmisstion_ratio
         /// </summary>
-        private void SetXtransmisstion_ratio(float transmisstion_ratio)
+        private void SetXtransmission_ratio(float transmission_ratio)
         {
-            byte[] ioData = System.BitConverter.GetBytes(transmisstion_ratio);
+            byte[] ioData = System.BitConverter.GetBytes(transmission_ratio);
             uint WLength = (uint)ioData.Length;//EP0 transfer length
             if (CoreInterface.SetEpsonEP0Cmd(126, ioData, ref WLength, 6, 0) == 0)
             {
