@@ -23,11 +23,11 @@ namespace SolteBex.Custom
 
         public virtual void GetDisplayedOriginY(ref float displayedOriginY) { }
 
-        public virtual void SetCtrlValueChang(ref CheckBox box_dir, ref CheckBox box_back) { }
+        public virtual void SetCtrlValueChange(ref CheckBox box_dir, ref CheckBox box_back) { }
 
         public virtual void MakeCheckBoxIsShow(ref CheckBox box){}
 
-        public virtual void CustomColarBarAndAutoSpitingLayout(ColorBarAndAutoSpitting autoSpitingCtrl) { }
+        public virtual void CustomColorBarAndAutoSpittingLayout(ColorBarAndAutoSpitting autoSpittingCtrl) { }
 
         public virtual void IxdazaCleanControlLayoutCustom(IxdazaCleanControl ctrl) { }
 

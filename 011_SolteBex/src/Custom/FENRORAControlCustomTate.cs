@@ -3,7 +3,7 @@ namespace SolteBex.Custom
 {
     class FENRORAControlCustomTate : FENRORAControlCustomBase
     {
-        public override void SetCtrlValueChang(ref System.Windows.Forms.CheckBox box_dir, ref System.Windows.Forms.CheckBox box_back)
+        public override void SetCtrlValueChange(ref System.Windows.Forms.CheckBox box_dir, ref System.Windows.Forms.CheckBox box_back)
         {
             // The two boxes exclude each other: a checked direction box clears and locks the back
             // box.
