@@ -83,8 +83,7 @@ namespace SolteBex
             tempArray = BitConverter.GetBytes(m_Y);
             Array.Copy(tempArray, 0, buffer, 4, 4);
             uint length = (uint)buffer.Length;
-            ushort c = 0;
-            if (CoreInterface.SetEpsonEP0Cmd(0x7f, buffer, ref length, 35, c) == 0)
+            if (CoreInterface.SetEpsonEP0Cmd(0x7f, buffer, ref length, 35, 0) == 0)
             {
                 throw new Exception("SetEpsonEP0Cmd fialed! The value is 35");
             }

@@ -329,8 +329,7 @@ namespace SolteBex
         /// </summary>
         public Layer Clone()
         {
-            Layer llayer = (Layer)this.MemberwiseClone();
-            return llayer;
+            return (Layer)this.MemberwiseClone();
         }
 
         /// <summary>
