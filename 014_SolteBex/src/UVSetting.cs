@@ -11,7 +11,7 @@ namespace SolteBex
     public class UVSetting
     {
         private EPR_UVSetting m_Setting;
-        private List<string> m_Precent;
+        private List<string> m_Percent;
         string m_Power = string.Empty;
 
         string m_AvailablePowers = string.Empty;
