@@ -482,7 +482,7 @@ namespace SolteBex.Setting
             ushort index = (ushort)(SolteBex.CoreInterface.IsNewTemperatureInterface() == 1 ? 16 : 6); //设置温度数据存在这个index
             if (isNew16Bit)
                 index = 11;
-            if (SolteBex.CoreInterface.SetEpsonEP0Cmd(0x5C, buffData, ref len, 0x0000, index) == 0)
+            if (SolteBex.CoreInterface.SetEpsonEP0Cmd((int)EP0CmdID.EpsonCore_InBuiltC0CmdParseID, buffData, ref len, 0x0000, index) == 0)
             {
                 MessageBox.Show("SetTemperatureData_ALayout fialed! index=" + index);
             }
