@@ -30,9 +30,9 @@ namespace PFHttpInterface.Modules
                 }
             }
 
-            var result1 = this.Validate(model);
+            var validResult = this.Validate(model);
 
-            if (result1.IsValid)
+            if (validResult.IsValid)
             {
                 ResponseModel rpModel;
                 action(model, out rpModel);
@@ -42,7 +42,7 @@ namespace PFHttpInterface.Modules
             //验证需要 进行错误处理
 
             StringBuilder sb = new StringBuilder();
-            foreach (var item in result1.Errors)
+            foreach (var item in validResult.Errors)
             {
                 sb.Append(string.Format("{0} ", item.Value[0].ErrorMessage));
             }
