@@ -403,7 +403,6 @@ namespace SolteBex.Setting
             int tempOffSet = 2;//偏移两个字节
             byte[] buffData = new byte[64];
             uint len = (uint)buffData.Length;
-            ushort CMD = 0x5C;
             // Current temperatures are at index 15 with the new interface and 5 without it. The
             // 16-bit layout overrides both with 10. Targets are at 16, 6 and 11 the same way.
             ushort index = (ushort)(SolteBex.CoreInterface.IsNewTemperatureInterface() == 1 ? 15 : 5); //上机温度数据存在这个index中
@@ -417,7 +416,7 @@ namespace SolteBex.Setting
             float divValue = 1f;//默认除以1 ，如果不是新写的接口，除以5
             if (SolteBex.CoreInterface.IsNewTemperatureInterface() != 1)
                 divValue = 5f;
-            if (SolteBex.CoreInterface.GetEpsonEP0Cmd((byte)CMD, buffData, ref len, 0x0000, index) == 0)
+            if (SolteBex.CoreInterface.GetEpsonEP0Cmd((int)EP0CmdID.EpsonCore_InBuiltC0CmdParseID, buffData, ref len, 0x0000, index) == 0)
             {
                 MessageBox.Show(string.Format("GetTemperatureData_ALayout fialed! index={0}", index));
             }
@@ -435,7 +434,7 @@ namespace SolteBex.Setting
 
             buffData = new byte[64];//重新赋值64个字节
             len = (uint)buffData.Length;
-            if (SolteBex.CoreInterface.GetEpsonEP0Cmd((byte)CMD, buffData, ref len, 0x0000, index1) == 0)
+            if (SolteBex.CoreInterface.GetEpsonEP0Cmd((int)EP0CmdID.EpsonCore_InBuiltC0CmdParseID, buffData, ref len, 0x0000, index1) == 0)
             {
                 MessageBox.Show(string.Format("GetTemperatureData_ALayout fialed! index={0}", index1));
             }
