@@ -74,8 +74,7 @@ namespace SolteBex
             Array.Copy(BitConverter.GetBytes(m_Pump2.m_StopTime), 0, buffer,
                 13, 4);
             uint length = (uint)buffer.Length;
-            ushort b = 0;
-            int rc = CoreInterface.SetEpsonEP0Cmd(0x7f, buffer, ref length, 39, b);
+            int rc = CoreInterface.SetEpsonEP0Cmd(0x7f, buffer, ref length, 39, 0);
             if (rc == 0)
             {
                 throw new Exception("SetEpsonEP0Cmd fialed! cmd is 0x7F, value is 39 !");
@@ -90,8 +89,7 @@ namespace SolteBex
             Array.Copy(BitConverter.GetBytes(m_IntervalPump.m_StopTime), 0, buffer1,
                 2, 2);
             uint length1 = (uint)buffer1.Length;
-            ushort b1 = 0;
-            int rc1 = CoreInterface.SetEpsonEP0Cmd(0x7f, buffer1, ref length1, 41, b1);
+            int rc1 = CoreInterface.SetEpsonEP0Cmd(0x7f, buffer1, ref length1, 41, 0);
             if (rc1 == 0)
             {
                 throw new Exception("SetEpsonEP0Cmd fialed! cmd is 0x7F, value is 41 !");
