@@ -463,8 +463,7 @@ namespace SolteBex
         /// <returns>The <see cref="bool"/>.</returns>
         public static bool IsDesignMode()
         {
-            bool bStart = false;
-            return bStart;
+            return false;
         }
         /// <summary>
         /// The set y continue.
@@ -2023,8 +2022,7 @@ namespace SolteBex
         /// <returns>The <see cref="bool"/>.</returns>
         public static bool SupportTcpControl()//TCP基本控制功能
         {
-            bool bRet = false;
-            return bRet;
+            return false;
         }
 
 
@@ -2093,8 +2091,7 @@ namespace SolteBex
         /// <returns>The <see cref="bool"/>.</returns>
         public static bool SupportTCPIPFunction()
         {
-            bool bRet = "0C060400" == GlobalSetting.Instance.VendorProduct;
-            return bRet;
+            return "0C060400" == GlobalSetting.Instance.VendorProduct;
         }
         /// <summary>
         /// The support x y distance.
@@ -2102,12 +2099,11 @@ namespace SolteBex
         /// <returns>The <see cref="bool"/>.</returns>
         public static bool SupportXYDistance()
         {
-            bool bRet = "04010500" == GlobalSetting.Instance.VendorProduct || "03040400" == GlobalSetting.Instance.VendorProduct ||
+            return "04010500" == GlobalSetting.Instance.VendorProduct || "03040400" == GlobalSetting.Instance.VendorProduct ||
                 "01100400" == GlobalSetting.Instance.VendorProduct || "00A10400" == GlobalSetting.Instance.VendorProduct ||
                 "04220500" == GlobalSetting.Instance.VendorProduct || "051B0500" == GlobalSetting.Instance.VendorProduct ||
                 "051D0500" == GlobalSetting.Instance.VendorProduct || "07010500" == GlobalSetting.Instance.VendorProduct ||
                 "10100400" == GlobalSetting.Instance.VendorProduct;
-            return bRet;
         }
         /// <summary>
         /// The support wave mapping.
@@ -2117,8 +2113,7 @@ namespace SolteBex
         {
             // Exact compares against the stored code. No device query is made, so an empty
             // VendorProduct always gives false.
-            bool bRet = "04210500" == GlobalSetting.Instance.VendorProduct || "00C40500" == GlobalSetting.Instance.VendorProduct;
-            return bRet;
+            return "04210500" == GlobalSetting.Instance.VendorProduct || "00C40500" == GlobalSetting.Instance.VendorProduct;
         }
         /// <summary>
         /// The support layout view.
