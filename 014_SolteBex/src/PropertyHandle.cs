@@ -5,7 +5,7 @@ using System.ComponentModel;
 namespace SolteBex
 {
     using Sys = System;
-    #region Custom Attrubite
+    #region Custom Attribute
     /// <summary>
     /// 自定义描述类别属性
     /// </summary>
