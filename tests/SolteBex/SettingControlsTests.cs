@@ -181,6 +181,12 @@ namespace Tests.SolteBex
         public void HollowApplyWritesTheOneBitPatternAndThenHandsItsShapeOut()
         {
             HollowSetting c = Open<HollowSetting>(m_Main, "Tools", "Hollow pattern");
+            // a zero canvas builds nothing
+            c.SetHollowDataSetting(new HollowDataSetting());
+            File.Delete("hollowPattern.bmp");
+            Find<Button>(c, "btnPreview").PerformClick();
+            Find<Button>(c, "btnApply").PerformClick();
+            Assert.False(File.Exists("hollowPattern.bmp"));
             c.SetHollowDataSetting(new HollowDataSetting { CanvasWidth = 2.54f, CanvasHeight = 2.54f, Shape = PatternShape.Rect, Side1 = 1.27f, Side2 = 1.27f, bCenter = true });
             HollowDataSetting kept = new HollowDataSetting { Side1 = 9f };
             c.GetHollowDataSetting(ref kept);

@@ -236,6 +236,11 @@ namespace SolteBex.Setting
 
             HollowDataSetting ss = new HollowDataSetting();
             this.GetHollowDataSetting(ref ss , false);
+            // A zero canvas makes no bitmap, so nothing is built.
+            if (ss.CanvasWidth <= 0 || ss.CanvasHeight <= 0)
+            {
+                return;
+            }
             Bitmap bm = BuildPattern(ss, 1);
             this.pictureBox1.Image = bm;
         }
@@ -244,6 +249,10 @@ namespace SolteBex.Setting
         {
             HollowDataSetting ss = new HollowDataSetting();
             this.GetHollowDataSetting(ref ss , false);
+            if (ss.CanvasWidth <= 0 || ss.CanvasHeight <= 0)
+            {
+                return;
+            }
 
             Bitmap bm = BuildPattern(ss, 2);
             // Relative path, so the file lands in the current working directory. An old file is
