@@ -1069,7 +1069,8 @@ namespace SolteBex.Setting
             }
             // zOriginSetting1 is created in InitializeComponent, so this check always runs. Its
             // result sets DialogResult, and None keeps the dialog open. When the custom validation
-            // below is present, its result replaces this one.
+            // below is present, it can keep the dialog open too, but not close it after this check
+            // failed.
             if (zOriginSetting1 != null)
             {
                 if (zOriginSetting1.Check())
@@ -1096,7 +1097,7 @@ namespace SolteBex.Setting
             {
                 bool isok = false;
                 m_custom.Validate(ref isok);
-                if (isok)
+                if (isok && DialogResult != DialogResult.None)
                 {
                     DialogResult = DialogResult.OK;
                 }
