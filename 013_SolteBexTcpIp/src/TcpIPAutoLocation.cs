@@ -26,6 +26,11 @@ namespace SolteBex.TcpIp
         TcpClient tcpClient;
         NetworkStream workStream;
         bool bListen;
+        // Set by CheckMark while it waits for the client's mark reply, which the read chain then
+        // hands to it instead of processing it as a command.
+        volatile bool bWaitMark;
+        string markReply;
+        AutoResetEvent markReplied = new AutoResetEvent(false);
 
         /// <summary>
         /// Must be set through SetPrinterChange before commands 5, 7 or 9 arrive, because those
@@ -169,7 +174,16 @@ namespace SolteBex.TcpIp
                     // 清除数组中的数据
                     Array.Clear(buffer, 0, buffer.Length);
                     LogWriter.WriteTcpIPLog(string.Format("Read info: {0}", info), true);
-                    ProcessData(info, workStream);
+                    if (bWaitMark)
+                    {
+                        bWaitMark = false;
+                        markReply = info;
+                        markReplied.Set();
+                    }
+                    else
+                    {
+                        ProcessData(info, workStream);
+                    }
                 }
                 else
                 {
@@ -541,8 +555,8 @@ namespace SolteBex.TcpIp
         }
 
         /// <summary>
-        /// Same request and reply exchange as the mark listener. This runs on the caller's thread
-        /// while the async read chain may also be reading the same stream.
+        /// Same request and reply exchange as the mark listener. This runs on the caller's thread;
+        /// the reply is read by the async read chain, which hands it over here.
         /// </summary>
         public bool CheckMark(ref float x, ref float y)
         {
@@ -561,14 +575,18 @@ namespace SolteBex.TcpIp
                     lock (workStream)
                     {
                         byte[] bytes = Encoding.ASCII.GetBytes("FENRORA:1,TAIL");//发送指令
+                        markReplied.Reset();
+                        bWaitMark = true;
                         workStream.Write(bytes, 0, bytes.Length);//开始发送对应指令的信息到客户端
                         workStream.Flush();
                         LogWriter.WriteTcpIPLog("SendInfo:FENRORA:1,TAIL", true);
-                        Byte[] buffer = new Byte[BufferSize];
-                        int nRead;
-                        nRead = workStream.Read(buffer, 0, buffer.Length);
-                        recData = Encoding.ASCII.GetString(buffer, 0, nRead).Trim();
                     }
+                    // Waits as long as the receive timeout set above.
+                    if (markReplied.WaitOne(tcpClient.ReceiveTimeout))
+                    {
+                        recData = markReply.Trim();
+                    }
+                    bWaitMark = false;
                     if (recData.IndexOf("FENRORA:3") >= 0)
                     {//标记查找成功
                         string strX = recData.Replace("FENRORA:3", "").Trim();

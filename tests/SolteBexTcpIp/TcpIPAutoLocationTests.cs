@@ -137,6 +137,30 @@ namespace Tests.SolteBexTcpIp
         }
 
         [Fact]
+        public void CheckMarkTakesTheClientsReplyAsTheMarkNotAsACommand()
+        {
+            TcpIPAutoLocation server = Ui.Get<TcpIPAutoLocation>(fixture.Main, "m_TcpIPAutoLocation");
+            Ui.PumpUntil(() => Ui.Get<TcpClient>(server, "tcpClient")?.Client.RemoteEndPoint.ToString() == client.Client.LocalEndPoint.ToString());
+            string asked = null;
+            Thread answer = new Thread(() =>
+            {
+                byte[] request = new byte[64];
+                asked = Encoding.ASCII.GetString(request, 0, stream.Read(request, 0, request.Length));
+                byte[] reply = Encoding.ASCII.GetBytes("FENRORA:3 12.5,8");
+                stream.Write(reply, 0, reply.Length);
+            });
+            answer.Start();
+            float x = 0, y = 0;
+            Assert.True(server.CheckMark(ref x, ref y));
+            answer.Join();
+            Assert.Equal("FENRORA:1,TAIL", asked);
+            Assert.Equal(new[] { 12.5f, 8f }, new[] { x, y });
+            // the reply is not answered as a position query
+            Thread.Sleep(1500);
+            Assert.False(stream.DataAvailable);
+        }
+
+        [Fact]
         public void AMalformedMessageGetsAnEmptyReplyAndTheConnectionGoesOn()
         {
             byte[] bytes = Encoding.ASCII.GetBytes("hello");
